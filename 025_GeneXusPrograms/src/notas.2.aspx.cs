@@ -1,0 +1,261 @@
+using System.Web;
+using System.Web.SessionState;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+using GeneXus.Application;
+using GeneXus.Cache;
+using GeneXus.Data;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using GeneXus.Http;
+using GeneXus.XML;
+using GeneXus.Search;
+using System.Web.Services;
+using System.Web.Script.Serialization;
+using System.Security;
+using System.Web.Security;
+using GeneXus.WebControls;
+using Newtonsoft.Json;
+using GeneXus.Data.NTier;
+using GeneXus.Security;
+using System.Data.SqlClient;
+using GeneXus.Programs;
+namespace GeneXus.Programs {
+   public partial class notas : GXDataArea, System.Web.SessionState.IRequiresSessionState
+   {
+      /// <summary>
+      /// Sets the page's defaults: theme, grid behaviour and styles, captions, status-image
+      /// visibility, filter fields, popup size and form look. Runs on every request type, SPA
+      /// included.
+      /// </summary>
+      public override void initialize_properties( )
+      {
+         context.SetDefaultTheme("Carmine", false);
+         // The JS output switch is paired with the one at the end of the method for SPA requests.
+         // A return or exception in between leaves JS output disabled for the rest of the request,
+         // so keep the re-enable as the last step.
+         if ( context.isSpaRequest( ) )
+         {
+            disableJsOutput();
+         }
+         // Runs before the assignments below, so for any field both touch, the value assigned here
+         // wins. Moving this call later would let its values override these.
+         init_default_properties( ) ;
+         subGrid3_Allowcollapsing = 1;
+         subGrid3_Allowselection = 0;
+         subGrid3_Header = "";
+         subGrid4_Allowcollapsing = 1;
+         subGrid4_Allowselection = 0;
+         subGrid4_Header = "";
+         subGrid2_Allowcollapsing = 1;
+         subGrid2_Allowselection = 0;
+         subGrid2_Header = "";
+         // Grid1 is the only grid made non-collapsible, and the only one without an Allowselection
+         // or Header set here. It also uses class "WorkWith" rather than "WorkWith1".
+         subGrid1_Allowcollapsing = 0;
+         // The trailing spaces are part of the caption text and separate the label from the value
+         // shown after it.
+         lblTextblock8_Caption = "Restante:  ";
+         lblTextblock7_Caption = "Total Abonos:  ";
+         lblTextblock2_Caption = "Nota Total:  ";
+         lblTextblock9_Caption = "Histórico";
+         lblTextblock4_Caption = "Abonos";
+         lblTextblock3_Caption = "Productos";
+         edtNotaResta_Jsonclick = "";
+         edtNotaTotalAbonos_Jsonclick = "";
+         lblTextblock4_Jsonclick = "";
+         lblTextblock4_Enabled = 1;
+         edtNotaTotal_Jsonclick = "";
+         edtavTotalmateriaprima_Jsonclick = "";
+         edtavTotalmateriaprima_Visible = 1;
+         edtavTotalmateriaprima_Enabled = 1;
+         edtavTotalpublico_Jsonclick = "";
+         edtavTotalpublico_Visible = 1;
+         edtavTotalpublico_Enabled = 1;
+         cmbNotaEstatus_Jsonclick = "";
+         edtNotaFecha_Jsonclick = "";
+         edtSucursalId_Jsonclick = "";
+         edtAlmacenId_Jsonclick = "";
+         edtNotaId_Jsonclick = "";
+         imgEnviadaasucursal_Visible = 1;
+         imgPagada_Visible = 1;
+         imgPendientedepago_Visible = 1;
+         imgRechazadasucursal_Visible = 1;
+         imgRecibidaensucursal_Visible = 1;
+         imgRechazadaalmacen_Visible = 1;
+         imgAceptadaalmacen_Visible = 1;
+         imgBorrador_Visible = 1;
+         imgCanceladasucursal_Visible = 1;
+         imgIngresada_Visible = 1;
+         subGrid1_Class = "WorkWith";
+         cmbHistoricoNotaEstatus_Jsonclick = "";
+         edtHistoricoFecha_Jsonclick = "";
+         edtHistoricoId_Jsonclick = "";
+         subGrid3_Class = "WorkWith1";
+         subGrid3_Backcolorstyle = 0;
+         edtNotaComprobanteNombre_Jsonclick = "";
+         edtNotaComprobanteExt_Jsonclick = "";
+         edtNotaAbonosComprobante_Jsonclick = "";
+         edtNotaAbonosComprobante_Parameters = "";
+         edtNotaAbonosComprobante_Contenttype = "";
+         edtNotaAbonosCantidad_Jsonclick = "";
+         edtNotalAbonosFecha_Jsonclick = "";
+         edtNotaAbonosId_Jsonclick = "";
+         subGrid4_Class = "WorkWith1";
+         subGrid4_Backcolorstyle = 0;
+         edtavEliminarproducto_Jsonclick = "";
+         edtavEliminarproducto_Enabled = 1;
+         // This visibility flag is -1, unlike the 1 used for every other one here. Check how it is
+         // read before changing it to match.
+         edtavEliminarproducto_Visible = -1;
+         edtNotaProductoSubTotal_Jsonclick = "";
+         edtNotaProductoCantidad_Jsonclick = "";
+         edtProductoCostoSucursal_Jsonclick = "";
+         cmbProductoTipo_Jsonclick = "";
+         edtProductoNombre_Jsonclick = "";
+         edtProductoId_Jsonclick = "";
+         subGrid2_Class = "WorkWith1";
+         subGrid2_Backcolorstyle = 0;
+         lblTextblock4_Visible = 1;
+         edtNotaAbonosComprobante_Filetype = "";
+         subGrid1_Backcolorstyle = 0;
+         subGrid3_Collapsed = 0;
+         subGrid4_Collapsed = 0;
+         subGrid2_Collapsed = 0;
+         dynavFiltroalmacenid_Jsonclick = "";
+         // The filter combos are set through their objects rather than through plain fields. They
+         // must already exist when this method runs, or these lines throw NullReferenceException.
+         dynavFiltroalmacenid.Enabled = 1;
+         dynavFiltrosucursalid_Jsonclick = "";
+         dynavFiltrosucursalid.Enabled = 1;
+         cmbavFiltronotaestatus_Jsonclick = "";
+         cmbavFiltronotaestatus.Enabled = 1;
+         edtavFiltronotaid_Jsonclick = "";
+         edtavFiltronotaid_Enabled = 1;
+         edtavFechafin_Jsonclick = "";
+         edtavFechafin_Enabled = 1;
+         edtavFechainicio_Jsonclick = "";
+         edtavFechainicio_Enabled = 1;
+         // The popup position and size are kept as strings, so they are passed on as text, not as
+         // numbers.
+         Innewwindow1_Left = "5";
+         Innewwindow1_Target = "";
+         Innewwindow1_Height = "50";
+         Innewwindow1_Width = "50";
+         Form.Headerrawhtml = "";
+         Form.Background = "";
+         Form.Textcolor = 0;
+         // The cast is needed because Backcolor takes an int. The hex literal itself is an int
+         // constant.
+         Form.Backcolor = (int)(0xFFFFFF) ;
+         Form.Caption = "Notas";
+         context.GX_msglist.DisplayMode = 1;
+         if ( context.isSpaRequest( ) )
+         {
+            enableJsOutput();
+         }
+      }
+
+      /// <summary>
+      /// Always true, so the page always opts in to handling AJAX event requests.
+      /// </summary>
+      public override bool SupportAjaxEvent()
+      {
+         return true ;
+      }
+
+      private short subGrid2_Collapsed ;
+      private short subGrid4_Collapsed ;
+      private short subGrid3_Collapsed ;
+      private short subGrid1_Backcolorstyle ;
+      private short subGrid3_Backcolorstyle ;
+      private short subGrid4_Backcolorstyle ;
+      private short subGrid2_Backcolorstyle ;
+      private short subGrid1_Allowcollapsing ;
+      private short subGrid2_Allowselection ;
+      private short subGrid2_Allowcollapsing ;
+      private short subGrid4_Allowselection ;
+      private short subGrid4_Allowcollapsing ;
+      private short subGrid3_Allowselection ;
+      private short subGrid3_Allowcollapsing ;
+      private int edtavFechainicio_Enabled ;
+      private int edtavFechafin_Enabled ;
+      private int edtavFiltronotaid_Enabled ;
+      private int edtavTotalpublico_Enabled ;
+      private int edtavTotalmateriaprima_Enabled ;
+      private int imgIngresada_Visible ;
+      private int imgCanceladasucursal_Visible ;
+      private int edtavEliminarproducto_Visible ;
+      private int imgAceptadaalmacen_Visible ;
+      private int imgRechazadaalmacen_Visible ;
+      private int imgEnviadaasucursal_Visible ;
+      private int imgRecibidaensucursal_Visible ;
+      private int imgRechazadasucursal_Visible ;
+      private int imgPendientedepago_Visible ;
+      private int imgPagada_Visible ;
+      private int lblTextblock4_Visible ;
+      private int imgBorrador_Visible ;
+      private int edtavEliminarproducto_Enabled ;
+      private int edtavTotalpublico_Visible ;
+      private int edtavTotalmateriaprima_Visible ;
+      private int lblTextblock4_Enabled ;
+      private string Innewwindow1_Width ;
+      private string Innewwindow1_Height ;
+      private string Innewwindow1_Target ;
+      private string Innewwindow1_Left ;
+      private string edtavFechainicio_Jsonclick ;
+      private string edtavFechafin_Jsonclick ;
+      private string edtavFiltronotaid_Jsonclick ;
+      private string cmbavFiltronotaestatus_Jsonclick ;
+      private string dynavFiltrosucursalid_Jsonclick ;
+      private string dynavFiltroalmacenid_Jsonclick ;
+      private string edtNotaAbonosComprobante_Filetype ;
+      private string subGrid2_Class ;
+      private string edtProductoId_Jsonclick ;
+      private string edtProductoNombre_Jsonclick ;
+      private string cmbProductoTipo_Jsonclick ;
+      private string edtProductoCostoSucursal_Jsonclick ;
+      private string edtNotaProductoCantidad_Jsonclick ;
+      private string edtNotaProductoSubTotal_Jsonclick ;
+      private string edtavEliminarproducto_Jsonclick ;
+      private string subGrid4_Class ;
+      private string edtNotaAbonosId_Jsonclick ;
+      private string edtNotalAbonosFecha_Jsonclick ;
+      private string edtNotaAbonosCantidad_Jsonclick ;
+      private string edtNotaAbonosComprobante_Contenttype ;
+      private string edtNotaAbonosComprobante_Parameters ;
+      private string edtNotaAbonosComprobante_Jsonclick ;
+      private string edtNotaComprobanteExt_Jsonclick ;
+      private string edtNotaComprobanteNombre_Jsonclick ;
+      private string subGrid3_Class ;
+      private string edtHistoricoId_Jsonclick ;
+      private string edtHistoricoFecha_Jsonclick ;
+      private string cmbHistoricoNotaEstatus_Jsonclick ;
+      private string subGrid1_Class ;
+      private string edtNotaId_Jsonclick ;
+      private string edtAlmacenId_Jsonclick ;
+      private string edtSucursalId_Jsonclick ;
+      private string edtNotaFecha_Jsonclick ;
+      private string cmbNotaEstatus_Jsonclick ;
+      private string edtavTotalpublico_Jsonclick ;
+      private string edtavTotalmateriaprima_Jsonclick ;
+      private string edtNotaTotal_Jsonclick ;
+      private string lblTextblock4_Jsonclick ;
+      private string edtNotaTotalAbonos_Jsonclick ;
+      private string edtNotaResta_Jsonclick ;
+      private string lblTextblock3_Caption ;
+      private string lblTextblock4_Caption ;
+      private string lblTextblock9_Caption ;
+      private string lblTextblock2_Caption ;
+      private string lblTextblock7_Caption ;
+      private string lblTextblock8_Caption ;
+      private string subGrid2_Header ;
+      private string subGrid4_Header ;
+      private string subGrid3_Header ;
+      private GXCombobox cmbavFiltronotaestatus ;
+      private GXCombobox dynavFiltrosucursalid ;
+      private GXCombobox dynavFiltroalmacenid ;
+      private GXWebForm Form ;
+   }
+}
