@@ -6,6 +6,7 @@ using GeneXus.Metadata;
 using GeneXus.Data.ADO;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
+using GeneXus.Data;
 using System;
 using System.Xml.Serialization;
 using System.Text;

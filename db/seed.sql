@@ -1,0 +1,1 @@
+-- The least data that the program starts with (sign-in data comes with the web start).

@@ -1,0 +1,154 @@
+// Stand-in for the runtime library: the context that every program runs in (data stores, session,
+// messages). Written from this project's own calls.
+using System;
+using System.Collections.Generic;
+using System.Web;
+using GeneXus.Data;
+using GeneXus.Data.NTier;
+using GeneXus.Http;
+
+namespace GeneXus.Application
+{
+	public interface IGxContext
+	{
+		short Gx_err { get; set; }
+		msglist GX_msglist { get; set; }
+		IGxDataStore GetDataStore(string name);
+		void CommitDataStores(string program, IDataStoreProvider provider);
+		void RollbackDataStores(string program, IDataStoreProvider provider);
+		void CloseConnections();
+		void SetSubmitInitialConfig(IGxContext context);
+		void SetDefaultTheme(string theme, bool isDsoTheme = false);
+		string GetMessage(string id, params object[] args);
+		IGxSession GetSession();
+	}
+
+	public class GxContext : IGxContext
+	{
+		readonly Dictionary<string, GxDataStore> dataStores = new Dictionary<string, GxDataStore>();
+		IGxSession session;
+
+		public short Gx_err { get; set; }
+		public msglist GX_msglist { get; set; } = new msglist();
+
+		public IGxDataStore GetDataStore(string name)
+		{
+			if (!dataStores.TryGetValue(name, out GxDataStore store))
+			{
+				store = new GxDataStore();
+				dataStores[name] = store;
+			}
+			return store;
+		}
+
+		public void CommitDataStores(string program, IDataStoreProvider provider)
+		{
+			foreach (GxDataStore store in dataStores.Values)
+				store.Commit();
+		}
+
+		public void RollbackDataStores(string program, IDataStoreProvider provider)
+		{
+			foreach (GxDataStore store in dataStores.Values)
+				store.Rollback();
+		}
+
+		public void CloseConnections()
+		{
+			foreach (GxDataStore store in dataStores.Values)
+				store.Close();
+		}
+
+		/// <summary>A submitted program starts with the caller's session.</summary>
+		public void SetSubmitInitialConfig(IGxContext context)
+		{
+			session = context.GetSession();
+		}
+
+		public void SetDefaultTheme(string theme, bool isDsoTheme = false)
+		{
+			Theme = theme;
+		}
+
+		public string Theme { get; private set; }
+
+		public string GetMessage(string id, params object[] args)
+		{
+			string text = Messages.Text(id);
+			object[] values = args != null && args.Length == 1 && args[0] is object[] inner ? inner : args;
+			return values != null && values.Length > 0 && !(values.Length == 1 && "".Equals(values[0]))
+				? string.Format(text, values) : text;
+		}
+
+		/// <summary>The web session when there is a request, else one kept by this context.</summary>
+		public IGxSession GetSession()
+		{
+			if (session == null)
+				session = HttpContext.Current?.Session != null ? (IGxSession)new GxWebSession(HttpContext.Current.Session) : new GxWebSession();
+			return session;
+		}
+	}
+
+	/// <summary>The standard messages, by id.</summary>
+	static class Messages
+	{
+		static readonly Dictionary<string, string> texts = new Dictionary<string, string>
+		{
+			{ "GXM_noupdate", "No se pudo actualizar: el registro ya existe." },
+			{ "GXM_lock", "El registro de {0} está bloqueado por otro usuario." },
+			{ "GXM_waschg", "El registro de {0} fue cambiado por otro usuario." },
+			{ "GXM_recdeleted", "El registro fue eliminado por otro usuario." },
+			{ "GXM_getbeforeupd", "Debe leer el registro antes de modificarlo." },
+			{ "GXM_getbeforedlt", "Debe leer el registro antes de eliminarlo." },
+			{ "GXM_keynfound", "No existe un registro con esa clave." },
+			{ "GXM_sucadded", "Datos agregados." },
+			{ "GXM_sucupdated", "Datos actualizados." },
+			{ "GXM_sucdeleted", "Datos eliminados." },
+			{ "GXM_unexp", "Error inesperado." },
+			{ "GXM_badnum", "Número no válido." },
+			{ "GXM_faildate", "Fecha no válida en {0}." },
+			{ "GXM_badtime", "Hora no válida." },
+		};
+
+		public static string Text(string id)
+		{
+			return texts.TryGetValue(id, out string text) ? text : id;
+		}
+	}
+
+	/// <summary>The messages that a program leaves for its caller or its page.</summary>
+	public class msglist
+	{
+		readonly List<Message> items = new List<Message>();
+
+		public class Message
+		{
+			public string Text;
+			public string Id;
+			public int Type;
+			public string Control;
+		}
+
+		public IList<Message> Items => items;
+
+		public void addItem(string text)
+		{
+			addItem(text, "", 0, "");
+		}
+
+		public void addItem(string text, int type, string control)
+		{
+			addItem(text, "", type, control);
+		}
+
+		public void addItem(string text, string id, int type, string control)
+		{
+			items.Add(new Message { Text = text, Id = id, Type = type, Control = control });
+		}
+
+		public void removeAllItems()
+		{
+			items.Clear();
+		}
+	}
+}
