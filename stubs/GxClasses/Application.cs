@@ -9,7 +9,7 @@ using GeneXus.Http;
 
 namespace GeneXus.Application
 {
-	public interface IGxContext
+	public partial interface IGxContext
 	{
 		short Gx_err { get; set; }
 		msglist GX_msglist { get; set; }
@@ -23,7 +23,7 @@ namespace GeneXus.Application
 		IGxSession GetSession();
 	}
 
-	public class GxContext : IGxContext
+	public partial class GxContext : IGxContext
 	{
 		readonly Dictionary<string, GxDataStore> dataStores = new Dictionary<string, GxDataStore>();
 		IGxSession session;
@@ -117,7 +117,7 @@ namespace GeneXus.Application
 	}
 
 	/// <summary>The messages that a program leaves for its caller or its page.</summary>
-	public class msglist
+	public partial class msglist
 	{
 		readonly List<Message> items = new List<Message>();
 

@@ -7,7 +7,7 @@ using GeneXus.Encryption;
 
 namespace GeneXus.Procedure
 {
-	public abstract class GXProcedure
+	public abstract partial class GXProcedure
 	{
 		protected IGxContext context;
 		protected bool IsMain;

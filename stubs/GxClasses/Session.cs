@@ -5,7 +5,7 @@ using System.Web.SessionState;
 
 namespace GeneXus.Http
 {
-	public interface IGxSession
+	public partial interface IGxSession
 	{
 		string Get(string key);
 		void Set(string key, string value);
