@@ -116,6 +116,20 @@ namespace Tests
 		}
 
 		[Test]
+		public void CargamenuBuildsTheMenuOfTheSessionProfiles()
+		{
+			Db.Exec("INSERT INTO PerfilMenu VALUES (1, 2, 'Notas'), (2, 9, 'Almacen'), (3, 5, 'Otro')");
+			Db.Exec("INSERT INTO Objeto VALUES (5, 'Nota', 'nota.aspx'), (6, 'Existencias', 'almacenexistencias.aspx'), (7, 'Otra', 'otra.aspx')");
+			Db.Exec("INSERT INTO PerfilMenuObjeto VALUES (1, 2, 5), (2, 9, 6), (3, 5, 7)");
+			GxContext context = SignedIn(2, "ADMI", 9, "ALMA");
+			new cargamenu(context).execute();
+			GeneXus.Utils.GXBaseCollection<SdtSlideDownMenuData_SlideDownMenuDataItem> menu = new GeneXus.Utils.GXBaseCollection<SdtSlideDownMenuData_SlideDownMenuDataItem>();
+			menu.FromJSonString(context.GetSession().Get("SLIDEMENU"));
+			Assert.That(menu.Select(g => g.gxTpr_Parenttitle + ":" + string.Join(",", g.gxTpr_Sections.Select(p => p.gxTpr_Sectiontitle + "=" + p.gxTpr_Sectionurl))),
+				Is.EqualTo(new[] { "Notas:Nota=nota.aspx", "Almacen:Existencias=almacenexistencias.aspx" }));
+		}
+
+		[Test]
 		public void LimpiabdEmptiesTheOperationalTables()
 		{
 			Db.Exec("INSERT INTO Sucursal (SucursalId, SucursalNombre) VALUES (1, 'Centro')");
