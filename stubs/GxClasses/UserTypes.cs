@@ -10,7 +10,7 @@ using GeneXus.Application;
 
 namespace GeneXus.Utils
 {
-	public abstract class GxUserType
+	public abstract partial class GxUserType
 	{
 		protected IGxContext context;
 
@@ -29,7 +29,7 @@ namespace GeneXus.Utils
 	}
 
 	/// <summary>A collection whose items are numbered from 1, as the generated code reads them.</summary>
-	public class GXBaseCollection<T> : List<T> where T : class
+	public partial class GXBaseCollection<T> : List<T> where T : class
 	{
 		protected IGxContext context;
 
