@@ -21,3 +21,5 @@ namespace GeneXus.XML { }
 namespace GeneXus.XMLSerialize { }
 namespace GeneXus.Xml { }
 namespace com.genexus.search { }
+namespace GeneXus.Security { }
+namespace GeneXus.Services { }

@@ -38,7 +38,7 @@ namespace GeneXus.Utils
 		}
 	}
 
-	public static class DateTimeUtil
+	public static partial class DateTimeUtil
 	{
 		public static DateTime Today(IGxContext context) => DateTime.Today;
 
