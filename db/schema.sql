@@ -36,6 +36,14 @@ CREATE TABLE [Asueto] (
   PRIMARY KEY ([AsuetoId])
 );
 
+CREATE TABLE [Ausentismo] (
+  [AusentismoId] SMALLINT NOT NULL,
+  [PodologoId] SMALLINT,
+  [AusentismoFecha] DATE,
+  [AusentismoJustificado] BIT,
+  PRIMARY KEY ([AusentismoId])
+);
+
 CREATE TABLE [Cita] (
   [CitaId] INT NOT NULL,
   [PacienteId] SMALLINT,
@@ -44,6 +52,9 @@ CREATE TABLE [Cita] (
   [CitaEstatus] NCHAR(1),
   [CitaHora] DATETIME,
   [CitaFecha] DATE,
+  [CitaFormaPago] NCHAR(1),
+  [CitaTotal] DECIMAL(10,2),
+  [ComisionCitas] DECIMAL(10,2),
   PRIMARY KEY ([CitaId])
 );
 
@@ -168,13 +179,23 @@ CREATE TABLE [Podologo] (
   [PodologoNombre] NCHAR(200),
   [PodologoAtiendeCitas] BIT,
   [PodologoTipo] NCHAR(1),
+  [PodologoEstatus] NCHAR(1),
+  [PodologoSueldoDiario] SMALLINT,
   PRIMARY KEY ([PodologoId])
 );
 
 CREATE TABLE [PodologoSucursal] (
   [PodologoId] SMALLINT NOT NULL,
   [SucursalId] SMALLINT NOT NULL,
+  [PodologoSueldoSemanal] DECIMAL(10,2),
   PRIMARY KEY ([PodologoId], [SucursalId])
+);
+
+CREATE TABLE [PodologoSucursalHorario] (
+  [PodologoId] SMALLINT NOT NULL,
+  [SucursalId] SMALLINT NOT NULL,
+  [PodologoHorarioSucursalDia] SMALLINT NOT NULL,
+  PRIMARY KEY ([PodologoId], [SucursalId], [PodologoHorarioSucursalDia])
 );
 
 CREATE TABLE [Producto] (
@@ -287,6 +308,9 @@ CREATE TABLE [Venta] (
   [VentaEstatus] NCHAR(1),
   [VentaFecha] DATE,
   [UsuarioId] NCHAR(12),
+  [VentaFormaPago] NCHAR(1),
+  [VentaTotal] DECIMAL(10,2),
+  [VentaTotalComisiones] DECIMAL(10,2),
   PRIMARY KEY ([VentaId])
 );
 
