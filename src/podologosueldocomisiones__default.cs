@@ -82,22 +82,7 @@ namespace GeneXus.Programs {
          {
             GXv_int3[2] = 1;
          }
-         if ( ! (DateTime.MinValue==AV12FechaInicial) )
-         {
-            AddWhere(sWhereString, "([CitaFecha] >= @AV12FechaInicial)");
-         }
-         else
-         {
-            GXv_int3[3] = 1;
-         }
-         if ( ! (DateTime.MinValue==AV11FechaFinal) )
-         {
-            AddWhere(sWhereString, "([CitaFecha] <= @AV11FechaFinal)");
-         }
-         else
-         {
-            GXv_int3[4] = 1;
-         }
+         AddPeriodWhere(sWhereString, GXv_int3, 3, "[CitaFecha]", AV12FechaInicial, AV11FechaFinal);
          scmdbuf += sWhereString;
          scmdbuf += " ORDER BY [CitaId]";
          GXv_Object4[0] = scmdbuf;
@@ -120,22 +105,7 @@ namespace GeneXus.Programs {
          Object[] GXv_Object6 = new Object[2] ;
          scmdbuf = "SELECT [PodologoId], [AusentismoFecha], [AusentismoJustificado], [AusentismoId] FROM [Ausentismo]";
          AddWhere(sWhereString, "([PodologoId] = @PodologoId)");
-         if ( ! (DateTime.MinValue==AV12FechaInicial) )
-         {
-            AddWhere(sWhereString, "([AusentismoFecha] >= @AV12FechaInicial)");
-         }
-         else
-         {
-            GXv_int5[1] = 1;
-         }
-         if ( ! (DateTime.MinValue==AV11FechaFinal) )
-         {
-            AddWhere(sWhereString, "([AusentismoFecha] <= @AV11FechaFinal)");
-         }
-         else
-         {
-            GXv_int5[2] = 1;
-         }
+         AddPeriodWhere(sWhereString, GXv_int5, 1, "[AusentismoFecha]", AV12FechaInicial, AV11FechaFinal);
          scmdbuf += sWhereString;
          scmdbuf += " ORDER BY [AusentismoId]";
          GXv_Object6[0] = scmdbuf;
@@ -162,27 +132,41 @@ namespace GeneXus.Programs {
          scmdbuf = "SELECT [PodologoId], [SucursalId], [VentaEstatus], [VentaFecha], [VentaId], [VentaTotalComisiones] FROM [Venta]";
          AddWhere(sWhereString, "([PodologoId] = @PodologoId and [SucursalId] = @SucursalId)");
          AddWhere(sWhereString, "([VentaEstatus] = 'E')");
-         if ( ! (DateTime.MinValue==AV12FechaInicial) )
-         {
-            AddWhere(sWhereString, "([VentaFecha] >= @AV12FechaInicial)");
-         }
-         else
-         {
-            GXv_int7[2] = 1;
-         }
-         if ( ! (DateTime.MinValue==AV11FechaFinal) )
-         {
-            AddWhere(sWhereString, "([VentaFecha] <= @AV11FechaFinal)");
-         }
-         else
-         {
-            GXv_int7[3] = 1;
-         }
+         AddPeriodWhere(sWhereString, GXv_int7, 2, "[VentaFecha]", AV12FechaInicial, AV11FechaFinal);
          scmdbuf += sWhereString;
          scmdbuf += " ORDER BY [VentaId]";
          GXv_Object8[0] = scmdbuf;
          GXv_Object8[1] = GXv_int7;
          return GXv_Object8 ;
+      }
+
+      /// <summary>
+      /// The period's conditions on a date column, whose two parameters start at position first:
+      /// each date that is empty leaves out its condition and flags its parameter.
+      /// </summary>
+      private void AddPeriodWhere( StringBuilder sWhereString ,
+                                   short[] skip ,
+                                   int first ,
+                                   string column ,
+                                   DateTime AV12FechaInicial ,
+                                   DateTime AV11FechaFinal )
+      {
+         if ( ! (DateTime.MinValue==AV12FechaInicial) )
+         {
+            AddWhere(sWhereString, "("+column+" >= @AV12FechaInicial)");
+         }
+         else
+         {
+            skip[first] = 1;
+         }
+         if ( ! (DateTime.MinValue==AV11FechaFinal) )
+         {
+            AddWhere(sWhereString, "("+column+" <= @AV11FechaFinal)");
+         }
+         else
+         {
+            skip[first+1] = 1;
+         }
       }
 
       public override Object[] getDynamicStatement( int cursor ,

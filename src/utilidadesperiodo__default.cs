@@ -250,7 +250,7 @@ namespace GeneXus.Programs {
                   ((decimal[]) buf[6])[0] = rslt.getDecimal(7);
                   break;
                case 4 :
-                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  ((short[]) buf[0])[0] = rslt.getShort(1);
                   ((short[]) buf[1])[0] = rslt.getShort(2);
                   ((string[]) buf[2])[0] = rslt.getString(3, 200);
                   ((short[]) buf[3])[0] = rslt.getShort(4);
