@@ -33,13 +33,7 @@ namespace GeneXus.Utils
 	public class GxSimpleCollection<T> : List<T>
 	{
 		/// <summary>Position 0 appends; any other puts the value at that 1-based position.</summary>
-		public void Add(T item, int position)
-		{
-			if (position == 0)
-				Add(item);
-			else
-				Insert(position - 1, item);
-		}
+		public void Add(T item, int position) => Insert(position == 0 ? Count : position - 1, item);
 
 		public T GetNumeric(int i) => this[i - 1];
 	}
