@@ -97,6 +97,7 @@ namespace GeneXus.Application
 			{ "GXM_noupdate", "No se pudo actualizar: el registro ya existe." },
 			{ "GXM_lock", "El registro de {0} está bloqueado por otro usuario." },
 			{ "GXM_waschg", "El registro de {0} fue cambiado por otro usuario." },
+			{ "GXM_del", "No se puede eliminar: hay registros de {0} que lo usan." },
 			{ "GXM_recdeleted", "El registro fue eliminado por otro usuario." },
 			{ "GXM_getbeforeupd", "Debe leer el registro antes de modificarlo." },
 			{ "GXM_getbeforedlt", "Debe leer el registro antes de eliminarlo." },

@@ -22,6 +22,7 @@ namespace GeneXus.Data
 	public interface IGxDataStore
 	{
 		SqliteConnection Connection { get; }
+		NTier.SmartCacheProvider SmartCacheProvider { get; }
 		void Commit();
 		void Rollback();
 		void Close();
@@ -33,6 +34,8 @@ namespace GeneXus.Data
 		static readonly object createLock = new object();
 		SqliteConnection connection;
 		SqliteTransaction transaction;
+
+		public NTier.SmartCacheProvider SmartCacheProvider { get; } = new NTier.SmartCacheProvider();
 
 		public SqliteConnection Connection
 		{
@@ -458,6 +461,7 @@ namespace GeneXus.Data.NTier
 		static readonly Regex convert = new Regex(@"\bconvert\(\s*(\w+)\s*,\s*([^()]+?)\s*\)", RegexOptions.IgnoreCase);
 		static readonly Regex concatBefore = new Regex(@"('[^']*')\s*\+\s*");
 		static readonly Regex concatAfter = new Regex(@"\s*\+\s*('[^']*')");
+		static readonly Regex identity = new Regex(@"\bSCOPE_IDENTITY\(\)", RegexOptions.IgnoreCase);
 
 		public static string ToSqlite(string sql)
 		{
@@ -470,6 +474,7 @@ namespace GeneXus.Data.NTier
 			sql = convert.Replace(sql, "CAST($2 AS $1)");
 			sql = concatBefore.Replace(sql, "$1 || ");
 			sql = concatAfter.Replace(sql, " || $1");
+			sql = identity.Replace(sql, "last_insert_rowid()");
 			return sql;
 		}
 	}

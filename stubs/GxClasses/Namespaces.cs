@@ -21,3 +21,4 @@ namespace GeneXus.XML { }
 namespace GeneXus.XMLSerialize { }
 namespace GeneXus.Xml { }
 namespace com.genexus.search { }
+namespace GeneXus.Configuration { }

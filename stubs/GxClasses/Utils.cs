@@ -42,6 +42,8 @@ namespace GeneXus.Utils
 	{
 		public static DateTime Today(IGxContext context) => DateTime.Today;
 
+		public static DateTime ResetTime(DateTime value) => value.Date;
+
 		public static DateTime ServerNow(IGxContext context, IDataStoreProvider provider)
 		{
 			DateTime now = DateTime.Now;
