@@ -30,10 +30,22 @@ CREATE TABLE [AlmacenSucursal] (
   PRIMARY KEY ([AlmacenId], [SucursalId])
 );
 
+-- AsuetoId is the one key that the database gives (asueto_bc reads it back after the insert):
+-- an INTEGER primary key is SQLite's identity column.
 CREATE TABLE [Asueto] (
-  [AsuetoId] SMALLINT NOT NULL,
+  [AsuetoId] INTEGER NOT NULL,
   [AsuetoMotivo] NCHAR(100),
+  [AsuetoFechaInicio] DATE,
+  [AsuetoFechaFin] DATE,
+  [AsuetoGeneral] BIT,
+  [SucursalId] SMALLINT,
   PRIMARY KEY ([AsuetoId])
+);
+
+CREATE TABLE [AsuetoPodologo] (
+  [AsuetoId] SMALLINT NOT NULL,
+  [PodologoId] SMALLINT NOT NULL,
+  PRIMARY KEY ([AsuetoId], [PodologoId])
 );
 
 CREATE TABLE [Cita] (
