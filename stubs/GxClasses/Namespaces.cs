@@ -23,3 +23,4 @@ namespace GeneXus.Xml { }
 namespace com.genexus.search { }
 namespace GeneXus.Security { }
 namespace GeneXus.Services { }
+namespace GeneXus.Configuration { }
