@@ -108,6 +108,8 @@ namespace GeneXus.Application
 			{ "GXM_badnum", "Número no válido." },
 			{ "GXM_faildate", "Fecha no válida en {0}." },
 			{ "GXM_badtime", "Hora no válida." },
+			{ "GXM_mustconfirm", "Datos correctos: confirme para guardarlos." },
+			{ "GXM_confdelete", "Confirme para eliminar los datos." },
 		};
 
 		public static string Text(string id)

@@ -6,7 +6,7 @@ using System.Text;
 
 namespace GeneXus.Encryption
 {
-	public static class Crypto
+	public static partial class Crypto
 	{
 		/// <summary>A new random key: 16 bytes written as 32 hex digits.</summary>
 		public static string GetEncryptionKey()

@@ -21,3 +21,10 @@ namespace GeneXus.XML { }
 namespace GeneXus.XMLSerialize { }
 namespace GeneXus.Xml { }
 namespace com.genexus.search { }
+namespace GeneXus.Cache { }
+namespace GeneXus.Controls { }
+namespace GeneXus.Diagnostics { }
+namespace GeneXus.Mail { }
+namespace GeneXus.Programs.geral { }
+namespace GeneXus.Services { }
+namespace GeneXus.WebServices { }

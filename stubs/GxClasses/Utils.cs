@@ -7,7 +7,7 @@ using GeneXus.Data.NTier;
 
 namespace GeneXus.Utils
 {
-	public static class StringUtil
+	public static partial class StringUtil
 	{
 		public static string RTrim(string s) => (s ?? "").TrimEnd(' ');
 		public static string LTrim(string s) => (s ?? "").TrimStart(' ');
@@ -38,7 +38,7 @@ namespace GeneXus.Utils
 		}
 	}
 
-	public static class DateTimeUtil
+	public static partial class DateTimeUtil
 	{
 		public static DateTime Today(IGxContext context) => DateTime.Today;
 
@@ -49,7 +49,7 @@ namespace GeneXus.Utils
 		}
 	}
 
-	public static class NumberUtil
+	public static partial class NumberUtil
 	{
 		static readonly Random random = new Random();
 
@@ -61,7 +61,7 @@ namespace GeneXus.Utils
 		}
 	}
 
-	public static class GXUtil
+	public static partial class GXUtil
 	{
 		public static void SaveToEventLog(string source, Exception e)
 		{

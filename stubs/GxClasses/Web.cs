@@ -1,8 +1,19 @@
-// Stand-in for the runtime library: the HTTP handler that the pages and the business components
-// derive from. Written from this project's own calls.
+// Stand-in for the runtime library: the HTTP handlers that the pages, the master page and the
+// business components derive from, and the request cycle of a page. Written from this project's
+// own calls. The 4GL's JavaScript client is not to be had: every request is a full page, drawn as
+// plain HTML, and every event comes as a form post.
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
 using System.Web;
 using System.Web.SessionState;
 using GeneXus.Application;
+using GeneXus.Encryption;
+using GeneXus.Utils;
+using GeneXus.WebControls;
 
 namespace GeneXus.Http
 {
@@ -29,9 +40,272 @@ namespace GeneXus.Http
 		{
 		}
 
+		/// <summary>Runs the page; a request that fails half-way leaves no transaction open.</summary>
 		public virtual void ProcessRequest(HttpContext httpContext)
 		{
-			webExecute();
+			try
+			{
+				webExecute();
+			}
+			finally
+			{
+				context.CloseConnections();
+			}
 		}
+	}
+
+	/// <summary>
+	/// A page. Its webExecute reads the URL parameters, then hands itself to the master page,
+	/// which runs its start (ExecuteStartEvent: the start event, the posted values and the posted
+	/// event) and draws it inside the frame (RenderHtmlHeaders, RenderHtmlOpenForm,
+	/// RenderHtmlContent, RenderHtmlCloseForm), unless the page asked for a redirect.
+	/// </summary>
+	public abstract partial class GXDataArea : GXHttpHandler
+	{
+		protected GXMasterPage MasterPageObj;
+		protected bool isStatic;
+		Dictionary<string, string> posted;
+		string[] parameters;
+		int nextParameter;
+		bool ajaxCallMode;
+		bool jsOutput = true;
+
+		public abstract void RenderHtmlHeaders();
+		public abstract void RenderHtmlOpenForm();
+		public abstract void RenderHtmlContent();
+		public abstract void RenderHtmlCloseForm();
+		public abstract short ExecuteStartEvent();
+		public abstract void DispatchEvents();
+		public abstract GXWebForm GetForm();
+		public abstract string GetPgmname();
+		public abstract string GetPgmdesc();
+
+		public virtual bool HasEnterEvent() => false;
+
+		public virtual string GetSelfLink() => "";
+
+		public virtual void initialize_properties()
+		{
+		}
+
+		public virtual bool SupportAjaxEvent() => false;
+
+		/// <summary>The events' descriptions are for the JavaScript client, which is not served.</summary>
+		public virtual void InitializeDynEvents()
+		{
+		}
+
+		protected void setEventMetadata(string eventName, string metadata)
+		{
+		}
+
+		protected static HttpRequest Request => HttpContext.Current.Request;
+
+		/// <summary>
+		/// The posted value of a field. Where a name comes more than once (the hidden _EventName
+		/// and the button that was pressed), the last value that is not empty counts.
+		/// </summary>
+		protected string cgiGet(string name) => Posted.TryGetValue(name, out string value) ? value : "";
+
+		protected void ChangePostValue(string name, string value) => Posted[name] = value;
+
+		protected void DeletePostValue(string name) => Posted.Remove(name);
+
+		Dictionary<string, string> Posted
+		{
+			get
+			{
+				if (posted == null)
+				{
+					posted = new Dictionary<string, string>();
+					NameValueCollection form = Request.Form;
+					foreach (string key in form.AllKeys)
+						if (key != null)
+							posted[key] = Array.FindLast(form.GetValues(key), v => v.Length > 0) ?? "";
+					GXWebGrid.MarkModifiedRows(posted);
+				}
+				return posted;
+			}
+		}
+
+		/// <summary>The name of an uploaded file, without its extension.</summary>
+		protected string CGIGetFileName(string name) => Path.GetFileNameWithoutExtension(UploadedFile(name));
+
+		/// <summary>The extension of an uploaded file, without the dot.</summary>
+		protected string CGIGetFileType(string name) => Path.GetExtension(UploadedFile(name)).TrimStart('.');
+
+		string UploadedFile(string name) => Request.Files[name]?.FileName ?? cgiGet(name);
+
+		/// <summary>
+		/// The URL's parameters in order: "page.aspx?INS,4,1", as formatLink writes them, or
+		/// "page.aspx?Mode=INS&amp;NotaId=4", where GetPar takes them by name.
+		/// </summary>
+		protected string GetFirstPar(string name)
+		{
+			nextParameter = 0;
+			return GetPar(name);
+		}
+
+		protected string GetPar(string name)
+		{
+			if (Request.Url.Query.Contains("="))
+				return Request.QueryString[name] ?? "";
+			return GetNextPar();
+		}
+
+		protected string GetNextPar()
+		{
+			if (parameters == null)
+			{
+				string query = Request.Url.Query.TrimStart('?');
+				parameters = query.Contains("=") ? Request.QueryString.GetValues(null) ?? new string[0] : query.Split(',');
+				for (int i = 0; i < parameters.Length; i++)
+					parameters[i] = HttpUtility.UrlDecode(parameters[i]);
+			}
+			return nextParameter < parameters.Length ? parameters[nextParameter++] : "";
+		}
+
+		/// <summary>A link to a page with its parameters in order, already encoded by the caller.</summary>
+		protected string formatLink(string url, object[] parms, string[] parmNames)
+		{
+			return parms.Length == 0 ? url : url + "?" + string.Join(",", parms);
+		}
+
+		protected string formatLink(string url) => url;
+
+		protected string UrlEncode(string value) => HttpUtility.UrlEncode(value ?? "");
+
+		/// <summary>The page goes to another one once its events are done.</summary>
+		protected void CallWebObject(string url)
+		{
+			context.wjLoc = url;
+		}
+
+		/// <summary>A call from the JavaScript client comes only with an AJAX request, which is not served.</summary>
+		protected bool IsValidAjaxCall(bool insideAjaxCall) => !insideAjaxCall || context.isAjaxRequest();
+
+		/// <summary>The client encrypts what it names in the first parameter; with no client, nothing is encrypted.</summary>
+		protected string DecryptAjaxCall(string value) => value;
+
+		protected void setAjaxCallMode() => ajaxCallMode = true;
+
+		protected void setAjaxEventMode() => ajaxCallMode = true;
+
+		protected bool isAjaxCallMode() => ajaxCallMode;
+
+		protected bool isFullAjaxMode() => false;
+
+		protected void dyncall(string method)
+		{
+			throw new NotSupportedException("The JavaScript client is not served, so no method is called through it: " + method);
+		}
+
+		/// <summary>The page is drawn whole on every request, so a changed value needs no message to the client.</summary>
+		protected void AssignAttri(string componentPrefix, bool sendAjax, string name, string value)
+		{
+		}
+
+		protected void AssignAttri(string componentPrefix, bool sendAjax, string name, bool value)
+		{
+		}
+
+		protected void AssignProp(string componentPrefix, bool sendAjax, string control, string property, string value, bool sendNow)
+		{
+		}
+
+		protected void AddString(string text) => context.WriteHtmlText(text);
+
+		protected void enableOutput() => context.OutputEnabled = true;
+
+		protected void disableOutput() => context.OutputEnabled = false;
+
+		protected bool isOutputEnabled() => context.OutputEnabled;
+
+		/// <summary>Script files are not served (the client is not to be had); the flag is kept all the same.</summary>
+		protected void enableJsOutput() => jsOutput = true;
+
+		protected void disableJsOutput() => jsOutput = false;
+
+		protected bool isJsOutputEnabled() => jsOutput;
+
+		/// <summary>No style sheet of the theme is shipped, so none is linked.</summary>
+		protected void AddStyleSheetFile(string file, string query)
+		{
+		}
+
+		protected void AddThemeStyleSheetFile(string prefix, string file, string query)
+		{
+		}
+
+		protected void CloseStyles()
+		{
+		}
+
+		/// <summary>The single-page mode of the client is not served.</summary>
+		protected void ValidateSpaRequest()
+		{
+		}
+
+		/// <summary>These send the state that the JavaScript client keeps; there is no client to keep it.</summary>
+		protected void SendAjaxEncryptionKey()
+		{
+		}
+
+		protected void SendSecurityToken(string prefix)
+		{
+		}
+
+		protected void SendComponentObjects()
+		{
+		}
+
+		protected void SendServerCommands()
+		{
+		}
+
+		protected void SendState()
+		{
+		}
+
+		/// <summary>Changes with every build of the program.</summary>
+		protected string GetCacheInvalidationToken() => GetType().Assembly.ManifestModule.ModuleVersionId.ToString("N");
+
+		protected string Encrypt64(string value, string key) => Crypto.Encrypt64(value, key);
+
+		protected string Decrypt64(string value, string key) => Crypto.Decrypt64(value, key);
+
+		/// <summary>A keyed hash of the value, with which the page checks on a post what it sent.</summary>
+		protected string GetEncryptedHash(string value, string key) => Crypto.Hash(value, key);
+
+		/// <summary>The value signed with the server's key.</summary>
+		protected string GetSecureSignedToken(string componentPrefix, string value, IGxContext context)
+		{
+			return Crypto.Hash(componentPrefix + value, Crypto.GetServerKey());
+		}
+
+		protected string GetSecureSignedToken(string componentPrefix, GxUserType value, IGxContext context)
+		{
+			return GetSecureSignedToken(componentPrefix, value.ToJSonString(), context);
+		}
+
+		/// <summary>The response is written as the page goes; this sends what is written so far.</summary>
+		protected void flushBuffer()
+		{
+			HttpContext.Current?.Response.Flush();
+		}
+	}
+
+	/// <summary>The frame around the pages: it runs the page that it holds and draws it inside itself.</summary>
+	public abstract partial class GXMasterPage : GXHttpHandler
+	{
+		protected GXDataArea DataArea;
+
+		/// <summary>The page that this frame holds; single-page requests are not served, so isSpa changes nothing.</summary>
+		public void setDataArea(GXDataArea dataArea, bool isSpa)
+		{
+			DataArea = dataArea;
+		}
+
+		public abstract void master_styles();
 	}
 }

@@ -1,0 +1,355 @@
+// Stand-in for the runtime library: the controls that the pages fill and draw (the form, grids with
+// their rows and columns, combo boxes, check boxes) as plain HTML. Written from this project's own
+// calls; the JavaScript client that draws them in the product is not to be had.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Text;
+using System.Web;
+using System.Web.Script.Serialization;
+using GeneXus.Application;
+using GeneXus.Utils;
+
+namespace GeneXus.WebControls
+{
+	/// <summary>The page's form: its caption, colours and the meta tags of its head.</summary>
+	public class GXWebForm
+	{
+		public string Internalname { get; set; } = "";
+		public string Caption { get; set; } = "";
+		public string Class { get; set; } = "";
+		public string Headerrawhtml { get; set; } = "";
+		public string Background { get; set; } = "";
+		public int Backcolor { get; set; }
+		public int Textcolor { get; set; }
+		public GXMeta Meta { get; } = new GXMeta();
+		public GXMeta Metaequiv { get; } = new GXMeta();
+		public GXBaseCollection<string> Jscriptsrc { get; } = new GXBaseCollection<string>();
+	}
+
+	/// <summary>Meta tags of a page's head, by name (or by http-equiv) and content.</summary>
+	public class GXMeta
+	{
+		public List<KeyValuePair<string, string>> Items { get; } = new List<KeyValuePair<string, string>>();
+
+		public void addItem(string name, string content, int position)
+		{
+			Items.Add(new KeyValuePair<string, string>(name, content));
+		}
+	}
+
+	/// <summary>The HTML of the controls, for the grids' cells and the page's own fields alike.</summary>
+	public static class GXHtml
+	{
+		public static string Attr(string value) => HttpUtility.HtmlAttributeEncode(value ?? "");
+
+		/// <summary>
+		/// An enabled field is an input; a disabled one shows its text. Both post their value, as
+		/// the client posts every field of the form.
+		/// </summary>
+		public static void Edit(IGxContext context, string name, string value, string display, bool enabled, string type, int length)
+		{
+			if (enabled)
+				context.WriteHtmlText("<input type=\"" + Attr(type) + "\" name=\"" + Attr(name) + "\" id=\"" + Attr(name) + "\" value=\"" + Attr(value) + "\""
+					+ (length > 0 ? " maxlength=\"" + length + "\" size=\"" + Math.Min(length, 40) + "\"" : "") + "/>");
+			else
+				Text(context, name, string.IsNullOrEmpty(display) ? value : display, value);
+		}
+
+		/// <summary>The text of a field that cannot be changed, and the value that it posts.</summary>
+		public static void Text(IGxContext context, string name, string text, string value)
+		{
+			context.WriteHtmlText("<span id=\"" + Attr(name) + "\">" + HttpUtility.HtmlEncode((text ?? "").Trim()) + "</span>"
+				+ "<input type=\"hidden\" name=\"" + Attr(name) + "\" value=\"" + Attr(value) + "\"/>");
+		}
+
+		public static void Select(IGxContext context, GXCombobox combo, string name, string value, bool enabled)
+		{
+			if (!enabled)
+			{
+				Text(context, name, combo.Description(value), value);
+				return;
+			}
+			context.WriteHtmlText("<select name=\"" + Attr(name) + "\" id=\"" + Attr(name) + "\">");
+			foreach (KeyValuePair<string, string> item in combo.Items)
+				context.WriteHtmlText("<option value=\"" + Attr(item.Key) + "\"" + (StringUtil.StrCmp(item.Key, value) == 0 ? " selected" : "") + ">"
+					+ HttpUtility.HtmlEncode(item.Value) + "</option>");
+			context.WriteHtmlText("</select>");
+		}
+
+		/// <summary>A check box posts checkedValue when it is ticked and nothing when it is not, disabled or not.</summary>
+		public static void Checkbox(IGxContext context, string name, bool isChecked, string checkedValue, bool enabled)
+		{
+			context.WriteHtmlText("<input type=\"checkbox\" name=\"" + Attr(name) + "\" id=\"" + Attr(name) + "\" value=\"" + Attr(checkedValue) + "\""
+				+ (isChecked ? " checked" : "") + (enabled ? "" : " disabled") + "/>"
+				+ (!enabled && isChecked ? "<input type=\"hidden\" name=\"" + Attr(name) + "\" value=\"" + Attr(checkedValue) + "\"/>" : ""));
+		}
+	}
+
+	/// <summary>
+	/// A grid: its columns and the rows that the page sends, drawn as an HTML table. Its hidden
+	/// values (GridValuesHidden) hold what each row showed in its fields, so that on the post a row
+	/// whose fields were changed counts as modified, as the client would have marked it.
+	/// </summary>
+	public class GXWebGrid
+	{
+		const string ValuesSuffix = "ContainerDataV";
+		readonly Dictionary<string, string> properties = new Dictionary<string, string>();
+		readonly List<Dictionary<string, string>> columns = new List<Dictionary<string, string>>();
+		readonly List<GXWebRow> rows = new List<GXWebRow>();
+		string[] titles = new string[0];
+
+		public GXWebGrid(IGxContext context)
+		{
+		}
+
+		public void AddObjectProperty(string name, object value)
+		{
+			properties[name] = Convert.ToString(value, CultureInfo.InvariantCulture);
+		}
+
+		public void AddColumnProperties(GXWebColumn column) => columns.Add(column.Properties);
+
+		public void AddRow(GXWebRow row) => rows.Add(row);
+
+		/// <summary>The titles over the columns, in the order that the rows add their cells.</summary>
+		public void SetColumnTitles(params string[] columnTitles) => titles = columnTitles;
+
+		public string ToJavascriptSource() => Json(new Dictionary<string, object> { { "Properties", properties }, { "Columns", columns } });
+
+		public string GridValuesHidden()
+		{
+			List<object> values = new List<object>();
+			foreach (GXWebRow row in rows)
+				values.Add(new Dictionary<string, object> { { "Modified", row.ModifiedFlag ?? "" }, { "Values", row.PostedValues() } });
+			return Json(values);
+		}
+
+		/// <summary>JSON that can stand inside a quoted HTML attribute.</summary>
+		static string Json(object value) => new JavaScriptSerializer().Serialize(value).Replace("&", "\\u0026");
+
+		/// <summary>In the posted values, sets the modified flag of each row whose fields differ from what it showed.</summary>
+		public static void MarkModifiedRows(Dictionary<string, string> posted)
+		{
+			foreach (string key in new List<string>(posted.Keys))
+			{
+				if (!key.EndsWith(ValuesSuffix, StringComparison.Ordinal) || posted[key].Length == 0)
+					continue;
+				foreach (Dictionary<string, object> row in new JavaScriptSerializer().Deserialize<List<Dictionary<string, object>>>(posted[key]))
+				{
+					string flag = (string)row["Modified"];
+					foreach (KeyValuePair<string, object> field in (Dictionary<string, object>)row["Values"])
+						if (flag.Length > 0 && posted.TryGetValue(field.Key, out string value) && value != (string)field.Value)
+							posted[flag] = "1";
+				}
+			}
+		}
+
+		internal void Render(IGxContext context, string internalName)
+		{
+			context.WriteHtmlText("<table id=\"" + GXHtml.Attr(internalName) + "\" class=\"" + GXHtml.Attr(properties.TryGetValue("Class", out string cls) ? cls : "") + "\">");
+			if (titles.Length > 0)
+			{
+				StringBuilder header = new StringBuilder("<tr>");
+				foreach (string title in titles)
+					header.Append("<th>").Append(HttpUtility.HtmlEncode(title)).Append("</th>");
+				context.WriteHtmlText(header.Append("</tr>").ToString());
+			}
+			foreach (GXWebRow row in rows)
+				row.Render(context);
+			context.WriteHtmlTextNl("</table>");
+		}
+	}
+
+	/// <summary>One row of a grid: its cells, each a control with the properties that the page gives it.</summary>
+	public class GXWebRow
+	{
+		readonly List<KeyValuePair<string, object[]>> cells = new List<KeyValuePair<string, object[]>>();
+
+		public static GXWebRow GetNew(IGxContext context) => new GXWebRow();
+
+		/// <summary>The hidden field that marks the row as modified (nIsMod_...), which the client would set.</summary>
+		internal string ModifiedFlag { get; private set; }
+
+		/// <summary>
+		/// A cell. "edit": name, value, shown value, ..., enabled at 17, input type at 19, length
+		/// at 25; "combobox": the combo box, name, value, ..., enabled at 10; "bitmap": name, image
+		/// URL, link; "blob": name, file, URL.
+		/// </summary>
+		public void AddColumnProperties(string type, int span, bool ajaxCall, object[] props)
+		{
+			cells.Add(new KeyValuePair<string, object[]>(type, props));
+		}
+
+		internal void AddHidden(string name)
+		{
+			if (name.StartsWith("nIsMod_", StringComparison.Ordinal))
+				ModifiedFlag = name;
+		}
+
+		/// <summary>The values that the row's enabled fields post as it showed them (a list whose value is not among its items posts its first).</summary>
+		internal Dictionary<string, string> PostedValues()
+		{
+			Dictionary<string, string> values = new Dictionary<string, string>();
+			foreach (KeyValuePair<string, object[]> cell in cells)
+			{
+				object[] p = cell.Value;
+				if (cell.Key == "edit" && Convert.ToInt32(p[17]) != 0)
+					values[(string)p[0]] = (string)p[1];
+				else if (cell.Key == "combobox" && Convert.ToInt32(p[10]) != 0)
+					values[(string)p[1]] = ((GXCombobox)p[0]).getValidValue((string)p[2]);
+			}
+			return values;
+		}
+
+		internal void Render(IGxContext context)
+		{
+			context.WriteHtmlText("<tr>");
+			foreach (KeyValuePair<string, object[]> cell in cells)
+			{
+				object[] p = cell.Value;
+				context.WriteHtmlText("<td>");
+				switch (cell.Key)
+				{
+					case "edit":
+						GXHtml.Edit(context, (string)p[0], (string)p[1], (string)p[2], Convert.ToInt32(p[17]) != 0, (string)p[19], Convert.ToInt32(p[25]));
+						break;
+					case "combobox":
+						GXHtml.Select(context, (GXCombobox)p[0], (string)p[1], (string)p[2], Convert.ToInt32(p[10]) != 0);
+						break;
+					case "bitmap":
+						if (((string)p[1]).Length > 0)
+							context.WriteHtmlText("<img id=\"" + GXHtml.Attr((string)p[0]) + "\" src=\"" + GXHtml.Attr((string)p[1]) + "\" alt=\"\"/>");
+						break;
+					case "blob":
+						// A file is sent with a multipart form, which the pages' forms are not: the cell shows the file's name.
+						GXHtml.Text(context, (string)p[0], System.IO.Path.GetFileName((string)p[1]), "");
+						break;
+					default:
+						throw new NotSupportedException("A grid cell of type " + cell.Key + " is not drawn yet.");
+				}
+				context.WriteHtmlText("</td>");
+			}
+			context.WriteHtmlTextNl("</tr>");
+		}
+	}
+
+	/// <summary>A grid column's properties (value, enabled) for the client.</summary>
+	public class GXWebColumn
+	{
+		internal Dictionary<string, string> Properties { get; } = new Dictionary<string, string>();
+
+		public static GXWebColumn GetNew(bool ajaxCall) => new GXWebColumn();
+
+		public void AddObjectProperty(string name, object value)
+		{
+			Properties[name] = Convert.ToString(value, CultureInfo.InvariantCulture);
+		}
+	}
+
+	/// <summary>A combo box: its values with their descriptions, in the order added.</summary>
+	public class GXCombobox
+	{
+		public string Name { get; set; } = "";
+		public string WebTags { get; set; } = "";
+		public string CurrentValue { get; set; } = "";
+		public int Enabled { get; set; } = 1;
+		internal List<KeyValuePair<string, string>> Items { get; } = new List<KeyValuePair<string, string>>();
+
+		public int ItemCount => Items.Count;
+
+		/// <summary>Adds a value, or gives a value already there its new description.</summary>
+		public void addItem(string value, string description, int position)
+		{
+			int at = Items.FindIndex(i => StringUtil.StrCmp(i.Key, value) == 0);
+			if (at >= 0)
+				Items[at] = new KeyValuePair<string, string>(value, description);
+			else
+				Items.Add(new KeyValuePair<string, string>(value, description));
+		}
+
+		/// <summary>The value when the list has it; otherwise the list's first value.</summary>
+		public string getValidValue(string value)
+		{
+			if (Items.Exists(i => StringUtil.StrCmp(i.Key, value) == 0))
+				return value;
+			return Items.Count > 0 ? Items[0].Key : value;
+		}
+
+		internal string Description(string value) => Items.Find(i => StringUtil.StrCmp(i.Key, value) == 0).Value ?? value;
+
+		public string ToJavascriptSource() => new JavaScriptSerializer().Serialize(Items.ConvertAll(i => new[] { i.Key, i.Value }));
+	}
+
+	/// <summary>A check box: the value that it posts when ticked.</summary>
+	public class GXCheckbox
+	{
+		public string Name { get; set; } = "";
+		public string WebTags { get; set; } = "";
+		public string Caption { get; set; } = "";
+		public string CheckedValue { get; set; } = "";
+		public int Enabled { get; set; } = 1;
+	}
+}
+
+namespace GeneXus.Utils
+{
+	/// <summary>Named values in the order added; the page hashes their text to check them on the post.</summary>
+	public class GXProperties
+	{
+		readonly List<KeyValuePair<string, string>> items = new List<KeyValuePair<string, string>>();
+
+		public void Add(string name, string value) => items.Add(new KeyValuePair<string, string>(name, value));
+
+		public string ToJSonString()
+		{
+			Dictionary<string, string> values = new Dictionary<string, string>();
+			foreach (KeyValuePair<string, string> item in items)
+				values[item.Key] = item.Value;
+			return new JavaScriptSerializer().Serialize(values);
+		}
+
+		public override string ToString() => ToJSonString();
+	}
+
+	/// <summary>A file on the server, such as a receipt read from the database.</summary>
+	public class GxFile
+	{
+		readonly string baseDirectory;
+
+		public GxFile(string baseDirectory)
+		{
+			this.baseDirectory = baseDirectory;
+		}
+
+		public string Source { get; set; } = "";
+
+		/// <summary>0 when the last operation worked, 1 when it failed.</summary>
+		public int ErrCode { get; private set; }
+
+		string FullPath => System.IO.Path.Combine(baseDirectory, Source);
+
+		public bool HasExtension() => System.IO.Path.HasExtension(Source);
+
+		public string GetExtension() => System.IO.Path.GetExtension(Source).TrimStart('.');
+
+		/// <summary>Renames the file to the same name with this extension.</summary>
+		public void SetExtension(string extension)
+		{
+			string renamed = System.IO.Path.ChangeExtension(FullPath, extension);
+			try
+			{
+				if (renamed != FullPath)
+					System.IO.File.Move(FullPath, renamed);
+				Source = renamed;
+				ErrCode = 0;
+			}
+			catch (System.IO.IOException)
+			{
+				ErrCode = 1;
+			}
+		}
+
+		public string GetURI() => FullPath;
+	}
+}
