@@ -51,6 +51,9 @@ namespace GeneXus.Data
 							Run("PRAGMA journal_mode=WAL");
 							foreach (string script in new[] { "schema.sql", "seed.sql" })
 								Run(File.ReadAllText(ScriptFile(script)));
+							// Opened anew: the connection that made the file would keep a lock on it after its first transaction.
+							connection.Close();
+							connection.Open();
 						}
 					}
 				}
