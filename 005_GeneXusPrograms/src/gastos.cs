@@ -208,7 +208,7 @@ namespace GeneXus.Programs
 			returnInSub = false;
 			AV7RolId = 2;
 			AssignAttri("", false, "AV7RolId", StringUtil.LTrimStr( (decimal)(AV7RolId), 4, 0));
-			if ( ! new isauthorized(context).executeUdp( AV18Pgmname) )
+			if ( ! new validapermisoobjeto(context).executeUdp( AV18Pgmname) )
 			{
 				CallWebObject(formatLink("notauthorized.aspx", new object[] {UrlEncode(StringUtil.RTrim(AV18Pgmname))}, new string[] {"GxObject"}) );
 				context.wjLocDisableFrm = 1;

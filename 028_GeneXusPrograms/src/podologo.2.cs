@@ -292,7 +292,7 @@ namespace GeneXus.Programs {
       {
          /* Start Routine */
          returnInSub = false;
-         if ( ! new isauthorized(context).executeUdp( ref  AV12Pgmname) )
+         if ( ! new validapermisoobjeto(context).executeUdp( AV12Pgmname) )
          {
             CallWebObject(formatLink("notauthorized.aspx") + "?" + UrlEncode(StringUtil.RTrim(AV12Pgmname)));
             context.wjLocDisableFrm = 1;

@@ -350,7 +350,7 @@ namespace GeneXus.Programs {
          returnInSub = false;
          // Users without access are sent to the not-authorized page with this program's name. The
          // form is also disabled, so it cannot be submitted.
-         if ( ! new isauthorized(context).executeUdp(  AV15Pgmname) )
+         if ( ! new validapermisoobjeto(context).executeUdp(  AV15Pgmname) )
          {
             CallWebObject(formatLink("notauthorized.aspx", new object[] {UrlEncode(StringUtil.RTrim(AV15Pgmname))}, new string[] {"GxObject"}) );
             context.wjLocDisableFrm = 1;

@@ -568,7 +568,7 @@ namespace GeneXus.Programs
         protected void E110C2()
         {
             returnInSub = false;
-            if (!new isauthorized(context).executeUdp(AV11Pgmname))
+            if (!new validapermisoobjeto(context).executeUdp(AV11Pgmname))
             {
                 string f = "notauthorized.aspx";
                 object[] b = new object[] { UrlEncode(StringUtil.RTrim(AV11Pgmname)) };
