@@ -5,6 +5,7 @@ using GeneXus.Http;
 using GeneXus.Http.Server;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
+using GeneXus.Encryption;
 using GeneXus.WebControls;
 using System.Web.UI.WebControls;
 using System.Web.SessionState;
@@ -563,6 +564,429 @@ namespace GeneXus.Programs
             if ( GxWebError != 0 )
             {
                return  ;
+            }
+                }
+
+        /// <summary>
+        /// The start of every request: the Start event, then, on a post, the values that the form
+        /// sent back (the saved Z and O values, the header fields and the hidden state, checked
+        /// against the hash that the page signed them with); on a first visit, the note of the
+        /// keys in the URL, unless the page opens to insert one, as it does when it is given no
+        /// mode (the menu's link).
+        /// </summary>
+        protected void standaloneStartupServer( )
+        {
+            if ( String.IsNullOrEmpty(StringUtil.RTrim( Gx_mode)) )
+            {
+               Gx_mode = "INS";
+               AssignAttri("", false, "Gx_mode", Gx_mode);
+            }
+            /* Execute user event: Start */
+            E11052 ();
+            assign_properties_default( ) ;
+            if ( context.WillRedirect( ) )
+            {
+               return  ;
+            }
+            if ( StringUtil.StrCmp(context.GetRequestMethod( ), "POST") == 0 )
+            {
+               /* Read saved values. */
+               Z93NotaId = (int)(context.localUtil.CToN( cgiGet( "Z93NotaId"), ",", "."));
+               Z103AlmacenId = (int)(context.localUtil.CToN( cgiGet( "Z103AlmacenId"), ",", "."));
+               Z169NotaPagado = StringUtil.StrToBool( cgiGet( "Z169NotaPagado"));
+               Z160NotaFecha = context.localUtil.CToD( cgiGet( "Z160NotaFecha"), 0);
+               Z159NotaEstatus = (short)(context.localUtil.CToN( cgiGet( "Z159NotaEstatus"), ",", "."));
+               Z11SucursalId = (short)(context.localUtil.CToN( cgiGet( "Z11SucursalId"), ",", "."));
+               O168NotaTotalAbonos = context.localUtil.CToN( cgiGet( "O168NotaTotalAbonos"), ",", ".");
+               O163NotaTotal = context.localUtil.CToN( cgiGet( "O163NotaTotal"), ",", ".");
+               IsConfirmed = (short)(context.localUtil.CToN( cgiGet( "IsConfirmed"), ",", "."));
+               IsModified = (short)(context.localUtil.CToN( cgiGet( "IsModified"), ",", "."));
+               Gx_mode = cgiGet( "Mode");
+               nRC_GXsfl_83 = (int)(context.localUtil.CToN( cgiGet( "nRC_GXsfl_83"), ",", "."));
+               nRC_GXsfl_102 = (int)(context.localUtil.CToN( cgiGet( "nRC_GXsfl_102"), ",", "."));
+               nRC_GXsfl_125 = (int)(context.localUtil.CToN( cgiGet( "nRC_GXsfl_125"), ",", "."));
+               N11SucursalId = (short)(context.localUtil.CToN( cgiGet( "N11SucursalId"), ",", "."));
+               AV10Insert_SucursalId = (short)(context.localUtil.CToN( cgiGet( "vINSERT_SUCURSALID"), ",", "."));
+               A190ProductoCostoSucursal = context.localUtil.CToN( cgiGet( "PRODUCTOCOSTOSUCURSAL"), ",", ".");
+               A171NotaComprobanteExt = cgiGet( "NOTACOMPROBANTEEXT");
+               A172NotaComprobanteNombre = cgiGet( "NOTACOMPROBANTENOMBRE");
+               /* Read variables values. */
+               if ( ( ( context.localUtil.CToN( cgiGet( edtNotaId_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtNotaId_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) ) )
+               {
+                  GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "NOTAID");
+                  AnyError = 1;
+                  GX_FocusControl = edtNotaId_Internalname;
+                  wbErr = true;
+                  A93NotaId = 0;
+               }
+               else
+               {
+                  A93NotaId = (int)(context.localUtil.CToN( cgiGet( edtNotaId_Internalname), ",", "."));
+               }
+               if ( context.localUtil.VCDate( cgiGet( edtNotaFecha_Internalname), 2) == 0 )
+               {
+                  GX_msglist.addItem(context.GetMessage( "GXM_faildate", new   object[]  {"Nota Fecha"}), 1, "NOTAFECHA");
+                  AnyError = 1;
+                  GX_FocusControl = edtNotaFecha_Internalname;
+                  wbErr = true;
+                  A160NotaFecha = DateTime.MinValue;
+               }
+               else
+               {
+                  A160NotaFecha = context.localUtil.CToD( cgiGet( edtNotaFecha_Internalname), 2);
+               }
+               if ( ( ( context.localUtil.CToN( cgiGet( edtAlmacenId_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtAlmacenId_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) ) )
+               {
+                  GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "ALMACENID");
+                  AnyError = 1;
+                  GX_FocusControl = edtAlmacenId_Internalname;
+                  wbErr = true;
+                  A103AlmacenId = 0;
+               }
+               else
+               {
+                  A103AlmacenId = (int)(context.localUtil.CToN( cgiGet( edtAlmacenId_Internalname), ",", "."));
+               }
+               A142AlmacenNombre = cgiGet( edtAlmacenNombre_Internalname);
+               if ( ( ( context.localUtil.CToN( cgiGet( edtSucursalId_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet( edtSucursalId_Internalname), ",", ".") > Convert.ToDecimal( 9999 )) ) )
+               {
+                  GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "SUCURSALID");
+                  AnyError = 1;
+                  GX_FocusControl = edtSucursalId_Internalname;
+                  wbErr = true;
+                  A11SucursalId = 0;
+               }
+               else
+               {
+                  A11SucursalId = (short)(context.localUtil.CToN( cgiGet( edtSucursalId_Internalname), ",", "."));
+               }
+               A12SucursalNombre = cgiGet( edtSucursalNombre_Internalname);
+               A39SucursalTelefono = cgiGet( edtSucursalTelefono_Internalname);
+               A169NotaPagado = StringUtil.StrToBool( cgiGet( chkNotaPagado_Internalname));
+               cmbNotaEstatus.Name = cmbNotaEstatus_Internalname;
+               cmbNotaEstatus.CurrentValue = cgiGet( cmbNotaEstatus_Internalname);
+               A159NotaEstatus = (short)(NumberUtil.Val( cgiGet( cmbNotaEstatus_Internalname), "."));
+               A163NotaTotal = context.localUtil.CToN( cgiGet( edtNotaTotal_Internalname), ",", ".");
+               n163NotaTotal = false;
+               A167NotaResta = context.localUtil.CToN( cgiGet( edtNotaResta_Internalname), ",", ".");
+               A168NotaTotalAbonos = context.localUtil.CToN( cgiGet( edtNotaTotalAbonos_Internalname), ",", ".");
+               n168NotaTotalAbonos = false;
+               /* Check the hidden values that the page signed. */
+               GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
+               forbiddenHiddens = new GXProperties();
+               forbiddenHiddens.Add("hshsalt", "hshNota");
+               forbiddenHiddens.Add("Gx_mode", StringUtil.RTrim( context.localUtil.Format( Gx_mode, "@!")));
+               hsh = cgiGet( "hsh");
+               if ( StringUtil.StrCmp(GetEncryptedHash( ((object)forbiddenHiddens).ToString(), GXKey), hsh) != 0 )
+               {
+                  GXUtil.WriteLog("nota:[ SecurityCheckFailed value for]"+forbiddenHiddens.ToJSonString());
+                  GxWebError = 1;
+                  context.GX_webresponse.StatusCode = 403;
+                  AnyError = 1;
+                  return  ;
+               }
+               standaloneNotModal( ) ;
+            }
+            else
+            {
+               standaloneNotModal( ) ;
+               standaloneModal( ) ;
+               if ( ! IsIns( ) )
+               {
+                  getByPrimaryKey( ) ;
+                  if ( RcdFound28 != 1 )
+                  {
+                     GX_msglist.addItem(context.GetMessage( "GXM_keynfound", ""), "PrimaryKeyNotFound", 1, "NOTAID");
+                     AnyError = 1;
+                     GX_FocusControl = edtNotaId_Internalname;
+                  }
+               }
+            }
+        }
+
+        /// <summary>
+        /// The page opens with the mode and keys that its caller gives, so the buttons that move
+        /// between notes or pick one are hidden. Display and delete modes lock the header, and
+        /// display mode has nothing to confirm.
+        /// </summary>
+        protected void disable_std_buttons( )
+        {
+            bttBtn_first_Visible = 0;
+            AssignProp("", false, bttBtn_first_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttBtn_first_Visible), 5, 0), true);
+            bttBtn_previous_Visible = 0;
+            AssignProp("", false, bttBtn_previous_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttBtn_previous_Visible), 5, 0), true);
+            bttBtn_next_Visible = 0;
+            AssignProp("", false, bttBtn_next_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttBtn_next_Visible), 5, 0), true);
+            bttBtn_last_Visible = 0;
+            AssignProp("", false, bttBtn_last_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttBtn_last_Visible), 5, 0), true);
+            bttBtn_select_Visible = 0;
+            AssignProp("", false, bttBtn_select_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttBtn_select_Visible), 5, 0), true);
+            if ( IsDsp( ) || IsDlt( ) )
+            {
+               if ( IsDsp( ) )
+               {
+                  bttBtn_enter_Visible = 0;
+                  AssignProp("", false, bttBtn_enter_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttBtn_enter_Visible), 5, 0), true);
+               }
+               DisableAttributes0528( ) ;
+            }
+        }
+
+        /// <summary>
+        /// Once every level is checked (the first Confirm), the page asks for the second one that
+        /// saves, or deletes.
+        /// </summary>
+        protected void set_caption( )
+        {
+            if ( ( IsConfirmed == 1 ) && ( AnyError == 0 ) )
+            {
+               if ( IsDlt( ) )
+               {
+                  GX_msglist.addItem(context.GetMessage( "GXM_confdelete", ""), 0, "");
+               }
+               else
+               {
+                  GX_msglist.addItem(context.GetMessage( "GXM_mustconfirm", ""), 0, "");
+               }
+            }
+        }
+
+        /// <summary>
+        /// The form: the title, the header fields, the grids of products, payments and status
+        /// history with their totals, and the buttons.
+        /// </summary>
+        protected void DrawControls( )
+        {
+            GxWebStd.gx_div_start( context, divMaintable_Internalname, 1, "Table");
+            GxWebStd.gx_div_start( context, divTitlecontainer_Internalname, 1, "TableTop");
+            GxWebStd.gx_label_ctrl( context, lblTitle_Internalname, "Nota", 1, "Title");
+            GxWebStd.gx_div_end( context);
+            GxWebStd.gx_div_start( context, divToolbarcell_Internalname, 1, "ToolbarCell");
+            GxWebStd.gx_button_ctrl( context, bttBtn_first_Internalname, "|<", "FIRST", bttBtn_first_Visible, 1, "BtnFirst");
+            GxWebStd.gx_button_ctrl( context, bttBtn_previous_Internalname, "<", "PREVIOUS", bttBtn_previous_Visible, 1, "BtnPrevious");
+            GxWebStd.gx_button_ctrl( context, bttBtn_next_Internalname, ">", "NEXT", bttBtn_next_Visible, 1, "BtnNext");
+            GxWebStd.gx_button_ctrl( context, bttBtn_last_Internalname, ">|", "LAST", bttBtn_last_Visible, 1, "BtnLast");
+            GxWebStd.gx_button_ctrl( context, bttBtn_select_Internalname, "Seleccionar", "SELECT", bttBtn_select_Visible, 1, "BtnSelect");
+            GxWebStd.gx_div_end( context);
+            GxWebStd.gx_div_start( context, divFormcontainer_Internalname, 1, "FormContainer");
+            GxWebStd.gx_label_element( context, edtNotaId_Internalname, "Nota Id", "Label");
+            GxWebStd.gx_single_line_edit( context, edtNotaId_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(A93NotaId), 9, 0, ",", "")), StringUtil.LTrim( context.localUtil.Format( (decimal)(A93NotaId), "ZZZZZZZZ9")), 1, edtNotaId_Enabled, "text", 9);
+            GxWebStd.gx_label_element( context, edtNotaFecha_Internalname, "Nota Fecha", "Label");
+            GxWebStd.gx_single_line_edit( context, edtNotaFecha_Internalname, context.localUtil.Format(A160NotaFecha, "99/99/99"), context.localUtil.Format( A160NotaFecha, "99/99/99"), 1, edtNotaFecha_Enabled, "text", 8);
+            GxWebStd.gx_label_element( context, edtAlmacenId_Internalname, "Almacen Id", "Label");
+            GxWebStd.gx_single_line_edit( context, edtAlmacenId_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(A103AlmacenId), 9, 0, ",", "")), StringUtil.LTrim( context.localUtil.Format( (decimal)(A103AlmacenId), "ZZZZZZZZ9")), 1, edtAlmacenId_Enabled, "text", 9);
+            GxWebStd.gx_label_element( context, edtAlmacenNombre_Internalname, "Almacen Nombre", "Label");
+            GxWebStd.gx_single_line_edit( context, edtAlmacenNombre_Internalname, StringUtil.RTrim( A142AlmacenNombre), "", 1, edtAlmacenNombre_Enabled, "text", 200);
+            GxWebStd.gx_label_element( context, edtSucursalId_Internalname, "Sucursal Id", "Label");
+            GxWebStd.gx_single_line_edit( context, edtSucursalId_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(A11SucursalId), 4, 0, ",", "")), StringUtil.LTrim( context.localUtil.Format( (decimal)(A11SucursalId), "ZZZ9")), 1, edtSucursalId_Enabled, "text", 4);
+            GxWebStd.gx_label_element( context, edtSucursalNombre_Internalname, "Sucursal Nombre", "Label");
+            GxWebStd.gx_single_line_edit( context, edtSucursalNombre_Internalname, StringUtil.RTrim( A12SucursalNombre), "", 1, edtSucursalNombre_Enabled, "text", 200);
+            GxWebStd.gx_label_element( context, edtSucursalTelefono_Internalname, "Sucursal Telefono", "Label");
+            GxWebStd.gx_single_line_edit( context, edtSucursalTelefono_Internalname, StringUtil.RTrim( A39SucursalTelefono), "", 1, edtSucursalTelefono_Enabled, "tel", 20);
+            GxWebStd.gx_label_element( context, chkNotaPagado_Internalname, "Nota Pagado", "Label");
+            GxWebStd.gx_checkbox_ctrl( context, chkNotaPagado_Internalname, StringUtil.BoolToStr( A169NotaPagado), 1, chkNotaPagado.Enabled, "true");
+            GxWebStd.gx_label_element( context, cmbNotaEstatus_Internalname, "Nota Estatus", "Label");
+            GxWebStd.gx_combobox_ctrl1( context, cmbNotaEstatus, cmbNotaEstatus_Internalname, StringUtil.Trim( StringUtil.Str( (decimal)(A159NotaEstatus), 4, 0)), 1, cmbNotaEstatus.Enabled);
+            GxWebStd.gx_div_start( context, divProductotable_Internalname, 1, "Table");
+            GxWebStd.gx_label_ctrl( context, lblTitleproducto_Internalname, "Producto", 1, "SubTitle");
+            Gridnota_productoContainer.SetColumnTitles("Producto Id", "", "Producto Nombre", "Cantidad", "Costo Sucursal", "Sub Total");
+            gxdraw_Gridnota_producto( ) ;
+            GxWebStd.gx_div_end( context);
+            GxWebStd.gx_label_element( context, edtNotaTotal_Internalname, "Nota Total", "Label");
+            GxWebStd.gx_single_line_edit( context, edtNotaTotal_Internalname, StringUtil.LTrim( StringUtil.NToC( A163NotaTotal, 13, 2, ",", "")), StringUtil.LTrim( context.localUtil.Format( A163NotaTotal, "$ZZ,ZZ,ZZ9.99")), 1, edtNotaTotal_Enabled, "text", 13);
+            GxWebStd.gx_div_start( context, divAbonostable_Internalname, 1, "Table");
+            GxWebStd.gx_label_ctrl( context, lblTitleabonos_Internalname, "Abonos", 1, "SubTitle");
+            Gridnota_abonosContainer.SetColumnTitles("Abonos Id", "Fecha", "Cantidad", "Comprobante");
+            gxdraw_Gridnota_abonos( ) ;
+            GxWebStd.gx_div_end( context);
+            GxWebStd.gx_label_element( context, edtNotaResta_Internalname, "Nota Resta", "Label");
+            GxWebStd.gx_single_line_edit( context, edtNotaResta_Internalname, StringUtil.LTrim( StringUtil.NToC( A167NotaResta, 13, 2, ",", "")), StringUtil.LTrim( context.localUtil.Format( A167NotaResta, "$ZZ,ZZ,ZZ9.99")), 1, edtNotaResta_Enabled, "text", 13);
+            GxWebStd.gx_label_element( context, edtNotaTotalAbonos_Internalname, "Nota Total Abonos", "Label");
+            GxWebStd.gx_single_line_edit( context, edtNotaTotalAbonos_Internalname, StringUtil.LTrim( StringUtil.NToC( A168NotaTotalAbonos, 13, 2, ",", "")), StringUtil.LTrim( context.localUtil.Format( A168NotaTotalAbonos, "$ZZ,ZZ,ZZ9.99")), 1, edtNotaTotalAbonos_Enabled, "text", 13);
+            GxWebStd.gx_div_start( context, divHistoricotable_Internalname, 1, "Table");
+            GxWebStd.gx_label_ctrl( context, lblTitlehistorico_Internalname, "Historico", 1, "SubTitle");
+            Gridnota_historicoContainer.SetColumnTitles("Historico Id", "Estatus", "Fecha");
+            gxdraw_Gridnota_historico( ) ;
+            GxWebStd.gx_div_end( context);
+            GxWebStd.gx_div_end( context);
+            GxWebStd.gx_button_ctrl( context, bttBtn_enter_Internalname, "Confirmar", "ENTER", bttBtn_enter_Visible, bttBtn_enter_Enabled, "BtnEnter");
+            GxWebStd.gx_button_ctrl( context, bttBtn_cancel_Internalname, "Cancelar", "CANCEL", bttBtn_cancel_Visible, 1, "BtnCancel");
+            GxWebStd.gx_button_ctrl( context, bttBtn_delete_Internalname, "Eliminar", "DELETE", bttBtn_delete_Visible, bttBtn_delete_Enabled, "BtnDelete");
+            GxWebStd.gx_div_end( context);
+        }
+
+        /// <summary>
+        /// The event of a posted form. The first Confirm checks the note and every level of it;
+        /// the next one saves. Cancel goes back to the calling page, and LSCR loads the note of
+        /// the keys typed.
+        /// </summary>
+        protected void Process( )
+        {
+            if ( ( GxWebError == 0 ) && ( StringUtil.StrCmp(context.GetRequestMethod( ), "POST") == 0 ) && ! context.WillRedirect( ) )
+            {
+               sEvt = cgiGet( "_EventName");
+               EvtGridId = cgiGet( "_EventGridId");
+               EvtRowId = cgiGet( "_EventRowId");
+               if ( StringUtil.StrCmp(sEvt, "ENTER") == 0 )
+               {
+                  context.wbHandled = 1;
+                  if ( IsConfirmed == 0 )
+                  {
+                     CONFIRM_050( ) ;
+                     nKeyPressed = 3;
+                  }
+                  else
+                  {
+                     btn_enter( ) ;
+                  }
+               }
+               else if ( StringUtil.StrCmp(sEvt, "CANCEL") == 0 )
+               {
+                  context.wbHandled = 1;
+                  context.nUserReturn = 1;
+               }
+               else if ( StringUtil.StrCmp(sEvt, "DELETE") == 0 )
+               {
+                  context.wbHandled = 1;
+                  btn_delete( ) ;
+               }
+               else if ( StringUtil.StrCmp(sEvt, "LSCR") == 0 )
+               {
+                  context.wbHandled = 1;
+                  AfterKeyLoadScreen( ) ;
+               }
+            }
+        }
+
+        protected void AfterKeyLoadScreen( )
+        {
+            IsConfirmed = 0;
+            AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( (decimal)(IsConfirmed), 4, 0));
+            getEqualNoModal( ) ;
+            GX_FocusControl = edtNotaFecha_Internalname;
+            AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
+            standaloneNotModal( ) ;
+            standaloneModal( ) ;
+        }
+
+        /// <summary>
+        /// After a note is saved or deleted: its message, then the After Trn event, which returns
+        /// to the calling page.
+        /// </summary>
+        protected void AfterTrn( )
+        {
+            if ( trnEnded == 1 )
+            {
+               if ( ! String.IsNullOrEmpty(StringUtil.RTrim( endTrnMsgTxt)) )
+               {
+                  GX_msglist.addItem(endTrnMsgTxt, endTrnMsgCod, 0, "");
+               }
+               /* Execute user event: After Trn */
+               E12052 ();
+               trnEnded = 0;
+               IsConfirmed = 0;
+               AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( (decimal)(IsConfirmed), 4, 0));
+            }
+            endTrnMsgTxt = "";
+        }
+
+        /// <summary>
+        /// Checks the note and then each level in turn (products, payments, history), without
+        /// saving; each level changes the mode row by row, so the note's mode is put back after.
+        /// </summary>
+        protected void CONFIRM_050( )
+        {
+            BeforeValidate0528( ) ;
+            if ( AnyError == 0 )
+            {
+               if ( IsDlt( ) )
+               {
+                  OnDeleteControls0528( ) ;
+               }
+               else
+               {
+                  CheckExtendedTable0528( ) ;
+                  CloseExtendedTableCursors0528( ) ;
+               }
+            }
+            if ( AnyError == 0 )
+            {
+               sMode28 = Gx_mode;
+               CONFIRM_0529( ) ;
+               if ( AnyError == 0 )
+               {
+                  CONFIRM_0530( ) ;
+                  if ( AnyError == 0 )
+                  {
+                     CONFIRM_0531( ) ;
+                     if ( AnyError == 0 )
+                     {
+                        Gx_mode = sMode28;
+                        AssignAttri("", false, "Gx_mode", Gx_mode);
+                        IsConfirmed = 1;
+                        AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( (decimal)(IsConfirmed), 4, 0));
+                     }
+                  }
+               }
+               Gx_mode = sMode28;
+               AssignAttri("", false, "Gx_mode", Gx_mode);
+            }
+        }
+
+        /// <summary>
+        /// Checks each posted history row as the save would treat it: a new row must not exist
+        /// yet and a row held as existing must still be there; a row marked deleted is read from
+        /// the database; a new or changed row is checked. Blank rows are passed over.
+        /// </summary>
+        protected void CONFIRM_0531( )
+        {
+            nGXsfl_125_idx = 0;
+            while ( nGXsfl_125_idx < nRC_GXsfl_125 )
+            {
+               ReadRow0531( ) ;
+               if ( ( nRcdExists_31 != 0 ) || ( nIsMod_31 != 0 ) )
+               {
+                  GetKey0531( ) ;
+                  GXCCtl = "HISTORICOID_" + sGXsfl_125_idx;
+                  if ( nRcdDeleted_31 != 0 )
+                  {
+                     if ( RcdFound31 != 0 )
+                     {
+                        Gx_mode = "DLT";
+                        AssignAttri("", false, "Gx_mode", Gx_mode);
+                        getByPrimaryKey0531( ) ;
+                        Load0531( ) ;
+                        BeforeValidate0531( ) ;
+                        if ( AnyError == 0 )
+                        {
+                           OnDeleteControls0531( ) ;
+                        }
+                     }
+                  }
+                  else if ( ( nRcdExists_31 == 0 ) == ( RcdFound31 != 0 ) )
+                  {
+                     GX_msglist.addItem(context.GetMessage( (nRcdExists_31==0) ? "GXM_noupdate" : "GXM_recdeleted", ""), 1, GXCCtl);
+                     AnyError = 1;
+                     GX_FocusControl = edtHistoricoId_Internalname;
+                     AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
+                  }
+                  else if ( ( nRcdExists_31 == 0 ) || ( nIsMod_31 != 0 ) )
+                  {
+                     Gx_mode = ((nRcdExists_31==0) ? "INS" : "UPD");
+                     AssignAttri("", false, "Gx_mode", Gx_mode);
+                     BeforeValidate0531( ) ;
+                     if ( AnyError == 0 )
+                     {
+                        CheckExtendedTable0531( ) ;
+                        CloseExtendedTableCursors0531( ) ;
+                        if ( AnyError == 0 )
+                        {
+                           IsConfirmed = 1;
+                           AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( (decimal)(IsConfirmed), 4, 0));
+                        }
+                     }
+                  }
+               }
             }
         }
     }
