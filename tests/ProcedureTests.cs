@@ -96,11 +96,11 @@ namespace Tests
 
 			mode = "UPD"; nombre = "Ana Maria"; estatus = "I";
 			new guardausuarios().execute(ref mode, ref id, ref nombre, ref paterno, ref materno, ref psw, ref estatus);
-			Assert.That(Db.Rows("SELECT UsuarioNombre, UsuarioEstatus FROM Usuario").Single(), Is.EqualTo(new object[] { "Ana Maria", "I" }));
+			Assert.That(Db.Rows("SELECT UsuarioNombre, UsuarioEstatus FROM Usuario WHERE UsuarioId = 'ana'").Single(), Is.EqualTo(new object[] { "Ana Maria", "I" }));
 
 			mode = "INS"; id = "ANA"; psw = "otra";
 			new guardausuarios().execute(ref mode, ref id, ref nombre, ref paterno, ref materno, ref psw, ref estatus);
-			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Usuario"), Is.EqualTo(1), "the same id in other case is not inserted");
+			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Usuario WHERE UPPER(UsuarioId) = 'ANA'"), Is.EqualTo(1), "the same id in other case is not inserted");
 		}
 
 		[Test]
@@ -132,13 +132,13 @@ namespace Tests
 		[Test]
 		public void LimpiabdEmptiesTheOperationalTables()
 		{
-			Db.Exec("INSERT INTO Sucursal (SucursalId, SucursalNombre) VALUES (1, 'Centro')");
+			Db.Exec("INSERT INTO Sucursal (SucursalId, SucursalNombre) VALUES (2, 'Centro')");
 			Db.Exec("INSERT INTO Nota (NotaId, AlmacenId, NotaEstatus) VALUES (1, 1, 1)");
 			Db.Exec("INSERT INTO Cita (CitaId) VALUES (1)");
 			Db.Exec("INSERT INTO Usuario (UsuarioId) VALUES ('ana')");
 			new limpiabd().execute();
 			Assert.That(Db.Scalar("SELECT (SELECT COUNT(*) FROM Sucursal) + (SELECT COUNT(*) FROM Nota) + (SELECT COUNT(*) FROM Cita)"), Is.EqualTo(0));
-			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Usuario"), Is.EqualTo(1));
+			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Usuario WHERE UsuarioId = 'ana'"), Is.EqualTo(1));
 		}
 
 		[Test]
