@@ -91,7 +91,7 @@ namespace GeneXus.Programs
                                        int nVisible ,
                                        string sClass )
       {
-         context.WriteHtmlText( "<div id=\""+GXHtml.Attr( sInternalName)+"\" class=\""+GXHtml.Attr( sClass)+"\""+((nVisible==0) ? " style=\"display:none\"" : "")+">") ;
+         context.WriteHtmlText( "<div"+(String.IsNullOrEmpty(sInternalName) ? "" : " id=\""+GXHtml.Attr( sInternalName)+"\"")+" class=\""+GXHtml.Attr( sClass)+"\""+((nVisible==0) ? " style=\"display:none\"" : "")+">") ;
       }
 
       public static void gx_div_end( IGxContext context )

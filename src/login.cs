@@ -143,10 +143,14 @@ namespace GeneXus.Programs
       public override void RenderHtmlContent( )
       {
          GxWebStd.gx_div_start( context, divMaintable_Internalname, 1, "Table");
+         GxWebStd.gx_div_start( context, "", 1, "form-group");
          GxWebStd.gx_label_element( context, edtavUsuarioid_Internalname, "Usuario", "Label");
          GxWebStd.gx_single_line_edit( context, edtavUsuarioid_Internalname, StringUtil.RTrim( AV8UsuarioId), "", 1, 1, "text", 12);
+         GxWebStd.gx_div_end( context);
+         GxWebStd.gx_div_start( context, "", 1, "form-group");
          GxWebStd.gx_label_element( context, edtavContrasena_Internalname, "Contraseña", "Label");
          GxWebStd.gx_single_line_edit( context, edtavContrasena_Internalname, "", "", 1, 1, "password", 200);
+         GxWebStd.gx_div_end( context);
          GxWebStd.gx_button_ctrl( context, bttBtnenter_Internalname, "Entrar", "ENTER", 1, 1, "BtnEnter");
          GxWebStd.gx_div_end( context);
       }

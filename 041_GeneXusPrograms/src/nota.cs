@@ -565,7 +565,7 @@ namespace GeneXus.Programs
             {
                return  ;
             }
-                }
+        }
 
         /// <summary>
         /// The start of every request: the Start event, then, on a post, the values that the form
@@ -769,40 +769,64 @@ namespace GeneXus.Programs
             GxWebStd.gx_button_ctrl( context, bttBtn_select_Internalname, "Seleccionar", "SELECT", bttBtn_select_Visible, 1, "BtnSelect");
             GxWebStd.gx_div_end( context);
             GxWebStd.gx_div_start( context, divFormcontainer_Internalname, 1, "FormContainer");
+            GxWebStd.gx_div_start( context, "", 1, "form-group");
             GxWebStd.gx_label_element( context, edtNotaId_Internalname, "Nota Id", "Label");
             GxWebStd.gx_single_line_edit( context, edtNotaId_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(A93NotaId), 9, 0, ",", "")), StringUtil.LTrim( context.localUtil.Format( (decimal)(A93NotaId), "ZZZZZZZZ9")), 1, edtNotaId_Enabled, "text", 9);
+            GxWebStd.gx_div_end( context);
+            GxWebStd.gx_div_start( context, "", 1, "form-group");
             GxWebStd.gx_label_element( context, edtNotaFecha_Internalname, "Nota Fecha", "Label");
             GxWebStd.gx_single_line_edit( context, edtNotaFecha_Internalname, context.localUtil.Format(A160NotaFecha, "99/99/99"), context.localUtil.Format( A160NotaFecha, "99/99/99"), 1, edtNotaFecha_Enabled, "text", 8);
+            GxWebStd.gx_div_end( context);
+            GxWebStd.gx_div_start( context, "", 1, "form-group");
             GxWebStd.gx_label_element( context, edtAlmacenId_Internalname, "Almacen Id", "Label");
             GxWebStd.gx_single_line_edit( context, edtAlmacenId_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(A103AlmacenId), 9, 0, ",", "")), StringUtil.LTrim( context.localUtil.Format( (decimal)(A103AlmacenId), "ZZZZZZZZ9")), 1, edtAlmacenId_Enabled, "text", 9);
+            GxWebStd.gx_div_end( context);
+            GxWebStd.gx_div_start( context, "", 1, "form-group");
             GxWebStd.gx_label_element( context, edtAlmacenNombre_Internalname, "Almacen Nombre", "Label");
             GxWebStd.gx_single_line_edit( context, edtAlmacenNombre_Internalname, StringUtil.RTrim( A142AlmacenNombre), "", 1, edtAlmacenNombre_Enabled, "text", 200);
+            GxWebStd.gx_div_end( context);
+            GxWebStd.gx_div_start( context, "", 1, "form-group");
             GxWebStd.gx_label_element( context, edtSucursalId_Internalname, "Sucursal Id", "Label");
             GxWebStd.gx_single_line_edit( context, edtSucursalId_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(A11SucursalId), 4, 0, ",", "")), StringUtil.LTrim( context.localUtil.Format( (decimal)(A11SucursalId), "ZZZ9")), 1, edtSucursalId_Enabled, "text", 4);
+            GxWebStd.gx_div_end( context);
+            GxWebStd.gx_div_start( context, "", 1, "form-group");
             GxWebStd.gx_label_element( context, edtSucursalNombre_Internalname, "Sucursal Nombre", "Label");
             GxWebStd.gx_single_line_edit( context, edtSucursalNombre_Internalname, StringUtil.RTrim( A12SucursalNombre), "", 1, edtSucursalNombre_Enabled, "text", 200);
+            GxWebStd.gx_div_end( context);
+            GxWebStd.gx_div_start( context, "", 1, "form-group");
             GxWebStd.gx_label_element( context, edtSucursalTelefono_Internalname, "Sucursal Telefono", "Label");
             GxWebStd.gx_single_line_edit( context, edtSucursalTelefono_Internalname, StringUtil.RTrim( A39SucursalTelefono), "", 1, edtSucursalTelefono_Enabled, "tel", 20);
+            GxWebStd.gx_div_end( context);
+            GxWebStd.gx_div_start( context, "", 1, "form-group");
             GxWebStd.gx_label_element( context, chkNotaPagado_Internalname, "Nota Pagado", "Label");
             GxWebStd.gx_checkbox_ctrl( context, chkNotaPagado_Internalname, StringUtil.BoolToStr( A169NotaPagado), 1, chkNotaPagado.Enabled, "true");
+            GxWebStd.gx_div_end( context);
+            GxWebStd.gx_div_start( context, "", 1, "form-group");
             GxWebStd.gx_label_element( context, cmbNotaEstatus_Internalname, "Nota Estatus", "Label");
             GxWebStd.gx_combobox_ctrl1( context, cmbNotaEstatus, cmbNotaEstatus_Internalname, StringUtil.Trim( StringUtil.Str( (decimal)(A159NotaEstatus), 4, 0)), 1, cmbNotaEstatus.Enabled);
+            GxWebStd.gx_div_end( context);
             GxWebStd.gx_div_start( context, divProductotable_Internalname, 1, "Table");
             GxWebStd.gx_label_ctrl( context, lblTitleproducto_Internalname, "Producto", 1, "SubTitle");
             Gridnota_productoContainer.SetColumnTitles("Producto Id", "", "Producto Nombre", "Cantidad", "Costo Sucursal", "Sub Total");
             gxdraw_Gridnota_producto( ) ;
             GxWebStd.gx_div_end( context);
+            GxWebStd.gx_div_start( context, "", 1, "form-group");
             GxWebStd.gx_label_element( context, edtNotaTotal_Internalname, "Nota Total", "Label");
             GxWebStd.gx_single_line_edit( context, edtNotaTotal_Internalname, StringUtil.LTrim( StringUtil.NToC( A163NotaTotal, 13, 2, ",", "")), StringUtil.LTrim( context.localUtil.Format( A163NotaTotal, "$ZZ,ZZ,ZZ9.99")), 1, edtNotaTotal_Enabled, "text", 13);
+            GxWebStd.gx_div_end( context);
             GxWebStd.gx_div_start( context, divAbonostable_Internalname, 1, "Table");
             GxWebStd.gx_label_ctrl( context, lblTitleabonos_Internalname, "Abonos", 1, "SubTitle");
             Gridnota_abonosContainer.SetColumnTitles("Abonos Id", "Fecha", "Cantidad", "Comprobante");
             gxdraw_Gridnota_abonos( ) ;
             GxWebStd.gx_div_end( context);
+            GxWebStd.gx_div_start( context, "", 1, "form-group");
             GxWebStd.gx_label_element( context, edtNotaResta_Internalname, "Nota Resta", "Label");
             GxWebStd.gx_single_line_edit( context, edtNotaResta_Internalname, StringUtil.LTrim( StringUtil.NToC( A167NotaResta, 13, 2, ",", "")), StringUtil.LTrim( context.localUtil.Format( A167NotaResta, "$ZZ,ZZ,ZZ9.99")), 1, edtNotaResta_Enabled, "text", 13);
+            GxWebStd.gx_div_end( context);
+            GxWebStd.gx_div_start( context, "", 1, "form-group");
             GxWebStd.gx_label_element( context, edtNotaTotalAbonos_Internalname, "Nota Total Abonos", "Label");
             GxWebStd.gx_single_line_edit( context, edtNotaTotalAbonos_Internalname, StringUtil.LTrim( StringUtil.NToC( A168NotaTotalAbonos, 13, 2, ",", "")), StringUtil.LTrim( context.localUtil.Format( A168NotaTotalAbonos, "$ZZ,ZZ,ZZ9.99")), 1, edtNotaTotalAbonos_Enabled, "text", 13);
+            GxWebStd.gx_div_end( context);
             GxWebStd.gx_div_start( context, divHistoricotable_Internalname, 1, "Table");
             GxWebStd.gx_label_ctrl( context, lblTitlehistorico_Internalname, "Historico", 1, "SubTitle");
             Gridnota_historicoContainer.SetColumnTitles("Historico Id", "Estatus", "Fecha");
