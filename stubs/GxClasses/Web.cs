@@ -158,9 +158,8 @@ namespace GeneXus.Http
 			if (parameters == null)
 			{
 				string query = Request.Url.Query.TrimStart('?');
-				parameters = query.Contains("=") ? Request.QueryString.GetValues(null) ?? new string[0] : query.Split(',');
-				for (int i = 0; i < parameters.Length; i++)
-					parameters[i] = HttpUtility.UrlDecode(parameters[i]);
+				parameters = query.Contains("=") ? Array.ConvertAll(Request.QueryString.AllKeys, key => Request.QueryString[key])
+					: Array.ConvertAll(query.Split(','), HttpUtility.UrlDecode);
 			}
 			return nextParameter < parameters.Length ? parameters[nextParameter++] : "";
 		}

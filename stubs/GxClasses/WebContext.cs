@@ -16,12 +16,9 @@ namespace GeneXus.Application
 {
 	public partial interface IGxContext
 	{
-		LocalUtil localUtil { get; }
 		HttpAjaxContext httpAjaxContext { get; }
 		HttpResponse GX_webresponse { get; }
-		string wjLoc { get; set; }
 		short wjLocDisableFrm { get; set; }
-		short nUserReturn { get; set; }
 		short wbHandled { get; set; }
 		bool OutputEnabled { get; set; }
 		bool isAjaxRequest();
@@ -64,12 +61,9 @@ namespace GeneXus.Application
 		const string UrlStackKey = "GX_URLSTACK";
 		HttpAjaxContext ajaxContext;
 
-		public LocalUtil localUtil { get; } = new LocalUtil();
 		public HttpAjaxContext httpAjaxContext => ajaxContext ?? (ajaxContext = new HttpAjaxContext(this));
 		public HttpResponse GX_webresponse => HttpContext.Current.Response;
-		public string wjLoc { get; set; } = "";
 		public short wjLocDisableFrm { get; set; }
-		public short nUserReturn { get; set; }
 		public short wbHandled { get; set; }
 		public bool OutputEnabled { get; set; } = true;
 

@@ -47,11 +47,6 @@ namespace GeneXus.Utils
 		}
 	}
 
-	public static partial class DateTimeUtil
-	{
-		public static DateTime ResetTime(DateTime value) => value.Date;
-	}
-
 	public static partial class GXUtil
 	{
 		public static void WriteLog(string message) => Console.Error.WriteLine(message);
@@ -74,13 +69,6 @@ namespace GeneXus.Utils
 		public string DecimalPoint { get; } = ",";
 		public string ThousandSeparator { get; } = ".";
 		public string DateOrder { get; } = "DMY";
-
-		public DateTime YMDToD(int year, int month, int day)
-		{
-			if (year < 1 || year > 9999 || month < 1 || month > 12 || day < 1 || day > DateTime.DaysInMonth(year, month))
-				return DateTime.MinValue;
-			return new DateTime(year, month, day);
-		}
 
 		/// <summary>The number by a picture: 9 a digit, Z a digit or a blank to its left, "," and "." the separators.</summary>
 		public string Format(decimal value, string picture)
@@ -170,11 +158,13 @@ namespace GeneXus.Utils
 			if (parts.Length != 3 || !parts.All(p => p.All(char.IsDigit) && p.Length > 0))
 				return false;
 			int Part(char p) => int.Parse(parts[order.IndexOf(p)], CultureInfo.InvariantCulture);
-			int year = Part('Y');
+			int year = Part('Y'), month = Part('M'), day = Part('D');
 			if (parts[order.IndexOf('Y')].Length <= 2)
 				year = CultureInfo.InvariantCulture.Calendar.ToFourDigitYear(year);
-			value = YMDToD(year, Part('M'), Part('D'));
-			return value != DateTime.MinValue;
+			if (year < 1 || year > 9999 || month < 1 || month > 12 || day < 1 || day > DateTime.DaysInMonth(year, month))
+				return false;
+			value = new DateTime(year, month, day);
+			return true;
 		}
 	}
 
