@@ -6,8 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
-using System.Security.Cryptography;
-using System.Text;
 using System.Web;
 using System.Web.SessionState;
 using GeneXus.Application;
