@@ -73,11 +73,11 @@ namespace Tests
 			short sucursal = 0; int mes = 52024; decimal presupuesto = 800;
 			new actualizapresupuestos().execute(ref sucursal, ref mes, ref presupuesto);
 			Assert.That(Db.Rows("SELECT SucursalId, GastosMesPresupuesto FROM Gastos ORDER BY SucursalId"),
-				Is.EqualTo(new[] { new object[] { (short)3, 800m }, new object[] { (short)4, 800m } }), "every branch");
+				Is.EqualTo(new[] { new object[] { (short)1, 800m }, new object[] { (short)3, 800m }, new object[] { (short)4, 800m } }), "every branch, the seed's too");
 
 			sucursal = 4; presupuesto = 650;
 			new actualizapresupuestos().execute(ref sucursal, ref mes, ref presupuesto);
-			Assert.That(Db.Rows("SELECT GastosMesPresupuesto FROM Gastos ORDER BY SucursalId").Select(r => r[0]), Is.EqualTo(new object[] { 800m, 650m }), "one branch");
+			Assert.That(Db.Rows("SELECT GastosMesPresupuesto FROM Gastos ORDER BY SucursalId").Select(r => r[0]), Is.EqualTo(new object[] { 800m, 800m, 650m }), "one branch");
 		}
 
 		[Test]
@@ -146,12 +146,12 @@ namespace Tests
 			loaded.Save();
 			Assert.That(loaded.Success(), Is.True, string.Join("; ", Messages(loaded)));
 			Commit();
-			Assert.That(Db.Scalar("SELECT UsuarioNombre FROM Usuario"), Is.EqualTo("Ana Maria"));
-			Assert.That(Db.Scalar("SELECT (SELECT COUNT(*) FROM UsuarioSucursal) + (SELECT COUNT(*) FROM UsuarioSucursalPerfil)"), Is.EqualTo(0));
+			Assert.That(Db.Scalar("SELECT UsuarioNombre FROM Usuario WHERE UsuarioId = 'ana'"), Is.EqualTo("Ana Maria"));
+			Assert.That(Db.Scalar("SELECT (SELECT COUNT(*) FROM UsuarioSucursal WHERE UsuarioId = 'ana') + (SELECT COUNT(*) FROM UsuarioSucursalPerfil WHERE UsuarioId = 'ana')"), Is.EqualTo(0));
 
 			loaded.Delete();
 			Commit();
-			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Usuario"), Is.EqualTo(0));
+			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Usuario WHERE UsuarioId = 'ana'"), Is.EqualTo(0));
 		}
 
 		[Test]
@@ -161,12 +161,12 @@ namespace Tests
 			usuario.Delete();
 			Commit();
 			Assert.That(Messages(usuario), Is.EqualTo(new[] { "No se puede eliminar: hay registros de UsuarioSucursal que lo usan." }));
-			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Usuario"), Is.EqualTo(1));
+			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Usuario WHERE UsuarioId = 'ana'"), Is.EqualTo(1));
 		}
 
 		SdtNota NewNote(short producto)
 		{
-			Db.Exec("INSERT INTO Almacen VALUES (1, 'General')");
+			Db.Exec("INSERT OR REPLACE INTO Almacen VALUES (1, 'General')");
 			Db.Exec("INSERT INTO AlmacenSucursal VALUES (1, 3)");
 			Db.Exec("INSERT INTO Producto (ProductoId, ProductoNombre, ProductoCostoSucursal) VALUES (8, 'Plantilla', 12.5), (9, 'Crema', 30)");
 			Db.Exec("INSERT INTO AlmacenExistencia (AlmacenId, ProductoId) VALUES (1, 8)");

@@ -15,7 +15,7 @@ namespace Tests
 		[SetUp]
 		public void FreshDatabase() => Db.Fresh();
 
-		static void Branches() => Db.Exec("INSERT INTO Sucursal (SucursalId, SucursalNombre) VALUES (1, 'Centro'), (2, 'Norte'), (3, 'Sur')");
+		static void Branches() => Db.Exec("INSERT OR REPLACE INTO Sucursal (SucursalId, SucursalNombre) VALUES (1, 'Centro'), (2, 'Norte'), (3, 'Sur')");
 
 		static SdtSchedulerEvents Agenda()
 		{

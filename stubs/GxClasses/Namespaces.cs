@@ -24,3 +24,9 @@ namespace com.genexus.search { }
 namespace GeneXus.Security { }
 namespace GeneXus.Services { }
 namespace GeneXus.Configuration { }
+namespace GeneXus.Cache { }
+namespace GeneXus.Controls { }
+namespace GeneXus.Diagnostics { }
+namespace GeneXus.Mail { }
+namespace GeneXus.Programs.geral { }
+namespace GeneXus.WebServices { }
