@@ -13,7 +13,7 @@ namespace GeneXus.Programs
    /// an input when enabled, its text when not. A button posts the form with its event in
    /// _EventName.
    /// </summary>
-   public static class GxWebStd
+   public static partial class GxWebStd
    {
       public static void gx_hidden_field( IGxContext context ,
                                           string sCtrlName ,

@@ -236,7 +236,7 @@ namespace GeneXus.Http
 	/// the form at once (and a grid row notes its own), and a grid is drawn as an HTML table when
 	/// the page assigns it.
 	/// </summary>
-	public class HttpAjaxContext
+	public partial class HttpAjaxContext
 	{
 		readonly GxContext context;
 		GXWebRow sendingRow;

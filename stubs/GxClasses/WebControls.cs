@@ -13,7 +13,7 @@ using GeneXus.Utils;
 namespace GeneXus.WebControls
 {
 	/// <summary>The page's form: its caption, colours and the meta tags of its head.</summary>
-	public class GXWebForm
+	public partial class GXWebForm
 	{
 		public string Internalname { get; set; } = "";
 		public string Caption { get; set; } = "";
@@ -28,7 +28,7 @@ namespace GeneXus.WebControls
 	}
 
 	/// <summary>Meta tags of a page's head, by name (or by http-equiv) and content.</summary>
-	public class GXMeta
+	public partial class GXMeta
 	{
 		public List<KeyValuePair<string, string>> Items { get; } = new List<KeyValuePair<string, string>>();
 
@@ -39,7 +39,7 @@ namespace GeneXus.WebControls
 	}
 
 	/// <summary>The HTML of the controls, for the grids' cells and the page's own fields alike.</summary>
-	public static class GXHtml
+	public static partial class GXHtml
 	{
 		public static string Attr(string value) => HttpUtility.HtmlAttributeEncode(value ?? "");
 
@@ -91,7 +91,7 @@ namespace GeneXus.WebControls
 	/// values (GridValuesHidden) hold what each row showed in its fields, so that on the post a row
 	/// whose fields were changed counts as modified, as the client would have marked it.
 	/// </summary>
-	public class GXWebGrid
+	public partial class GXWebGrid
 	{
 		const string ValuesSuffix = "ContainerDataV";
 		readonly Dictionary<string, string> properties = new Dictionary<string, string>();
@@ -162,7 +162,7 @@ namespace GeneXus.WebControls
 	}
 
 	/// <summary>One row of a grid: its cells, each a control with the properties that the page gives it.</summary>
-	public class GXWebRow
+	public partial class GXWebRow
 	{
 		readonly List<KeyValuePair<string, object[]>> cells = new List<KeyValuePair<string, object[]>>();
 
@@ -235,7 +235,7 @@ namespace GeneXus.WebControls
 	}
 
 	/// <summary>A grid column's properties (value, enabled) for the client.</summary>
-	public class GXWebColumn
+	public partial class GXWebColumn
 	{
 		internal Dictionary<string, string> Properties { get; } = new Dictionary<string, string>();
 
@@ -248,7 +248,7 @@ namespace GeneXus.WebControls
 	}
 
 	/// <summary>A combo box: its values with their descriptions, in the order added.</summary>
-	public class GXCombobox
+	public partial class GXCombobox
 	{
 		public string Name { get; set; } = "";
 		public string WebTags { get; set; } = "";
@@ -282,7 +282,7 @@ namespace GeneXus.WebControls
 	}
 
 	/// <summary>A check box: the value that it posts when ticked.</summary>
-	public class GXCheckbox
+	public partial class GXCheckbox
 	{
 		public string Name { get; set; } = "";
 		public string WebTags { get; set; } = "";
@@ -295,7 +295,7 @@ namespace GeneXus.WebControls
 namespace GeneXus.Utils
 {
 	/// <summary>Named values in the order added; the page hashes their text to check them on the post.</summary>
-	public class GXProperties
+	public partial class GXProperties
 	{
 		readonly List<KeyValuePair<string, string>> items = new List<KeyValuePair<string, string>>();
 
@@ -313,7 +313,7 @@ namespace GeneXus.Utils
 	}
 
 	/// <summary>A file on the server, such as a receipt read from the database.</summary>
-	public class GxFile
+	public partial class GxFile
 	{
 		readonly string baseDirectory;
 
