@@ -30,3 +30,14 @@ namespace GeneXus.Diagnostics { }
 namespace GeneXus.Mail { }
 namespace GeneXus.Programs.geral { }
 namespace GeneXus.WebServices { }
+namespace GxWebStd { }
+namespace GxEvents { }
+namespace Artech.Security { }
+namespace GeneXus.Base { }
+namespace GeneXus.Data.Encryption { }
+namespace GeneXus.Images { }
+namespace GeneXus.Timer { }
+namespace GeneXus.Util { }
+namespace GeneXus.Web.Http { }
+namespace GeneXus.Web.Notifications { }
+namespace GeneXus.WebComponents { }
