@@ -48,121 +48,50 @@ namespace GeneXus.Programs {
 			return cursors;
 		}
 
+		/// <summary>
+		/// The cursors that read the same thing by the same key (the branch, the expense kind, the
+		/// month's total) share their statement, and those with the same key their parameters.
+		/// </summary>
 		private void cursorDefinitions( )
 		{
 			if ( def == null )
 			{
-				 Object[] prmT000L2;
-				 prmT000L2 = new Object[] {
+				 Object[] prmSucursal;
+				 prmSucursal = new Object[] {
+				new ParDef("@SucursalId", GXType.Int16,4,0)
+				} ;
+				 Object[] prmMes;
+				 prmMes = new Object[] {
+				new ParDef("@SucursalId", GXType.Int16,4,0) ,
+				new ParDef("@GastosMesAnio", GXType.Int32,6,0)
+				} ;
+				 Object[] prmMovimiento;
+				 prmMovimiento = new Object[] {
 				new ParDef("@SucursalId", GXType.Int16,4,0) ,
 				new ParDef("@GastosMesAnio", GXType.Int32,6,0) ,
 				new ParDef("@GastosMovimientosId", GXType.Int16,4,0)
 				} ;
-				 Object[] prmT000L3;
-				 prmT000L3 = new Object[] {
-				new ParDef("@SucursalId", GXType.Int16,4,0) ,
-				new ParDef("@GastosMesAnio", GXType.Int32,6,0) ,
-				new ParDef("@GastosMovimientosId", GXType.Int16,4,0)
-				} ;
-				 Object[] prmT000L4;
-				 prmT000L4 = new Object[] {
+				 Object[] prmGasto;
+				 prmGasto = new Object[] {
 				new ParDef("@GastoId", GXType.Int16,4,0)
 				} ;
-				 Object[] prmT000L5;
-				 prmT000L5 = new Object[] {
-				new ParDef("@SucursalId", GXType.Int16,4,0) ,
-				new ParDef("@GastosMesAnio", GXType.Int32,6,0)
+				 Object[] prmNinguno;
+				 prmNinguno = new Object[] {
 				} ;
-				 Object[] prmT000L6;
-				 prmT000L6 = new Object[] {
-				new ParDef("@SucursalId", GXType.Int16,4,0) ,
-				new ParDef("@GastosMesAnio", GXType.Int32,6,0)
-				} ;
-				 Object[] prmT000L7;
-				 prmT000L7 = new Object[] {
-				new ParDef("@SucursalId", GXType.Int16,4,0)
-				} ;
-				 Object[] prmT000L9;
-				 prmT000L9 = new Object[] {
-				new ParDef("@SucursalId", GXType.Int16,4,0) ,
-				new ParDef("@GastosMesAnio", GXType.Int32,6,0)
-				} ;
-				 Object[] prmT000L11;
-				 prmT000L11 = new Object[] {
-				new ParDef("@SucursalId", GXType.Int16,4,0) ,
-				new ParDef("@GastosMesAnio", GXType.Int32,6,0)
-				} ;
-				 Object[] prmT000L12;
-				 prmT000L12 = new Object[] {
-				new ParDef("@SucursalId", GXType.Int16,4,0)
-				} ;
-				 Object[] prmT000L14;
-				 prmT000L14 = new Object[] {
-				new ParDef("@SucursalId", GXType.Int16,4,0) ,
-				new ParDef("@GastosMesAnio", GXType.Int32,6,0)
-				} ;
-				 Object[] prmT000L15;
-				 prmT000L15 = new Object[] {
-				new ParDef("@SucursalId", GXType.Int16,4,0) ,
-				new ParDef("@GastosMesAnio", GXType.Int32,6,0)
-				} ;
-				 Object[] prmT000L16;
-				 prmT000L16 = new Object[] {
-				new ParDef("@SucursalId", GXType.Int16,4,0) ,
-				new ParDef("@GastosMesAnio", GXType.Int32,6,0)
-				} ;
-				 Object[] prmT000L17;
-				 prmT000L17 = new Object[] {
-				new ParDef("@SucursalId", GXType.Int16,4,0) ,
-				new ParDef("@GastosMesAnio", GXType.Int32,6,0)
-				} ;
-				 Object[] prmT000L18;
-				 prmT000L18 = new Object[] {
+				 Object[] prmInsertGastos;
+				 prmInsertGastos = new Object[] {
 				new ParDef("@GastosMesAnio", GXType.Int32,6,0) ,
 				new ParDef("@GastosMesPresupuesto", GXType.Decimal,10,2) ,
 				new ParDef("@SucursalId", GXType.Int16,4,0)
 				} ;
-				 Object[] prmT000L19;
-				 prmT000L19 = new Object[] {
+				 Object[] prmUpdateGastos;
+				 prmUpdateGastos = new Object[] {
 				new ParDef("@GastosMesPresupuesto", GXType.Decimal,10,2) ,
 				new ParDef("@SucursalId", GXType.Int16,4,0) ,
 				new ParDef("@GastosMesAnio", GXType.Int32,6,0)
 				} ;
-				 Object[] prmT000L20;
-				 prmT000L20 = new Object[] {
-				new ParDef("@SucursalId", GXType.Int16,4,0) ,
-				new ParDef("@GastosMesAnio", GXType.Int32,6,0)
-				} ;
-				 Object[] prmT000L21;
-				 prmT000L21 = new Object[] {
-				new ParDef("@SucursalId", GXType.Int16,4,0)
-				} ;
-				 Object[] prmT000L23;
-				 prmT000L23 = new Object[] {
-				new ParDef("@SucursalId", GXType.Int16,4,0) ,
-				new ParDef("@GastosMesAnio", GXType.Int32,6,0)
-				} ;
-				 Object[] prmT000L24;
-				 prmT000L24 = new Object[] {
-				} ;
-				 Object[] prmT000L25;
-				 prmT000L25 = new Object[] {
-				new ParDef("@SucursalId", GXType.Int16,4,0) ,
-				new ParDef("@GastosMesAnio", GXType.Int32,6,0) ,
-				new ParDef("@GastosMovimientosId", GXType.Int16,4,0)
-				} ;
-				 Object[] prmT000L26;
-				 prmT000L26 = new Object[] {
-				new ParDef("@GastoId", GXType.Int16,4,0)
-				} ;
-				 Object[] prmT000L27;
-				 prmT000L27 = new Object[] {
-				new ParDef("@SucursalId", GXType.Int16,4,0) ,
-				new ParDef("@GastosMesAnio", GXType.Int32,6,0) ,
-				new ParDef("@GastosMovimientosId", GXType.Int16,4,0)
-				} ;
-				 Object[] prmT000L28;
-				 prmT000L28 = new Object[] {
+				 Object[] prmInsertMovimiento;
+				 prmInsertMovimiento = new Object[] {
 				new ParDef("@SucursalId", GXType.Int16,4,0) ,
 				new ParDef("@GastosMesAnio", GXType.Int32,6,0) ,
 				new ParDef("@GastosMovimientosId", GXType.Int16,4,0) ,
@@ -171,8 +100,8 @@ namespace GeneXus.Programs {
 				new ParDef("@GastosMovimientosDetalle", GXType.VarChar,100,0) ,
 				new ParDef("@GastoId", GXType.Int16,4,0)
 				} ;
-				 Object[] prmT000L29;
-				 prmT000L29 = new Object[] {
+				 Object[] prmUpdateMovimiento;
+				 prmUpdateMovimiento = new Object[] {
 				new ParDef("@GastosMovimientosFecha", GXType.Date,8,0) ,
 				new ParDef("@GastosMovimientosMonto", GXType.Decimal,10,2) ,
 				new ParDef("@GastosMovimientosDetalle", GXType.VarChar,100,0) ,
@@ -181,49 +110,37 @@ namespace GeneXus.Programs {
 				new ParDef("@GastosMesAnio", GXType.Int32,6,0) ,
 				new ParDef("@GastosMovimientosId", GXType.Int16,4,0)
 				} ;
-				 Object[] prmT000L30;
-				 prmT000L30 = new Object[] {
-				new ParDef("@SucursalId", GXType.Int16,4,0) ,
-				new ParDef("@GastosMesAnio", GXType.Int32,6,0) ,
-				new ParDef("@GastosMovimientosId", GXType.Int16,4,0)
-				} ;
-				 Object[] prmT000L31;
-				 prmT000L31 = new Object[] {
-				new ParDef("@GastoId", GXType.Int16,4,0)
-				} ;
-				 Object[] prmT000L32;
-				 prmT000L32 = new Object[] {
-				new ParDef("@SucursalId", GXType.Int16,4,0) ,
-				new ParDef("@GastosMesAnio", GXType.Int32,6,0)
-				} ;
+				 string sucursal = "SELECT [SucursalNombre], [SucursalDireccion] FROM [Sucursal] WHERE [SucursalId] = @SucursalId ";
+				 string gastoNombre = "SELECT [GastoNombre] FROM [Gasto] WHERE [GastoId] = @GastoId ";
+				 string mesTotal = "SELECT COALESCE( T1.[GastosTotal], 0) AS GastosTotal FROM (SELECT SUM([GastosMovimientosMonto]) AS GastosTotal, [SucursalId], [GastosMesAnio] FROM [GastosMovimientos] WITH (UPDLOCK) GROUP BY [SucursalId], [GastosMesAnio] ) T1 WHERE T1.[SucursalId] = @SucursalId AND T1.[GastosMesAnio] = @GastosMesAnio ";
 				def= new GeneXus.Data.NTier.ADO.CursorDef[] {
-					new GeneXus.Data.NTier.ADO.CursorDef("T000L2", "SELECT [SucursalId], [GastosMesAnio], [GastosMovimientosId], [GastosMovimientosFecha], [GastosMovimientosMonto], [GastosMovimientosDetalle], [GastoId] FROM [GastosMovimientos] WITH (UPDLOCK) WHERE [SucursalId] = @SucursalId AND [GastosMesAnio] = @GastosMesAnio AND [GastosMovimientosId] = @GastosMovimientosId ",true, GxErrorMask.GX_NOMASK, false, this,prmT000L2,1,GxCacheFrequency.OFF,true,false )
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L3", "SELECT [SucursalId], [GastosMesAnio], [GastosMovimientosId], [GastosMovimientosFecha], [GastosMovimientosMonto], [GastosMovimientosDetalle], [GastoId] FROM [GastosMovimientos] WHERE [SucursalId] = @SucursalId AND [GastosMesAnio] = @GastosMesAnio AND [GastosMovimientosId] = @GastosMovimientosId ",true, GxErrorMask.GX_NOMASK, false, this,prmT000L3,1,GxCacheFrequency.OFF,true,false )
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L4", "SELECT [GastoNombre] FROM [Gasto] WHERE [GastoId] = @GastoId ",true, GxErrorMask.GX_NOMASK, false, this,prmT000L4,1,GxCacheFrequency.OFF,true,false )
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L5", "SELECT [GastosMesAnio], [GastosMesPresupuesto], [SucursalId] FROM [Gastos] WITH (UPDLOCK) WHERE [SucursalId] = @SucursalId AND [GastosMesAnio] = @GastosMesAnio ",true, GxErrorMask.GX_NOMASK, false, this,prmT000L5,1,GxCacheFrequency.OFF,true,false )
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L6", "SELECT [GastosMesAnio], [GastosMesPresupuesto], [SucursalId] FROM [Gastos] WHERE [SucursalId] = @SucursalId AND [GastosMesAnio] = @GastosMesAnio ",true, GxErrorMask.GX_NOMASK, false, this,prmT000L6,1,GxCacheFrequency.OFF,true,false )
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L7", "SELECT [SucursalNombre], [SucursalDireccion] FROM [Sucursal] WHERE [SucursalId] = @SucursalId ",true, GxErrorMask.GX_NOMASK, false, this,prmT000L7,1,GxCacheFrequency.OFF,true,false )
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L9", "SELECT COALESCE( T1.[GastosTotal], 0) AS GastosTotal FROM (SELECT SUM([GastosMovimientosMonto]) AS GastosTotal, [SucursalId], [GastosMesAnio] FROM [GastosMovimientos] WITH (UPDLOCK) GROUP BY [SucursalId], [GastosMesAnio] ) T1 WHERE T1.[SucursalId] = @SucursalId AND T1.[GastosMesAnio] = @GastosMesAnio ",true, GxErrorMask.GX_NOMASK, false, this,prmT000L9,1,GxCacheFrequency.OFF,true,false )
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L11", "SELECT TM1.[GastosMesAnio], T2.[SucursalNombre], T2.[SucursalDireccion], TM1.[GastosMesPresupuesto], TM1.[SucursalId], COALESCE( T3.[GastosTotal], 0) AS GastosTotal FROM (([Gastos] TM1 INNER JOIN [Sucursal] T2 ON T2.[SucursalId] = TM1.[SucursalId]) LEFT JOIN (SELECT SUM([GastosMovimientosMonto]) AS GastosTotal, [SucursalId], [GastosMesAnio] FROM [GastosMovimientos] GROUP BY [SucursalId], [GastosMesAnio] ) T3 ON T3.[SucursalId] = TM1.[SucursalId] AND T3.[GastosMesAnio] = TM1.[GastosMesAnio]) WHERE TM1.[SucursalId] = @SucursalId and TM1.[GastosMesAnio] = @GastosMesAnio ORDER BY TM1.[SucursalId], TM1.[GastosMesAnio]  OPTION (FAST 100)",true, GxErrorMask.GX_NOMASK, false, this,prmT000L11,100,GxCacheFrequency.OFF,true,false )
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L12", "SELECT [SucursalNombre], [SucursalDireccion] FROM [Sucursal] WHERE [SucursalId] = @SucursalId ",true, GxErrorMask.GX_NOMASK, false, this,prmT000L12,1,GxCacheFrequency.OFF,true,false )
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L14", "SELECT COALESCE( T1.[GastosTotal], 0) AS GastosTotal FROM (SELECT SUM([GastosMovimientosMonto]) AS GastosTotal, [SucursalId], [GastosMesAnio] FROM [GastosMovimientos] WITH (UPDLOCK) GROUP BY [SucursalId], [GastosMesAnio] ) T1 WHERE T1.[SucursalId] = @SucursalId AND T1.[GastosMesAnio] = @GastosMesAnio ",true, GxErrorMask.GX_NOMASK, false, this,prmT000L14,1,GxCacheFrequency.OFF,true,false )
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L15", "SELECT [SucursalId], [GastosMesAnio] FROM [Gastos] WHERE [SucursalId] = @SucursalId AND [GastosMesAnio] = @GastosMesAnio  OPTION (FAST 1)",true, GxErrorMask.GX_NOMASK, false, this,prmT000L15,1,GxCacheFrequency.OFF,true,false )
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L16", "SELECT TOP 1 [SucursalId], [GastosMesAnio] FROM [Gastos] WHERE ( [SucursalId] > @SucursalId or [SucursalId] = @SucursalId and [GastosMesAnio] > @GastosMesAnio) ORDER BY [SucursalId], [GastosMesAnio]  OPTION (FAST 1)",true, GxErrorMask.GX_NOMASK, false, this,prmT000L16,1,GxCacheFrequency.OFF,true,true )
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L17", "SELECT TOP 1 [SucursalId], [GastosMesAnio] FROM [Gastos] WHERE ( [SucursalId] < @SucursalId or [SucursalId] = @SucursalId and [GastosMesAnio] < @GastosMesAnio) ORDER BY [SucursalId] DESC, [GastosMesAnio] DESC  OPTION (FAST 1)",true, GxErrorMask.GX_NOMASK, false, this,prmT000L17,1,GxCacheFrequency.OFF,true,true )
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L18", "INSERT INTO [Gastos]([GastosMesAnio], [GastosMesPresupuesto], [SucursalId]) VALUES(@GastosMesAnio, @GastosMesPresupuesto, @SucursalId)", GxErrorMask.GX_NOMASK,prmT000L18)
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L19", "UPDATE [Gastos] SET [GastosMesPresupuesto]=@GastosMesPresupuesto  WHERE [SucursalId] = @SucursalId AND [GastosMesAnio] = @GastosMesAnio", GxErrorMask.GX_NOMASK,prmT000L19)
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L20", "DELETE FROM [Gastos]  WHERE [SucursalId] = @SucursalId AND [GastosMesAnio] = @GastosMesAnio", GxErrorMask.GX_NOMASK,prmT000L20)
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L21", "SELECT [SucursalNombre], [SucursalDireccion] FROM [Sucursal] WHERE [SucursalId] = @SucursalId ",true, GxErrorMask.GX_NOMASK, false, this,prmT000L21,1,GxCacheFrequency.OFF,true,false )
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L23", "SELECT COALESCE( T1.[GastosTotal], 0) AS GastosTotal FROM (SELECT SUM([GastosMovimientosMonto]) AS GastosTotal, [SucursalId], [GastosMesAnio] FROM [GastosMovimientos] WITH (UPDLOCK) GROUP BY [SucursalId], [GastosMesAnio] ) T1 WHERE T1.[SucursalId] = @SucursalId AND T1.[GastosMesAnio] = @GastosMesAnio ",true, GxErrorMask.GX_NOMASK, false, this,prmT000L23,1,GxCacheFrequency.OFF,true,false )
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L24", "SELECT [SucursalId], [GastosMesAnio] FROM [Gastos] ORDER BY [SucursalId], [GastosMesAnio]  OPTION (FAST 100)",true, GxErrorMask.GX_NOMASK, false, this,prmT000L24,100,GxCacheFrequency.OFF,true,false )
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L25", "SELECT T1.[SucursalId], T1.[GastosMesAnio], T1.[GastosMovimientosId], T1.[GastosMovimientosFecha], T1.[GastosMovimientosMonto], T1.[GastosMovimientosDetalle], T2.[GastoNombre], T1.[GastoId] FROM ([GastosMovimientos] T1 INNER JOIN [Gasto] T2 ON T2.[GastoId] = T1.[GastoId]) WHERE T1.[SucursalId] = @SucursalId and T1.[GastosMesAnio] = @GastosMesAnio and T1.[GastosMovimientosId] = @GastosMovimientosId ORDER BY T1.[SucursalId], T1.[GastosMesAnio], T1.[GastosMovimientosId]  OPTION (FAST 11)",true, GxErrorMask.GX_NOMASK, false, this,prmT000L25,11,GxCacheFrequency.OFF,true,false )
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L26", "SELECT [GastoNombre] FROM [Gasto] WHERE [GastoId] = @GastoId ",true, GxErrorMask.GX_NOMASK, false, this,prmT000L26,1,GxCacheFrequency.OFF,true,false )
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L27", "SELECT [SucursalId], [GastosMesAnio], [GastosMovimientosId] FROM [GastosMovimientos] WHERE [SucursalId] = @SucursalId AND [GastosMesAnio] = @GastosMesAnio AND [GastosMovimientosId] = @GastosMovimientosId  OPTION (FAST 1)",true, GxErrorMask.GX_NOMASK, false, this,prmT000L27,1,GxCacheFrequency.OFF,true,false )
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L28", "INSERT INTO [GastosMovimientos]([SucursalId], [GastosMesAnio], [GastosMovimientosId], [GastosMovimientosFecha], [GastosMovimientosMonto], [GastosMovimientosDetalle], [GastoId]) VALUES(@SucursalId, @GastosMesAnio, @GastosMovimientosId, @GastosMovimientosFecha, @GastosMovimientosMonto, @GastosMovimientosDetalle, @GastoId)", GxErrorMask.GX_NOMASK,prmT000L28)
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L29", "UPDATE [GastosMovimientos] SET [GastosMovimientosFecha]=@GastosMovimientosFecha, [GastosMovimientosMonto]=@GastosMovimientosMonto, [GastosMovimientosDetalle]=@GastosMovimientosDetalle, [GastoId]=@GastoId  WHERE [SucursalId] = @SucursalId AND [GastosMesAnio] = @GastosMesAnio AND [GastosMovimientosId] = @GastosMovimientosId", GxErrorMask.GX_NOMASK,prmT000L29)
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L30", "DELETE FROM [GastosMovimientos]  WHERE [SucursalId] = @SucursalId AND [GastosMesAnio] = @GastosMesAnio AND [GastosMovimientosId] = @GastosMovimientosId", GxErrorMask.GX_NOMASK,prmT000L30)
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L31", "SELECT [GastoNombre] FROM [Gasto] WHERE [GastoId] = @GastoId ",true, GxErrorMask.GX_NOMASK, false, this,prmT000L31,1,GxCacheFrequency.OFF,true,false )
-					,new GeneXus.Data.NTier.ADO.CursorDef("T000L32", "SELECT [SucursalId], [GastosMesAnio], [GastosMovimientosId] FROM [GastosMovimientos] WHERE [SucursalId] = @SucursalId and [GastosMesAnio] = @GastosMesAnio ORDER BY [SucursalId], [GastosMesAnio], [GastosMovimientosId] ",true, GxErrorMask.GX_NOMASK, false, this,prmT000L32,11,GxCacheFrequency.OFF,true,false )
+					new GeneXus.Data.NTier.ADO.CursorDef("T000L2", "SELECT [SucursalId], [GastosMesAnio], [GastosMovimientosId], [GastosMovimientosFecha], [GastosMovimientosMonto], [GastosMovimientosDetalle], [GastoId] FROM [GastosMovimientos] WITH (UPDLOCK) WHERE [SucursalId] = @SucursalId AND [GastosMesAnio] = @GastosMesAnio AND [GastosMovimientosId] = @GastosMovimientosId ",true, GxErrorMask.GX_NOMASK, false, this,prmMovimiento,1,GxCacheFrequency.OFF,true,false )
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L3", "SELECT [SucursalId], [GastosMesAnio], [GastosMovimientosId], [GastosMovimientosFecha], [GastosMovimientosMonto], [GastosMovimientosDetalle], [GastoId] FROM [GastosMovimientos] WHERE [SucursalId] = @SucursalId AND [GastosMesAnio] = @GastosMesAnio AND [GastosMovimientosId] = @GastosMovimientosId ",true, GxErrorMask.GX_NOMASK, false, this,prmMovimiento,1,GxCacheFrequency.OFF,true,false )
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L4", gastoNombre,true, GxErrorMask.GX_NOMASK, false, this,prmGasto,1,GxCacheFrequency.OFF,true,false )
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L5", "SELECT [GastosMesAnio], [GastosMesPresupuesto], [SucursalId] FROM [Gastos] WITH (UPDLOCK) WHERE [SucursalId] = @SucursalId AND [GastosMesAnio] = @GastosMesAnio ",true, GxErrorMask.GX_NOMASK, false, this,prmMes,1,GxCacheFrequency.OFF,true,false )
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L6", "SELECT [GastosMesAnio], [GastosMesPresupuesto], [SucursalId] FROM [Gastos] WHERE [SucursalId] = @SucursalId AND [GastosMesAnio] = @GastosMesAnio ",true, GxErrorMask.GX_NOMASK, false, this,prmMes,1,GxCacheFrequency.OFF,true,false )
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L7", sucursal,true, GxErrorMask.GX_NOMASK, false, this,prmSucursal,1,GxCacheFrequency.OFF,true,false )
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L9", mesTotal,true, GxErrorMask.GX_NOMASK, false, this,prmMes,1,GxCacheFrequency.OFF,true,false )
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L11", "SELECT TM1.[GastosMesAnio], T2.[SucursalNombre], T2.[SucursalDireccion], TM1.[GastosMesPresupuesto], TM1.[SucursalId], COALESCE( T3.[GastosTotal], 0) AS GastosTotal FROM (([Gastos] TM1 INNER JOIN [Sucursal] T2 ON T2.[SucursalId] = TM1.[SucursalId]) LEFT JOIN (SELECT SUM([GastosMovimientosMonto]) AS GastosTotal, [SucursalId], [GastosMesAnio] FROM [GastosMovimientos] GROUP BY [SucursalId], [GastosMesAnio] ) T3 ON T3.[SucursalId] = TM1.[SucursalId] AND T3.[GastosMesAnio] = TM1.[GastosMesAnio]) WHERE TM1.[SucursalId] = @SucursalId and TM1.[GastosMesAnio] = @GastosMesAnio ORDER BY TM1.[SucursalId], TM1.[GastosMesAnio]  OPTION (FAST 100)",true, GxErrorMask.GX_NOMASK, false, this,prmMes,100,GxCacheFrequency.OFF,true,false )
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L12", sucursal,true, GxErrorMask.GX_NOMASK, false, this,prmSucursal,1,GxCacheFrequency.OFF,true,false )
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L14", mesTotal,true, GxErrorMask.GX_NOMASK, false, this,prmMes,1,GxCacheFrequency.OFF,true,false )
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L15", "SELECT [SucursalId], [GastosMesAnio] FROM [Gastos] WHERE [SucursalId] = @SucursalId AND [GastosMesAnio] = @GastosMesAnio  OPTION (FAST 1)",true, GxErrorMask.GX_NOMASK, false, this,prmMes,1,GxCacheFrequency.OFF,true,false )
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L16", "SELECT TOP 1 [SucursalId], [GastosMesAnio] FROM [Gastos] WHERE ( [SucursalId] > @SucursalId or [SucursalId] = @SucursalId and [GastosMesAnio] > @GastosMesAnio) ORDER BY [SucursalId], [GastosMesAnio]  OPTION (FAST 1)",true, GxErrorMask.GX_NOMASK, false, this,prmMes,1,GxCacheFrequency.OFF,true,true )
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L17", "SELECT TOP 1 [SucursalId], [GastosMesAnio] FROM [Gastos] WHERE ( [SucursalId] < @SucursalId or [SucursalId] = @SucursalId and [GastosMesAnio] < @GastosMesAnio) ORDER BY [SucursalId] DESC, [GastosMesAnio] DESC  OPTION (FAST 1)",true, GxErrorMask.GX_NOMASK, false, this,prmMes,1,GxCacheFrequency.OFF,true,true )
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L18", "INSERT INTO [Gastos]([GastosMesAnio], [GastosMesPresupuesto], [SucursalId]) VALUES(@GastosMesAnio, @GastosMesPresupuesto, @SucursalId)", GxErrorMask.GX_NOMASK,prmInsertGastos)
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L19", "UPDATE [Gastos] SET [GastosMesPresupuesto]=@GastosMesPresupuesto  WHERE [SucursalId] = @SucursalId AND [GastosMesAnio] = @GastosMesAnio", GxErrorMask.GX_NOMASK,prmUpdateGastos)
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L20", "DELETE FROM [Gastos]  WHERE [SucursalId] = @SucursalId AND [GastosMesAnio] = @GastosMesAnio", GxErrorMask.GX_NOMASK,prmMes)
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L21", sucursal,true, GxErrorMask.GX_NOMASK, false, this,prmSucursal,1,GxCacheFrequency.OFF,true,false )
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L23", mesTotal,true, GxErrorMask.GX_NOMASK, false, this,prmMes,1,GxCacheFrequency.OFF,true,false )
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L24", "SELECT [SucursalId], [GastosMesAnio] FROM [Gastos] ORDER BY [SucursalId], [GastosMesAnio]  OPTION (FAST 100)",true, GxErrorMask.GX_NOMASK, false, this,prmNinguno,100,GxCacheFrequency.OFF,true,false )
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L25", "SELECT T1.[SucursalId], T1.[GastosMesAnio], T1.[GastosMovimientosId], T1.[GastosMovimientosFecha], T1.[GastosMovimientosMonto], T1.[GastosMovimientosDetalle], T2.[GastoNombre], T1.[GastoId] FROM ([GastosMovimientos] T1 INNER JOIN [Gasto] T2 ON T2.[GastoId] = T1.[GastoId]) WHERE T1.[SucursalId] = @SucursalId and T1.[GastosMesAnio] = @GastosMesAnio and T1.[GastosMovimientosId] = @GastosMovimientosId ORDER BY T1.[SucursalId], T1.[GastosMesAnio], T1.[GastosMovimientosId]  OPTION (FAST 11)",true, GxErrorMask.GX_NOMASK, false, this,prmMovimiento,11,GxCacheFrequency.OFF,true,false )
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L26", gastoNombre,true, GxErrorMask.GX_NOMASK, false, this,prmGasto,1,GxCacheFrequency.OFF,true,false )
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L27", "SELECT [SucursalId], [GastosMesAnio], [GastosMovimientosId] FROM [GastosMovimientos] WHERE [SucursalId] = @SucursalId AND [GastosMesAnio] = @GastosMesAnio AND [GastosMovimientosId] = @GastosMovimientosId  OPTION (FAST 1)",true, GxErrorMask.GX_NOMASK, false, this,prmMovimiento,1,GxCacheFrequency.OFF,true,false )
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L28", "INSERT INTO [GastosMovimientos]([SucursalId], [GastosMesAnio], [GastosMovimientosId], [GastosMovimientosFecha], [GastosMovimientosMonto], [GastosMovimientosDetalle], [GastoId]) VALUES(@SucursalId, @GastosMesAnio, @GastosMovimientosId, @GastosMovimientosFecha, @GastosMovimientosMonto, @GastosMovimientosDetalle, @GastoId)", GxErrorMask.GX_NOMASK,prmInsertMovimiento)
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L29", "UPDATE [GastosMovimientos] SET [GastosMovimientosFecha]=@GastosMovimientosFecha, [GastosMovimientosMonto]=@GastosMovimientosMonto, [GastosMovimientosDetalle]=@GastosMovimientosDetalle, [GastoId]=@GastoId  WHERE [SucursalId] = @SucursalId AND [GastosMesAnio] = @GastosMesAnio AND [GastosMovimientosId] = @GastosMovimientosId", GxErrorMask.GX_NOMASK,prmUpdateMovimiento)
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L30", "DELETE FROM [GastosMovimientos]  WHERE [SucursalId] = @SucursalId AND [GastosMesAnio] = @GastosMesAnio AND [GastosMovimientosId] = @GastosMovimientosId", GxErrorMask.GX_NOMASK,prmMovimiento)
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L31", gastoNombre,true, GxErrorMask.GX_NOMASK, false, this,prmGasto,1,GxCacheFrequency.OFF,true,false )
+					,new GeneXus.Data.NTier.ADO.CursorDef("T000L32", "SELECT [SucursalId], [GastosMesAnio], [GastosMovimientosId] FROM [GastosMovimientos] WHERE [SucursalId] = @SucursalId and [GastosMesAnio] = @GastosMesAnio ORDER BY [SucursalId], [GastosMesAnio], [GastosMovimientosId] ",true, GxErrorMask.GX_NOMASK, false, this,prmMes,11,GxCacheFrequency.OFF,true,false )
 				};
 			}
 		}
@@ -235,14 +152,6 @@ namespace GeneXus.Programs {
 			switch ( cursor )
 			{
 					case 0 :
-					((short[]) buf[0])[0] = rslt.getShort(1);
-					((int[]) buf[1])[0] = rslt.getInt(2);
-					((short[]) buf[2])[0] = rslt.getShort(3);
-					((DateTime[]) buf[3])[0] = rslt.getGXDate(4);
-					((decimal[]) buf[4])[0] = rslt.getDecimal(5);
-					((string[]) buf[5])[0] = rslt.getVarchar(6);
-					((short[]) buf[6])[0] = rslt.getShort(7);
-					return;
 					case 1 :
 					((short[]) buf[0])[0] = rslt.getShort(1);
 					((int[]) buf[1])[0] = rslt.getInt(2);
@@ -253,23 +162,25 @@ namespace GeneXus.Programs {
 					((short[]) buf[6])[0] = rslt.getShort(7);
 					return;
 					case 2 :
+					case 20 :
+					case 25 :
 					((string[]) buf[0])[0] = rslt.getString(1, 200);
 					return;
 					case 3 :
-					((int[]) buf[0])[0] = rslt.getInt(1);
-					((decimal[]) buf[1])[0] = rslt.getDecimal(2);
-					((short[]) buf[2])[0] = rslt.getShort(3);
-					return;
 					case 4 :
 					((int[]) buf[0])[0] = rslt.getInt(1);
 					((decimal[]) buf[1])[0] = rslt.getDecimal(2);
 					((short[]) buf[2])[0] = rslt.getShort(3);
 					return;
 					case 5 :
+					case 8 :
+					case 16 :
 					((string[]) buf[0])[0] = rslt.getString(1, 200);
 					((string[]) buf[1])[0] = rslt.getVarchar(2);
 					return;
 					case 6 :
+					case 9 :
+					case 17 :
 					((decimal[]) buf[0])[0] = rslt.getDecimal(1);
 					((bool[]) buf[1])[0] = rslt.wasNull(1);
 					return;
@@ -282,34 +193,9 @@ namespace GeneXus.Programs {
 					((decimal[]) buf[5])[0] = rslt.getDecimal(6);
 					((bool[]) buf[6])[0] = rslt.wasNull(6);
 					return;
-					case 8 :
-					((string[]) buf[0])[0] = rslt.getString(1, 200);
-					((string[]) buf[1])[0] = rslt.getVarchar(2);
-					return;
-					case 9 :
-					((decimal[]) buf[0])[0] = rslt.getDecimal(1);
-					((bool[]) buf[1])[0] = rslt.wasNull(1);
-					return;
 					case 10 :
-					((short[]) buf[0])[0] = rslt.getShort(1);
-					((int[]) buf[1])[0] = rslt.getInt(2);
-					return;
 					case 11 :
-					((short[]) buf[0])[0] = rslt.getShort(1);
-					((int[]) buf[1])[0] = rslt.getInt(2);
-					return;
 					case 12 :
-					((short[]) buf[0])[0] = rslt.getShort(1);
-					((int[]) buf[1])[0] = rslt.getInt(2);
-					return;
-					case 16 :
-					((string[]) buf[0])[0] = rslt.getString(1, 200);
-					((string[]) buf[1])[0] = rslt.getVarchar(2);
-					return;
-					case 17 :
-					((decimal[]) buf[0])[0] = rslt.getDecimal(1);
-					((bool[]) buf[1])[0] = rslt.wasNull(1);
-					return;
 					case 18 :
 					((short[]) buf[0])[0] = rslt.getShort(1);
 					((int[]) buf[1])[0] = rslt.getInt(2);
@@ -324,17 +210,7 @@ namespace GeneXus.Programs {
 					((string[]) buf[6])[0] = rslt.getString(7, 200);
 					((short[]) buf[7])[0] = rslt.getShort(8);
 					return;
-					case 20 :
-					((string[]) buf[0])[0] = rslt.getString(1, 200);
-					return;
 					case 21 :
-					((short[]) buf[0])[0] = rslt.getShort(1);
-					((int[]) buf[1])[0] = rslt.getInt(2);
-					((short[]) buf[2])[0] = rslt.getShort(3);
-					return;
-					case 25 :
-					((string[]) buf[0])[0] = rslt.getString(1, 200);
-					return;
 					case 26 :
 					((short[]) buf[0])[0] = rslt.getShort(1);
 					((int[]) buf[1])[0] = rslt.getInt(2);
