@@ -204,11 +204,14 @@ namespace GeneXus.WebControls
 
 		internal void Render(IGxContext context)
 		{
-			context.WriteHtmlText("<tr>");
+			bool freestyle = grid != null && grid.IsFreestyle;
+			context.WriteHtmlText(freestyle ? "<tr><td>" : "<tr>");
 			foreach (KeyValuePair<string, object[]> cell in cells)
 			{
 				object[] p = cell.Value;
-				context.WriteHtmlText("<td>");
+				if (!freestyle)
+					context.WriteHtmlText("<td>");
+				if (!RenderOther(context, cell.Key, p))
 				switch (cell.Key)
 				{
 					case "edit":
@@ -228,9 +231,10 @@ namespace GeneXus.WebControls
 					default:
 						throw new NotSupportedException("A grid cell of type " + cell.Key + " is not drawn yet.");
 				}
-				context.WriteHtmlText("</td>");
+				if (!freestyle)
+					context.WriteHtmlText("</td>");
 			}
-			context.WriteHtmlTextNl("</tr>");
+			context.WriteHtmlTextNl(freestyle ? "</td></tr>" : "</tr>");
 		}
 	}
 
