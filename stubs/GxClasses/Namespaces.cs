@@ -30,3 +30,10 @@ namespace GeneXus.Diagnostics { }
 namespace GeneXus.Mail { }
 namespace GeneXus.Programs.geral { }
 namespace GeneXus.WebServices { }
+namespace GeneXus.Builtin { }
+namespace GeneXus.Props { }
+namespace GeneXus.Server { }
+namespace GeneXus.Webservices { }
+namespace GeneXus.Images { }
+namespace GeneXus.Mail.Message { }
+namespace GeneXus.Programs.Common { }
