@@ -29,3 +29,28 @@ INSERT INTO [UsuarioSucursal] ([UsuarioId], [SucursalId]) VALUES ('ADMIN', 1);
 INSERT INTO [UsuarioSucursalPerfil] ([UsuarioId], [SucursalId], [PerfilId]) VALUES ('ADMIN', 1, 1);
 INSERT INTO [UsuarioAlmacen] ([UsuarioId], [AlmacenId]) VALUES ('ADMIN', 1);
 INSERT INTO [UsuarioAlmacenAlmacenPerfil] ([UsuarioId], [AlmacenId], [AlmacenPerfilId]) VALUES ('ADMIN', 1, 1);
+
+-- The notas page (notas.aspx): a branch user, SUCURSAL (password sucursal123, profile SUC, which
+-- may take products out of a draft note), with the notes on its menu; a second warehouse, its
+-- products, and three notes of it for the seed's branch, with their products, payments and status
+-- history: two drafts, of March and of April 2024, and one entered in March.
+INSERT INTO [Perfil] ([PerfilId], [PerfilNombre], [PerfilClave]) VALUES (21, 'Sucursal', 'SUC');
+INSERT INTO [PerfilMenu] ([PerfilMenuId], [PerfilId], [PerfilMenuNombre]) VALUES (21, 21, 'Notas');
+INSERT INTO [PerfilMenuObjeto] ([PerfilMenuId], [PerfilId], [ObjetoId]) VALUES (21, 21, 10), (21, 21, 11);
+INSERT INTO [Usuario] ([UsuarioId], [UsuarioEstatus], [UsuarioApellidoMaterno], [UsuarioApellidoPaterno], [UsuarioNombre], [UsuarioKey], [UsuarioContrasena], [UsuarioTemporal])
+  VALUES ('SUCURSAL', 'A', '', '', 'Sucursal Matriz', '7B1D3F5A7C9E2B4D6F8A0C1E3B5D7F92', 'SQJBP2TCNQZG7CHugSWWLA==', 0);
+INSERT INTO [UsuarioSucursal] ([UsuarioId], [SucursalId]) VALUES ('SUCURSAL', 1);
+INSERT INTO [UsuarioSucursalPerfil] ([UsuarioId], [SucursalId], [PerfilId]) VALUES ('SUCURSAL', 1, 21);
+INSERT INTO [Almacen] ([AlmacenId], [AlmacenNombre]) VALUES (21, 'Almacen Notas');
+INSERT INTO [AlmacenSucursal] ([AlmacenId], [SucursalId]) VALUES (21, 1);
+INSERT INTO [Producto] ([ProductoId], [ProductoNombre], [ProductoCostoSucursal], [ProductoTipo]) VALUES
+  (121, 'Plantilla', 150, 'VentaPublico'), (122, 'Gasa', 20, 'MateriaPrima'), (123, 'Crema', 80, 'VentaPublico');
+INSERT INTO [AlmacenExistencia] ([AlmacenId], [ProductoId]) VALUES (21, 121), (21, 122), (21, 123);
+INSERT INTO [Nota] ([NotaId], [AlmacenId], [NotaEstatus], [NotaPagado], [SucursalId], [NotaFecha]) VALUES
+  (1, 21, 1, 0, 1, '2024-03-04'), (2, 21, 2, 0, 1, '2024-03-11'), (3, 21, 1, 0, 1, '2024-04-20');
+INSERT INTO [NotaProducto] ([NotaId], [AlmacenId], [ProductoId], [NotaProductoCantidad], [NotaProductoCostoSucursal]) VALUES
+  (1, 21, 121, 2, 150), (1, 21, 122, 5, 20), (2, 21, 123, 1, 80), (3, 21, 121, 1, 150);
+INSERT INTO [NotaAbonos] ([NotaId], [AlmacenId], [NotaAbonosId], [NotaAbonosCantidad], [NotalAbonosFecha], [NotaComprobanteNombre], [NotaComprobanteExt]) VALUES
+  (1, 21, 1, 100, '2024-03-05', '', '');
+INSERT INTO [NotaHistorico] ([NotaId], [AlmacenId], [HistoricoId], [HistoricoFecha], [HistoricoNotaEstatus]) VALUES
+  (1, 21, 1, '2024-03-04', 1), (2, 21, 1, '2024-03-11', 1), (2, 21, 2, '2024-03-12', 2), (3, 21, 1, '2024-04-20', 1);

@@ -193,11 +193,11 @@ namespace Tests
 			Assert.That(loaded.Success(), Is.True, string.Join("; ", Messages(loaded)));
 			Commit();
 			Assert.That(new object[] { loaded.gxTpr_Notatotalabonos, loaded.gxTpr_Notaresta, loaded.gxTpr_Notapagado }, Is.EqualTo(new object[] { 50m, 0m, true }));
-			Assert.That(Db.Scalar("SELECT NotaAbonosCantidad FROM NotaAbonos"), Is.EqualTo(50m));
+			Assert.That(Db.Scalar("SELECT NotaAbonosCantidad FROM NotaAbonos WHERE AlmacenId = 1"), Is.EqualTo(50m));
 
 			loaded.Delete();
 			Commit();
-			Assert.That(Db.Scalar("SELECT (SELECT COUNT(*) FROM Nota) + (SELECT COUNT(*) FROM NotaProducto) + (SELECT COUNT(*) FROM NotaAbonos)"), Is.EqualTo(0));
+			Assert.That(Db.Scalar("SELECT (SELECT COUNT(*) FROM Nota WHERE AlmacenId = 1) + (SELECT COUNT(*) FROM NotaProducto WHERE AlmacenId = 1) + (SELECT COUNT(*) FROM NotaAbonos WHERE AlmacenId = 1)"), Is.EqualTo(0));
 		}
 
 		[Test]

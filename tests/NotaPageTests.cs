@@ -34,13 +34,13 @@ namespace Tests
 		{
 			Page confirmed = Confirm("1");
 			Assert.That(confirmed.Messages(), Is.EqualTo(new[] { "Datos correctos: confirme para guardarlos." }));
-			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Nota"), Is.EqualTo(0), "the first Confirm only checks");
+			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Nota WHERE AlmacenId = 1"), Is.EqualTo(0), "the first Confirm only checks");
 
 			Assert.That(browser.Post("nota.aspx?INS,0,0", confirmed, "ENTER").Status, Is.EqualTo(HttpStatusCode.Found), "saved, back to the caller");
-			Assert.That(Db.Rows("SELECT NotaId, AlmacenId, SucursalId, NotaEstatus, NotaFecha FROM Nota").Single(), Is.EqualTo(new object[] { 7, 1, (short)1, (short)1, new DateTime(2024, 1, 2) }));
-			Assert.That(Db.Rows("SELECT ProductoId, NotaProductoCantidad FROM NotaProducto").Single(), Is.EqualTo(new object[] { (short)1, (short)3 }));
-			Assert.That(Db.Rows("SELECT NotaAbonosId, NotaAbonosCantidad, NotalAbonosFecha FROM NotaAbonos").Single(), Is.EqualTo(new object[] { (short)1, 5m, new DateTime(2024, 1, 3) }));
-			Assert.That(Db.Scalar("SELECT COUNT(*) FROM NotaHistorico"), Is.EqualTo(0), "rows left blank are not saved");
+			Assert.That(Db.Rows("SELECT NotaId, AlmacenId, SucursalId, NotaEstatus, NotaFecha FROM Nota WHERE AlmacenId = 1").Single(), Is.EqualTo(new object[] { 7, 1, (short)1, (short)1, new DateTime(2024, 1, 2) }));
+			Assert.That(Db.Rows("SELECT ProductoId, NotaProductoCantidad FROM NotaProducto WHERE AlmacenId = 1").Single(), Is.EqualTo(new object[] { (short)1, (short)3 }));
+			Assert.That(Db.Rows("SELECT NotaAbonosId, NotaAbonosCantidad, NotalAbonosFecha FROM NotaAbonos WHERE AlmacenId = 1").Single(), Is.EqualTo(new object[] { (short)1, 5m, new DateTime(2024, 1, 3) }));
+			Assert.That(Db.Scalar("SELECT COUNT(*) FROM NotaHistorico WHERE AlmacenId = 1"), Is.EqualTo(0), "rows left blank are not saved");
 
 			Page read = browser.Get("nota.aspx?UPD,7,1");
 			Assert.That(new[] { read.Text("PRODUCTONOMBRE_0001"), read.Text("NOTATOTAL"), read.Text("NOTATOTALABONOS"), read.Text("NOTARESTA") },
@@ -53,7 +53,7 @@ namespace Tests
 			Page refused = Confirm("2");
 			Assert.That(refused.Messages(), Is.EqualTo(new[] { "No existe 'Almacen Existencia'." }));
 			Assert.That(browser.Post("nota.aspx?INS,0,0", refused, "ENTER", "IsConfirmed", "1").Messages(), Does.Contain("No existe 'Almacen Existencia'."), "the save checks it too");
-			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Nota"), Is.EqualTo(0), "the note is rolled back with its line");
+			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Nota WHERE AlmacenId = 1"), Is.EqualTo(0), "the note is rolled back with its line");
 		}
 
 		[Test]
@@ -61,7 +61,7 @@ namespace Tests
 		{
 			Page changed = browser.Post("nota.aspx?INS,0,0", Confirm("1"), "ENTER", "Mode", "UPD");
 			Assert.That(changed.Status, Is.EqualTo(HttpStatusCode.Forbidden));
-			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Nota"), Is.EqualTo(0));
+			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Nota WHERE AlmacenId = 1"), Is.EqualTo(0));
 		}
 	}
 }

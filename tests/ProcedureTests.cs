@@ -168,13 +168,13 @@ namespace Tests
 			Db.Exec("INSERT INTO Nota (NotaId, AlmacenId, SucursalId, NotaEstatus) VALUES (41, 1, 2, 5)");
 			int almacen = 1; short producto = 8, sucursal = 3, cantidad = 4;
 			new solicitudproducto().execute(ref almacen, ref producto, ref sucursal, ref cantidad);
-			Assert.That(Db.Rows("SELECT NotaId, SucursalId, NotaEstatus, NotaFecha FROM Nota WHERE NotaId <> 41").Single(), Is.EqualTo(new object[] { 42, (short)3, (short)1, DateTime.Today }));
+			Assert.That(Db.Rows("SELECT NotaId, SucursalId, NotaEstatus, NotaFecha FROM Nota WHERE AlmacenId = 1 AND NotaId <> 41").Single(), Is.EqualTo(new object[] { 42, (short)3, (short)1, DateTime.Today }));
 			Assert.That(Db.Rows("SELECT HistoricoId, HistoricoNotaEstatus FROM NotaHistorico WHERE NotaId = 42").Single(), Is.EqualTo(new object[] { (short)1, (short)1 }));
 			Assert.That(Db.Rows("SELECT ProductoId, NotaProductoCantidad FROM NotaProducto WHERE NotaId = 42").Single(), Is.EqualTo(new object[] { (short)8, (short)4 }));
 
 			producto = 9; cantidad = 6;
 			new solicitudproducto().execute(ref almacen, ref producto, ref sucursal, ref cantidad);
-			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Nota"), Is.EqualTo(2), "the open draft takes the product");
+			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Nota WHERE AlmacenId = 1"), Is.EqualTo(2), "the open draft takes the product");
 			Assert.That(Db.Rows("SELECT ProductoId, NotaProductoCantidad FROM NotaProducto WHERE NotaId = 42 ORDER BY ProductoId"),
 				Is.EqualTo(new[] { new object[] { (short)8, (short)4 }, new object[] { (short)9, (short)6 } }));
 		}
