@@ -813,15 +813,7 @@ namespace GeneXus.Programs
       /// </summary>
       protected void gxgrGrid1_refresh_invoke( )
       {
-         AV8FechaInicio = context.localUtil.ParseDateParm( GetPar( "FechaInicio"));
-         AV7FechaFin = context.localUtil.ParseDateParm( GetPar( "FechaFin"));
-         AV11FiltroNotaId = (int)(Math.Round(NumberUtil.Val( GetPar( "FiltroNotaId"), "."), 18, MidpointRounding.ToEven));
-         cmbavFiltronotaestatus.FromJSonString( GetNextPar( ));
-         AV10FiltroNotaEstatus = (short)(Math.Round(NumberUtil.Val( GetPar( "FiltroNotaEstatus"), "."), 18, MidpointRounding.ToEven));
-         dynavFiltrosucursalid.FromJSonString( GetNextPar( ));
-         AV12FiltroSucursalId = (short)(Math.Round(NumberUtil.Val( GetPar( "FiltroSucursalId"), "."), 18, MidpointRounding.ToEven));
-         dynavFiltroalmacenid.FromJSonString( GetNextPar( ));
-         AV9FiltroAlmacenId = (int)(Math.Round(NumberUtil.Val( GetPar( "FiltroAlmacenId"), "."), 18, MidpointRounding.ToEven));
+         gxgr_readfilters( ) ;
          A82ProductoTipo = GetPar( "ProductoTipo");
          A164NotaProductoSubTotal = NumberUtil.Val( GetPar( "NotaProductoSubTotal"), ".");
          AV18pPerfilClave = GetPar( "pPerfilClave");
@@ -857,15 +849,7 @@ namespace GeneXus.Programs
       /// </summary>
       protected void gxgrGrid3_refresh_invoke( )
       {
-         AV8FechaInicio = context.localUtil.ParseDateParm( GetPar( "FechaInicio"));
-         AV7FechaFin = context.localUtil.ParseDateParm( GetPar( "FechaFin"));
-         AV11FiltroNotaId = (int)(Math.Round(NumberUtil.Val( GetPar( "FiltroNotaId"), "."), 18, MidpointRounding.ToEven));
-         cmbavFiltronotaestatus.FromJSonString( GetNextPar( ));
-         AV10FiltroNotaEstatus = (short)(Math.Round(NumberUtil.Val( GetPar( "FiltroNotaEstatus"), "."), 18, MidpointRounding.ToEven));
-         dynavFiltrosucursalid.FromJSonString( GetNextPar( ));
-         AV12FiltroSucursalId = (short)(Math.Round(NumberUtil.Val( GetPar( "FiltroSucursalId"), "."), 18, MidpointRounding.ToEven));
-         dynavFiltroalmacenid.FromJSonString( GetNextPar( ));
-         AV9FiltroAlmacenId = (int)(Math.Round(NumberUtil.Val( GetPar( "FiltroAlmacenId"), "."), 18, MidpointRounding.ToEven));
+         gxgr_readfilters( ) ;
          A93NotaId = (int)(Math.Round(NumberUtil.Val( GetPar( "NotaId"), "."), 18, MidpointRounding.ToEven));
          A103AlmacenId = (int)(Math.Round(NumberUtil.Val( GetPar( "AlmacenId"), "."), 18, MidpointRounding.ToEven));
          AV18pPerfilClave = GetPar( "pPerfilClave");
@@ -878,6 +862,22 @@ namespace GeneXus.Programs
          gxgrGrid3_refresh( AV8FechaInicio, AV7FechaFin, AV11FiltroNotaId, AV10FiltroNotaEstatus, AV12FiltroSucursalId, AV9FiltroAlmacenId, A93NotaId, A103AlmacenId, AV18pPerfilClave) ;
          AddString( context.getJSONResponse( )) ;
          /* End function gxgrGrid3_refresh_invoke */
+      }
+
+      /// <summary>
+      /// The list's filters as the client gives them to a grid refresh, each combo with its list.
+      /// </summary>
+      protected void gxgr_readfilters( )
+      {
+         AV8FechaInicio = context.localUtil.ParseDateParm( GetPar( "FechaInicio"));
+         AV7FechaFin = context.localUtil.ParseDateParm( GetPar( "FechaFin"));
+         AV11FiltroNotaId = (int)(Math.Round(NumberUtil.Val( GetPar( "FiltroNotaId"), "."), 18, MidpointRounding.ToEven));
+         cmbavFiltronotaestatus.FromJSonString( GetNextPar( ));
+         AV10FiltroNotaEstatus = (short)(Math.Round(NumberUtil.Val( GetPar( "FiltroNotaEstatus"), "."), 18, MidpointRounding.ToEven));
+         dynavFiltrosucursalid.FromJSonString( GetNextPar( ));
+         AV12FiltroSucursalId = (short)(Math.Round(NumberUtil.Val( GetPar( "FiltroSucursalId"), "."), 18, MidpointRounding.ToEven));
+         dynavFiltroalmacenid.FromJSonString( GetNextPar( ));
+         AV9FiltroAlmacenId = (int)(Math.Round(NumberUtil.Val( GetPar( "FiltroAlmacenId"), "."), 18, MidpointRounding.ToEven));
       }
 
       /// <summary>
@@ -976,55 +976,44 @@ namespace GeneXus.Programs
       }
 
       /// <summary>
-      /// The rows that the client asks for, from the row it names up to the count it gives, sent
-      /// back as the grid's rows.
+      /// The new rows that the client asks of a grid: its rows are sent until its row counter
+      /// passes the count that the client gives, and the grid goes back as the client reads it.
       /// </summary>
-      protected void gxnrGrid1_newrow( )
+      protected void gxnr_rows( Func<int> rowIndex ,
+                                int rowCount ,
+                                Action sendrow ,
+                                GXWebGrid gridContainer )
       {
          GxWebStd.set_html_headers( context, 0, "", "");
-         SubsflControlProps_562( ) ;
-         while ( nGXsfl_56_idx <= nRC_GXsfl_56 )
+         while ( rowIndex( ) <= rowCount )
          {
-            sendrow_562( ) ;
+            sendrow( ) ;
          }
-         AddString( context.httpAjaxContext.getJSONContainerResponse( Grid1Container)) ;
-         /* End function gxnrGrid1_newrow */
+         AddString( context.httpAjaxContext.getJSONContainerResponse( gridContainer)) ;
+      }
+
+      protected void gxnrGrid1_newrow( )
+      {
+         SubsflControlProps_562( ) ;
+         gxnr_rows( () => nGXsfl_56_idx, nRC_GXsfl_56, sendrow_562, Grid1Container) ;
       }
 
       protected void gxnrGrid2_newrow( )
       {
-         GxWebStd.set_html_headers( context, 0, "", "");
          SubsflControlProps_1386( ) ;
-         while ( nGXsfl_138_idx <= nRC_GXsfl_138 )
-         {
-            sendrow_1386( ) ;
-         }
-         AddString( context.httpAjaxContext.getJSONContainerResponse( Grid2Container)) ;
-         /* End function gxnrGrid2_newrow */
+         gxnr_rows( () => nGXsfl_138_idx, nRC_GXsfl_138, sendrow_1386, Grid2Container) ;
       }
 
       protected void gxnrGrid3_newrow( )
       {
-         GxWebStd.set_html_headers( context, 0, "", "");
          SubsflControlProps_1764( ) ;
-         while ( nGXsfl_176_idx <= nRC_GXsfl_176 )
-         {
-            sendrow_1764( ) ;
-         }
-         AddString( context.httpAjaxContext.getJSONContainerResponse( Grid3Container)) ;
-         /* End function gxnrGrid3_newrow */
+         gxnr_rows( () => nGXsfl_176_idx, nRC_GXsfl_176, sendrow_1764, Grid3Container) ;
       }
 
       protected void gxnrGrid4_newrow( )
       {
-         GxWebStd.set_html_headers( context, 0, "", "");
          SubsflControlProps_1595( ) ;
-         while ( nGXsfl_159_idx <= nRC_GXsfl_159 )
-         {
-            sendrow_1595( ) ;
-         }
-         AddString( context.httpAjaxContext.getJSONContainerResponse( Grid4Container)) ;
-         /* End function gxnrGrid4_newrow */
+         gxnr_rows( () => nGXsfl_159_idx, nRC_GXsfl_159, sendrow_1595, Grid4Container) ;
       }
 
       /// <summary>
@@ -1203,7 +1192,7 @@ namespace GeneXus.Programs
             EvtGridId = cgiGet( "_EventGridId");
             EvtRowId = cgiGet( "_EventRowId");
             sEvtType = StringUtil.Substring( sEvt, 1, 1);
-            if ( StringUtil.StrCmp(sEvtType, "E") == 0 )
+            if ( ( StringUtil.StrCmp(sEvtType, "E") == 0 ) && ( sEvt.LastIndexOf(".") > 0 ) )
             {
                EvtRowId = StringUtil.Substring( sEvt, sEvt.LastIndexOf(".")+2, StringUtil.Len( sEvt));
                sEvt = StringUtil.Substring( sEvt, 2, sEvt.LastIndexOf(".")-1);
@@ -1333,11 +1322,6 @@ namespace GeneXus.Programs
       {
          SendCloseFormHiddens( ) ;
          GxWebStd.gx_hidden_field( context, "GX_FocusControl", GX_FocusControl);
-         SendAjaxEncryptionKey();
-         SendSecurityToken(sPrefix);
-         SendComponentObjects();
-         SendServerCommands();
-         SendState();
          context.WriteHtmlTextNl( "</form>") ;
          include_jscripts( ) ;
       }
@@ -1558,18 +1542,11 @@ namespace GeneXus.Programs
       /// <summary>Loads the status history of the current note (Grid3).</summary>
       protected void RF374( )
       {
-         if ( isAjaxCallMode( ) )
-         {
-            Grid3Container.ClearRows();
-         }
          wbStart = 176;
          nGXsfl_176_idx = 1;
          sGXsfl_176_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_176_idx), 4, 0), 4, "0") + sGXsfl_56_idx;
          SubsflControlProps_1764( ) ;
          bGXsfl_176_Refreshing = true;
-         Grid3Container.AddObjectProperty("GridName", "Grid3");
-         Grid3Container.AddObjectProperty("Class", "WorkWith1");
-         Grid3Container.PageSize = subGrid3_fnc_Recordsperpage( );
          if ( ! context.WillRedirect( ) && ( context.nUserReturn != 1 ) )
          {
             /* Using cursor H003710 */
@@ -1596,18 +1573,11 @@ namespace GeneXus.Programs
       /// <summary>Loads the payments of the current note (Grid4), each with its receipt.</summary>
       protected void RF375( )
       {
-         if ( isAjaxCallMode( ) )
-         {
-            Grid4Container.ClearRows();
-         }
          wbStart = 159;
          nGXsfl_159_idx = 1;
          sGXsfl_159_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_159_idx), 4, 0), 4, "0") + sGXsfl_56_idx;
          SubsflControlProps_1595( ) ;
          bGXsfl_159_Refreshing = true;
-         Grid4Container.AddObjectProperty("GridName", "Grid4");
-         Grid4Container.AddObjectProperty("Class", "WorkWith1");
-         Grid4Container.PageSize = subGrid4_fnc_Recordsperpage( );
          if ( ! context.WillRedirect( ) && ( context.nUserReturn != 1 ) )
          {
             /* Using cursor H003711 */
@@ -1635,8 +1605,7 @@ namespace GeneXus.Programs
       }
 
       /// <summary>
-      /// The branch of a note row is signed with the row's suffix, and the profile key with the
-      /// page, as the status events take them.
+      /// The branch of a note row is signed with the row's suffix, as the status events take it.
       /// </summary>
       protected void send_integrity_lvl_hashes372( )
       {
@@ -1678,6 +1647,9 @@ namespace GeneXus.Programs
       {
          Grid4Container = new GXWebGrid( context);
          Grid4Container.SetWrapped(nGXWrapped);
+         Grid4Container.AddObjectProperty("GridName", "Grid4");
+         Grid4Container.AddObjectProperty("Class", "WorkWith1");
+         Grid4Container.PageSize = subGrid4_fnc_Recordsperpage( );
          Grid4Container.AddObjectProperty("Header", subGrid4_Header);
          Grid4Container.SetColumnTitles("Id", "Fecha", "Cantidad", "Comprobante", "Ext", "Nombre");
       }
@@ -1686,6 +1658,9 @@ namespace GeneXus.Programs
       {
          Grid3Container = new GXWebGrid( context);
          Grid3Container.SetWrapped(nGXWrapped);
+         Grid3Container.AddObjectProperty("GridName", "Grid3");
+         Grid3Container.AddObjectProperty("Class", "WorkWith1");
+         Grid3Container.PageSize = subGrid3_fnc_Recordsperpage( );
          Grid3Container.AddObjectProperty("Header", subGrid3_Header);
          Grid3Container.SetColumnTitles("Id", "Fecha", "Estatus");
       }
@@ -1724,18 +1699,6 @@ namespace GeneXus.Programs
          Grid2Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(String)edtProductoId_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A8ProductoId), 4, 0, ",", "")),StringUtil.LTrim( context.localUtil.Format( (decimal)(A8ProductoId), "ZZZ9")),(String)" dir=\"ltr\" inputmode=\"numeric\" pattern=\"[0-9]*\"",(String)"'',false,''",(String)"",(String)"",(String)"",(String)"",(String)edtProductoId_Jsonclick,(short)0,(String)"Attribute",(String)"",(String)ROClassString,(String)"",(String)"",(short)-1,(short)0,(short)0,(String)"text",(String)"1",(short)0,(String)"px",(short)17,(String)"px",(short)4,(short)0,(short)0,(short)138,(short)1,(short)-1,(short)0,(bool)false,(String)"Id",(String)"end",(bool)false,(String)""});
          ROClassString = "Attribute";
          Grid2Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(String)edtProductoNombre_Internalname,StringUtil.RTrim( A9ProductoNombre),(String)"",(String)"",(String)"'',false,''",(String)"",(String)"",(String)"",(String)"",(String)edtProductoNombre_Jsonclick,(short)0,(String)"Attribute",(String)"",(String)ROClassString,(String)"",(String)"",(short)-1,(short)0,(short)0,(String)"text",(String)"",(short)0,(String)"px",(short)17,(String)"px",(short)200,(short)0,(short)0,(short)138,(short)1,(short)-1,(short)-1,(bool)false,(String)"Nombre",(String)"start",(bool)true,(String)""});
-         if ( ( cmbProductoTipo.ItemCount == 0 ) && isAjaxCallMode( ) )
-         {
-            GXCCtl = "PRODUCTOTIPO_" + sGXsfl_138_idx;
-            cmbProductoTipo.Name = GXCCtl;
-            cmbProductoTipo.WebTags = "";
-            cmbProductoTipo.addItem("MateriaPrima", "Materia Prima", 0);
-            cmbProductoTipo.addItem("VentaPublico", "Venta al Público", 0);
-            if ( cmbProductoTipo.ItemCount > 0 )
-            {
-               A82ProductoTipo = cmbProductoTipo.getValidValue(A82ProductoTipo);
-            }
-         }
          Grid2Row.AddColumnProperties("combobox", 2, isAjaxCallMode( ), new Object[] {(GXCombobox)cmbProductoTipo,(String)cmbProductoTipo_Internalname,StringUtil.RTrim( A82ProductoTipo),(short)1,(String)cmbProductoTipo_Jsonclick,(short)0,(String)"'',false,''",(String)"char",(String)"",(short)-1,(short)0,(short)0,(short)0,(short)0,(String)"px",(short)0,(String)"px",(String)"",(String)"Attribute",(String)"",(String)"",(String)"",(String)"",(bool)false,(short)1});
          cmbProductoTipo.CurrentValue = StringUtil.RTrim( A82ProductoTipo);
          AssignProp("", false, cmbProductoTipo_Internalname, "Values", (String)(cmbProductoTipo.ToJavascriptSource()), !bGXsfl_138_Refreshing);
