@@ -41,3 +41,9 @@ namespace GeneXus.Util { }
 namespace GeneXus.Web.Http { }
 namespace GeneXus.Web.Notifications { }
 namespace GeneXus.WebComponents { }
+namespace GeneXus.Builtin { }
+namespace GeneXus.Props { }
+namespace GeneXus.Server { }
+namespace GeneXus.Webservices { }
+namespace GeneXus.Mail.Message { }
+namespace GeneXus.Programs.Common { }
