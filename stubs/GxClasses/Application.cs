@@ -111,6 +111,7 @@ namespace GeneXus.Application
 			{ "GXM_badtime", "Hora no válida." },
 			{ "GXM_mustconfirm", "Datos correctos: confirme para guardarlos." },
 			{ "GXM_confdelete", "Confirme para eliminar los datos." },
+			{ "GXM_1004", "Ya existe un registro con el mismo {0}." },
 		};
 
 		public static string Text(string id)

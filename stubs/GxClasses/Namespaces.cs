@@ -30,3 +30,11 @@ namespace GeneXus.Diagnostics { }
 namespace GeneXus.Mail { }
 namespace GeneXus.Programs.geral { }
 namespace GeneXus.WebServices { }
+namespace GeneXus.WP { }
+namespace GeneXus.SOAP { }
+namespace GeneXus.SOAP.v3 { }
+namespace GeneXus.SOAP.Encoding { }
+namespace GeneXus.Http.Encoding { }
+namespace GeneXus.Presentation { }
+namespace GeneXus.DataAccess { }
+namespace GeneXus.Middlewares { }

@@ -133,7 +133,7 @@ namespace GeneXus.WebControls
 		{
 			foreach (string key in new List<string>(posted.Keys))
 			{
-				if (!key.EndsWith(ValuesSuffix, StringComparison.Ordinal) || posted[key].Length == 0)
+				if (!(key.EndsWith(ValuesSuffix, StringComparison.Ordinal) || key.Contains(ValuesSuffix + "_")) || posted[key].Length == 0)
 					continue;
 				foreach (Dictionary<string, object> row in new JavaScriptSerializer().Deserialize<List<Dictionary<string, object>>>(posted[key]))
 				{
@@ -198,6 +198,8 @@ namespace GeneXus.WebControls
 					values[(string)p[0]] = (string)p[1];
 				else if (cell.Key == "combobox" && Convert.ToInt32(p[10]) != 0)
 					values[(string)p[1]] = ((GXCombobox)p[0]).getValidValue((string)p[2]);
+				else if (cell.Key == "grid")
+					((GXWebGrid)p[1]).AddPostedValues(values);
 			}
 			return values;
 		}
@@ -220,6 +222,9 @@ namespace GeneXus.WebControls
 					case "bitmap":
 						if (((string)p[1]).Length > 0)
 							context.WriteHtmlText("<img id=\"" + GXHtml.Attr((string)p[0]) + "\" src=\"" + GXHtml.Attr((string)p[1]) + "\" alt=\"\"/>");
+						break;
+					case "grid":
+						((GXWebGrid)p[1]).Render(context, (string)p[0]);
 						break;
 					case "blob":
 						// A file is sent with a multipart form, which the pages' forms are not: the cell shows the file's name.

@@ -98,10 +98,18 @@ namespace GeneXus.Utils
 			return decimals > 0 ? text + DecimalPoint + digits[1] : text.ToString();
 		}
 
-		/// <summary>The date by a picture such as 99/99/99, in the locale's order; the empty date is blank.</summary>
+		/// <summary>
+		/// The date by a picture such as 99/99/99, in the locale's order, and the time by 99:99 or
+		/// 99:99:99 after it or alone; the empty date is blank.
+		/// </summary>
 		public string Format(DateTime value, string picture)
 		{
-			return value == DateTime.MinValue ? "" : DateText(value, DateOrder, "/", picture.Length > 8 ? 4 : 2);
+			string[] parts = picture.Split(' ');
+			if (value == DateTime.MinValue)
+				return "";
+			string date = parts[0].Contains(":") ? "" : DateText(value, DateOrder, "/", parts[0].Length > 8 ? 4 : 2);
+			string time = parts[parts.Length - 1];
+			return (date + " " + (time.Contains(":") ? value.ToString(time.Length > 5 ? "HH:mm:ss" : "HH:mm", CultureInfo.InvariantCulture) : "")).Trim();
 		}
 
 		/// <summary>"@!" upper-cases the text.</summary>
