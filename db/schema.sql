@@ -186,9 +186,13 @@ CREATE TABLE [PerfilMenuObjeto] (
   PRIMARY KEY ([PerfilMenuId], [PerfilId], [ObjetoId])
 );
 
+-- PodologoId is given by the database too (podologo reads it back after the insert).
 CREATE TABLE [Podologo] (
-  [PodologoId] SMALLINT NOT NULL,
+  [PodologoId] INTEGER NOT NULL,
   [PodologoNombre] NCHAR(200),
+  [PodologoFechaNacimiento] DATE,
+  [PodologoFechaIngreso] DATE,
+  [PodologoTelefono] NCHAR(20),
   [PodologoAtiendeCitas] BIT,
   [PodologoTipo] NCHAR(1),
   [PodologoEstatus] NCHAR(1),
@@ -207,6 +211,9 @@ CREATE TABLE [PodologoSucursalHorario] (
   [PodologoId] SMALLINT NOT NULL,
   [SucursalId] SMALLINT NOT NULL,
   [PodologoHorarioSucursalDia] SMALLINT NOT NULL,
+  [PodologoHorarioSucursalEstatus] NCHAR(1),
+  [PodologoSucursalHorarioEntrada] DATETIME,
+  [PodologoSucursalHorarioSalida] DATETIME,
   PRIMARY KEY ([PodologoId], [SucursalId], [PodologoHorarioSucursalDia])
 );
 
