@@ -129,7 +129,6 @@ namespace GeneXus.Programs {
                ChangePostValue( "PODOLOGOSUCURSALHORARIOENTRADA_"+sGXsfl_121_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtPodologoSucursalHorarioEntrada_Enabled), 5, 0, ".", "")));
                ChangePostValue( "PODOLOGOSUCURSALHORARIOSALIDA_"+sGXsfl_121_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtPodologoSucursalHorarioSalida_Enabled), 5, 0, ".", "")));
             }
-            nGXsfl_121_idx = (int)(nGXsfl_121_idx+1);
          }
       }
 
@@ -275,7 +274,6 @@ namespace GeneXus.Programs {
                ChangePostValue( "SUCURSALNOMBRE_"+sGXsfl_93_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtSucursalNombre_Enabled), 5, 0, ".", "")));
                ChangePostValue( "PODOLOGOSUELDOSEMANAL_"+sGXsfl_93_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtPodologoSueldoSemanal_Enabled), 5, 0, ".", "")));
             }
-            nGXsfl_93_idx = (int)(nGXsfl_93_idx+1);
          }
       }
 
