@@ -111,7 +111,7 @@ namespace Tests
 			Branches();
 			Db.Exec("INSERT INTO Podologo (PodologoId, PodologoNombre, PodologoAtiendeCitas, PodologoTipo, PodologoEstatus, PodologoSueldoDiario) VALUES (1, 'Luis', 1, 'A', 'A', 500), (2, 'Baja', 1, 'A', 'I', 500)");
 			Db.Exec("INSERT INTO PodologoSucursal VALUES (1, 1, 3000), (2, 1, 3000)");
-			Db.Exec("INSERT INTO PodologoSucursalHorario VALUES (1, 1, 2), (1, 1, 3), (1, 2, 4)");
+			Db.Exec("INSERT INTO PodologoSucursalHorario (PodologoId, SucursalId, PodologoHorarioSucursalDia) VALUES (1, 1, 2), (1, 1, 3), (1, 2, 4)");
 			Db.Exec("INSERT INTO Ausentismo VALUES (1, 1, '2026-03-02', 0), (2, 1, '2026-03-03', 1), (3, 1, '2026-03-04', 0), (4, 1, '2026-03-16', 0)");
 			Db.Exec("INSERT INTO Servicio VALUES (1, 'Quiropodia'), (2, 'Uñas')");
 			Db.Exec("INSERT INTO ServicioSucursalComision VALUES (1, 1, 'A', 100), (2, 1, 'A', 50), (1, 1, 'B', 999), (1, 2, 'A', 999)");
@@ -133,7 +133,7 @@ namespace Tests
 			Branches();
 			Db.Exec("INSERT INTO Podologo (PodologoId, PodologoNombre, PodologoAtiendeCitas, PodologoTipo, PodologoEstatus, PodologoSueldoDiario) VALUES (1, 'Eva', 0, 'B', 'A', 400), (2, 'Rita', 1, 'A', 'A', 300)");
 			Db.Exec("INSERT INTO PodologoSucursal VALUES (1, 1, 2000), (2, 1, 0)");
-			Db.Exec("INSERT INTO PodologoSucursalHorario VALUES (1, 1, 2), (2, 1, 2)");
+			Db.Exec("INSERT INTO PodologoSucursalHorario (PodologoId, SucursalId, PodologoHorarioSucursalDia) VALUES (1, 1, 2), (2, 1, 2)");
 			Db.Exec("INSERT INTO Ausentismo VALUES (1, 1, '2026-03-02', 0), (2, 1, '2026-03-02', 1), (3, 2, '2026-03-02', 1), (4, 2, '2026-03-02', 0)");
 			Assert.That(Sueldos(1, out decimal total).Select(s => s.gxTpr_Podologonombre + " " + s.gxTpr_Clasificacion + " " + s.gxTpr_Sueldo),
 				Is.EqualTo(new[] { "Eva 2 1600", "Rita 3 300" }), "class 2 loses unexcused days, class 3 is paid for excused ones");
