@@ -42,12 +42,8 @@ namespace GeneXus.Utils
 {
 	public static partial class DateTimeUtil
 	{
-		/// <summary>The server's date and time, to the second.</summary>
-		public static DateTime Now(IGxContext context)
-		{
-			DateTime now = DateTime.Now;
-			return new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second);
-		}
+		/// <summary>The date and time, to the second: the server's, as the page runs there.</summary>
+		public static DateTime Now(IGxContext context) => ServerNow(context, null);
 
 		/// <summary>Whole years from the first date to the second, as birthdays count them; 0 from the empty date.</summary>
 		public static int Age(DateTime from, DateTime to)
