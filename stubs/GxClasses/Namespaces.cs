@@ -47,3 +47,11 @@ namespace GeneXus.Server { }
 namespace GeneXus.Webservices { }
 namespace GeneXus.Mail.Message { }
 namespace GeneXus.Programs.Common { }
+namespace GeneXus.WP { }
+namespace GeneXus.SOAP { }
+namespace GeneXus.SOAP.v3 { }
+namespace GeneXus.SOAP.Encoding { }
+namespace GeneXus.Http.Encoding { }
+namespace GeneXus.Presentation { }
+namespace GeneXus.DataAccess { }
+namespace GeneXus.Middlewares { }

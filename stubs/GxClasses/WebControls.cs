@@ -133,7 +133,7 @@ namespace GeneXus.WebControls
 		{
 			foreach (string key in new List<string>(posted.Keys))
 			{
-				if (!key.EndsWith(ValuesSuffix, StringComparison.Ordinal) || posted[key].Length == 0)
+				if (!(key.EndsWith(ValuesSuffix, StringComparison.Ordinal) || key.Contains(ValuesSuffix + "_")) || posted[key].Length == 0)
 					continue;
 				foreach (Dictionary<string, object> row in new JavaScriptSerializer().Deserialize<List<Dictionary<string, object>>>(posted[key]))
 				{
@@ -198,6 +198,8 @@ namespace GeneXus.WebControls
 					values[(string)p[0]] = (string)p[1];
 				else if (cell.Key == "combobox" && Convert.ToInt32(p[10]) != 0)
 					values[(string)p[1]] = ((GXCombobox)p[0]).getValidValue((string)p[2]);
+				else if (cell.Key == "grid")
+					((GXWebGrid)p[0]).AddPostedValues(values);
 			}
 			return values;
 		}
