@@ -30,3 +30,11 @@ namespace GeneXus.Diagnostics { }
 namespace GeneXus.Mail { }
 namespace GeneXus.Programs.geral { }
 namespace GeneXus.WebServices { }
+namespace GeneXus.Db { }
+namespace GeneXus.Http.WebSession { }
+namespace GeneXus.Messages { }
+namespace GeneXus.Notifications { }
+namespace GeneXus.Notifications.Facade { }
+namespace GeneXus.Security.Authorizer { }
+namespace GeneXus.WebSockets.SignalR { }
+namespace GeneXus.XMLSerializer { }

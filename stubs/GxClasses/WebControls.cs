@@ -173,8 +173,9 @@ namespace GeneXus.WebControls
 
 		/// <summary>
 		/// A cell. "edit": name, value, shown value, ..., enabled at 17, input type at 19, length
-		/// at 25; "combobox": the combo box, name, value, ..., enabled at 10; "bitmap": name, image
-		/// URL, link; "blob": name, file, URL.
+		/// at 25; "combobox": the combo box, name, value, ..., its event at 6, enabled at 10;
+		/// "bitmap": name, image URL, link, ..., visible at 6 (see GXHtml.Bitmap); "blob": name,
+		/// file, URL.
 		/// </summary>
 		public void AddColumnProperties(string type, int span, bool ajaxCall, object[] props)
 		{
@@ -216,10 +217,10 @@ namespace GeneXus.WebControls
 						break;
 					case "combobox":
 						GXHtml.Select(context, (GXCombobox)p[0], (string)p[1], (string)p[2], Convert.ToInt32(p[10]) != 0);
+						GXHtml.SelectEvent(context, p);
 						break;
 					case "bitmap":
-						if (((string)p[1]).Length > 0)
-							context.WriteHtmlText("<img id=\"" + GXHtml.Attr((string)p[0]) + "\" src=\"" + GXHtml.Attr((string)p[1]) + "\" alt=\"\"/>");
+						GXHtml.Bitmap(context, p);
 						break;
 					case "blob":
 						// A file is sent with a multipart form, which the pages' forms are not: the cell shows the file's name.
