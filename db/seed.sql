@@ -29,3 +29,23 @@ INSERT INTO [UsuarioSucursal] ([UsuarioId], [SucursalId]) VALUES ('ADMIN', 1);
 INSERT INTO [UsuarioSucursalPerfil] ([UsuarioId], [SucursalId], [PerfilId]) VALUES ('ADMIN', 1, 1);
 INSERT INTO [UsuarioAlmacen] ([UsuarioId], [AlmacenId]) VALUES ('ADMIN', 1);
 INSERT INTO [UsuarioAlmacenAlmacenPerfil] ([UsuarioId], [AlmacenId], [AlmacenPerfilId]) VALUES ('ADMIN', 1, 1);
+
+-- configuracioncita (the appointments board): a podiatrist who sees patients at the branch, three
+-- patients and their appointments of the first week of March 2025 (two attended, one scheduled,
+-- one confirmed) and one of the week after (cancelled); and a user of the branch profile (SUC),
+-- SUCURSAL (password sucursal123), whose menu holds the appointment pages.
+INSERT INTO [Podologo] ([PodologoId], [PodologoNombre], [PodologoAtiendeCitas]) VALUES (1701, 'Luis Mora', 1);
+INSERT INTO [PodologoSucursal] ([PodologoId], [SucursalId]) VALUES (1701, 1);
+INSERT INTO [Paciente] ([PacienteId], [PacienteNombre], [PacienteApellidoPaterno], [PacienteApellidoMaterno], [PacienteTelefono]) VALUES
+  (1701, 'Ana', 'Lopez', 'Ruiz', '5551110001'), (1702, 'Beto', 'Diaz', 'Solis', '5551110002'), (1703, 'Carla', 'Perez', 'Gil', '5551110003');
+INSERT INTO [Cita] ([CitaId], [PacienteId], [PodologoId], [SucursalId], [CitaEstatus], [CitaFecha], [CitaHora]) VALUES
+  (1701, 1701, 1701, 1, 'T', '2025-03-03', '2025-03-03 10:00:00'), (1702, 1702, 1701, 1, 'A', '2025-03-03', '2025-03-03 11:30:00'),
+  (1703, 1703, 1701, 1, 'S', '2025-03-04', '2025-03-04 09:00:00'), (1704, 1701, 1701, 1, 'T', '2025-03-04', '2025-03-04 12:00:00'),
+  (1705, 1702, 1701, 1, 'C', '2025-03-10', '2025-03-10 10:00:00');
+INSERT INTO [Perfil] ([PerfilId], [PerfilNombre], [PerfilClave]) VALUES (17, 'Sucursal', 'SUC');
+INSERT INTO [PerfilMenu] ([PerfilMenuId], [PerfilId], [PerfilMenuNombre]) VALUES (170, 17, 'Citas');
+INSERT INTO [PerfilMenuObjeto] ([PerfilMenuId], [PerfilId], [ObjetoId]) VALUES (170, 17, 15), (170, 17, 16);
+INSERT INTO [Usuario] ([UsuarioId], [UsuarioEstatus], [UsuarioApellidoMaterno], [UsuarioApellidoPaterno], [UsuarioNombre], [UsuarioKey], [UsuarioContrasena], [UsuarioTemporal])
+  VALUES ('SUCURSAL', 'A', '', '', 'Sucursal Matriz', '7B1D3F5A9C2E4B6D8F0A1C3E5B7D9F2A', '+OOLH2/AtdpdsOuVXN6IlA==', 0);
+INSERT INTO [UsuarioSucursal] ([UsuarioId], [SucursalId]) VALUES ('SUCURSAL', 1);
+INSERT INTO [UsuarioSucursalPerfil] ([UsuarioId], [SucursalId], [PerfilId]) VALUES ('SUCURSAL', 1, 17);

@@ -13,9 +13,11 @@ using GeneXus.Application;
 using GeneXus.Http;
 using GeneXus.Http.WebSession;
 using GeneXus.Encryption;
+using GeneXus.Metadata;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using GeneXus.Data;
+using GeneXus.Data.NTier;
 using GeneXus.Db;
 using GeneXus.WebControls;
 using GeneXus.Security.Authorizer;
@@ -25,6 +27,635 @@ namespace GeneXus.Programs
 {
    public partial class configuracioncita : GXDataArea, System.Web.SessionState.IRequiresSessionState
    {
+      public configuracioncita( )
+      {
+         context = new GxContext(  );
+         DataStoreUtil.LoadDataStores( context);
+         dsDefault = context.GetDataStore("Default");
+         IsMain = true;
+         context.SetDefaultTheme("Carmine", false);
+      }
+
+      public configuracioncita( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+         dsDefault = context.GetDataStore("Default");
+      }
+
+      public void execute( )
+      {
+         executePrivate();
+      }
+
+      void executePrivate( )
+      {
+         isStatic = false;
+         webExecute();
+      }
+
+      protected override void createObjects( )
+      {
+         cmbavCitaestatus = new GXCombobox();
+         dynavPodologoid = new GXCombobox();
+         dynavSucursalid = new GXCombobox();
+         cmbCitaEstatus = new GXCombobox();
+         cmbavNuevoestatus = new GXCombobox();
+      }
+
+      public override void webExecute( )
+      {
+         createObjects();
+         initialize();
+         INITWEB( ) ;
+         if ( ( GxWebError == 0 ) && ! isAjaxCallMode( ) )
+         {
+            MasterPageObj = (GXMasterPage) ClassLoader.GetInstance("rwdmasterpage", "GeneXus.Programs.rwdmasterpage", new Object[] {context});
+            MasterPageObj.setDataArea(this,false);
+            ValidateSpaRequest();
+            MasterPageObj.webExecute();
+         }
+         cleanup();
+      }
+
+      /// <summary>
+      /// The page takes no parameters: the first one would only name a call of the JavaScript
+      /// client. The way back to this page is kept for the pages that it opens.
+      /// </summary>
+      protected void INITWEB( )
+      {
+         initialize_properties( ) ;
+         if ( nGotPars == 0 )
+         {
+            entryPointCalled = false;
+            gxfirstwebparm = GetNextPar( );
+            gxfirstwebparm_bkp = gxfirstwebparm;
+            gxfirstwebparm = DecryptAjaxCall( gxfirstwebparm);
+            if ( ! IsValidAjaxCall( false) )
+            {
+               GxWebError = 1;
+               return  ;
+            }
+            gxfirstwebparm = gxfirstwebparm_bkp;
+         }
+         if ( ! context.IsLocalStorageSupported( ) )
+         {
+            context.PushCurrentUrl();
+         }
+      }
+
+      /// <summary>
+      /// The session cookie whose key signs the page, and the lists of the page (statuses,
+      /// podiatrists, branches), once per request.
+      /// </summary>
+      protected void PA0T2( )
+      {
+         if ( nDonePA == 0 )
+         {
+            if ( String.IsNullOrEmpty(StringUtil.RTrim( context.GetCookie( "GX_SESSION_ID"))) )
+            {
+               gxcookieaux = context.SetCookie( "GX_SESSION_ID", Encrypt64( Crypto.GetEncryptionKey( ), Crypto.GetServerKey( )), "", DateTime.MinValue, "", context.GetHttpSecure( ));
+            }
+            GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
+            init_web_controls( ) ;
+            GX_FocusControl = edtavPacientenombre_Internalname;
+            nDonePA = 1;
+         }
+      }
+
+      /// <summary>
+      /// The Start event and the posted filters, then the posted event. What an event draws (the
+      /// grid that it refreshes) is for the JavaScript client, which is not served: the page is
+      /// drawn whole, from its start, after its events.
+      /// </summary>
+      protected void WS0T2( )
+      {
+         START0T2( ) ;
+         disableOutput();
+         EVT0T2( ) ;
+         enableOutput();
+         wbLoad = false;
+      }
+
+      protected void START0T2( )
+      {
+         wbLoad = false;
+         wbEnd = 0;
+         wbStart = 0;
+         context.wjLoc = "";
+         context.nUserReturn = 0;
+         context.wbHandled = 0;
+         STRUP0T0( ) ;
+      }
+
+      /// <summary>
+      /// The posted event: "E" and its name, then "." and, for an event of a grid row, the row
+      /// ("E'REGRESAR'.0003"), whose values the row posted back: its status and date must be the
+      /// ones the page signed.
+      /// </summary>
+      protected void EVT0T2( )
+      {
+         sEvt = cgiGet( "_EventName");
+         EvtGridId = cgiGet( "_EventGridId");
+         EvtRowId = cgiGet( "_EventRowId");
+         if ( StringUtil.Len( sEvt) > 0 )
+         {
+            sEvtType = StringUtil.Left( sEvt, 1);
+            sEvt = StringUtil.Right( sEvt, (short)(StringUtil.Len( sEvt)-1));
+            if ( StringUtil.StrCmp(sEvtType, "E") == 0 )
+            {
+               sEvtType = StringUtil.Right( sEvt, 1);
+               if ( StringUtil.StrCmp(sEvtType, ".") == 0 )
+               {
+                  sEvt = StringUtil.Left( sEvt, (short)(StringUtil.Len( sEvt)-1));
+                  if ( StringUtil.StrCmp(sEvt, "REFRESH") == 0 )
+                  {
+                     context.wbHandled = 1;
+                     dynload_actions( ) ;
+                  }
+               }
+               else
+               {
+                  sEvtType = StringUtil.Right( sEvt, 4);
+                  sEvt = StringUtil.Left( sEvt, (short)(StringUtil.Len( sEvt)-5));
+                  if ( ( StringUtil.StrCmp(sEvt, "'REGRESAR'") == 0 ) || ( StringUtil.StrCmp(sEvt, "VNUEVOESTATUS.CLICK") == 0 ) || ( StringUtil.StrCmp(sEvt, "'EDITAR'") == 0 ) || ( StringUtil.StrCmp(sEvt, "'SERVICIOS'") == 0 ) )
+                  {
+                     nGXsfl_63_idx = (int)(Math.Round(NumberUtil.Val( sEvtType, "."), 18, MidpointRounding.ToEven));
+                     sGXsfl_63_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_63_idx), 4, 0), 4, "0");
+                     SubsflControlProps_632( ) ;
+                     A17CitaId = (int)(Math.Round(context.localUtil.CToN( cgiGet( edtCitaId_Internalname), ",", "."), 18, MidpointRounding.ToEven));
+                     A18CitaFecha = context.localUtil.CToD( cgiGet( edtCitaFecha_Internalname), 2);
+                     A19CitaHora = context.localUtil.CToT( cgiGet( edtCitaHora_Internalname));
+                     cmbCitaEstatus.Name = cmbCitaEstatus_Internalname;
+                     cmbCitaEstatus.CurrentValue = cgiGet( cmbCitaEstatus_Internalname);
+                     A55CitaEstatus = cgiGet( cmbCitaEstatus_Internalname);
+                     A7PacienteTelefono = cgiGet( edtPacienteTelefono_Internalname);
+                     cmbavNuevoestatus.Name = cmbavNuevoestatus_Internalname;
+                     cmbavNuevoestatus.CurrentValue = cgiGet( cmbavNuevoestatus_Internalname);
+                     AV15NuevoEstatus = cgiGet( cmbavNuevoestatus_Internalname);
+                     if ( ( StringUtil.StrCmp(GetSecureSignedToken( sGXsfl_63_idx, StringUtil.RTrim( context.localUtil.Format( A55CitaEstatus, "")), context), cgiGet( "gxhash_CITAESTATUS_"+sGXsfl_63_idx)) != 0 ) || ( StringUtil.StrCmp(GetSecureSignedToken( sGXsfl_63_idx, A18CitaFecha, context), cgiGet( "gxhash_CITAFECHA_"+sGXsfl_63_idx)) != 0 ) )
+                     {
+                        GXUtil.WriteLog("configuracioncita:[ SecurityCheckFailed value for]"+"CITAESTATUS_"+sGXsfl_63_idx);
+                        GxWebError = 1;
+                        context.GX_webresponse.StatusCode = 403;
+                        return  ;
+                     }
+                     if ( StringUtil.StrCmp(sEvt, "'REGRESAR'") == 0 )
+                     {
+                        context.wbHandled = 1;
+                        /* Execute user event: 'Meter en estatus agendada' */
+                        E130T2 ();
+                     }
+                     else if ( StringUtil.StrCmp(sEvt, "VNUEVOESTATUS.CLICK") == 0 )
+                     {
+                        context.wbHandled = 1;
+                        /* Execute user event: Estatus.Click */
+                        E160T2 ();
+                     }
+                     else if ( StringUtil.StrCmp(sEvt, "'EDITAR'") == 0 )
+                     {
+                        context.wbHandled = 1;
+                        /* Execute user event: 'Editar' */
+                        E170T2 ();
+                     }
+                     else if ( StringUtil.StrCmp(sEvt, "'SERVICIOS'") == 0 )
+                     {
+                        context.wbHandled = 1;
+                        /* Execute user event: Servicios.Click */
+                        E180T2 ();
+                     }
+                  }
+               }
+            }
+         }
+      }
+
+      /// <summary>
+      /// The page's body, drawn as the grid's rows come: the title and the filters before the
+      /// first row, the grid once its last row is in.
+      /// </summary>
+      protected void WB0T0( )
+      {
+         if ( context.isAjaxRequest( ) )
+         {
+            disableOutput();
+         }
+         if ( ! wbLoad )
+         {
+            GxWebStd.gx_div_start( context, divMaintable_Internalname, 1, "Table");
+            GxWebStd.gx_label_ctrl( context, lblTextblock1_Internalname, "Citas", 1, "Title");
+            GxWebStd.gx_div_start( context, divTablefiltros_Internalname, 1, "Table");
+            GxWebStd.gx_label_element( context, edtavFechainicio_Internalname, "Fecha Inicio", "Label");
+            GxWebStd.gx_single_line_edit( context, edtavFechainicio_Internalname, context.localUtil.Format(AV10FechaInicio, "99/99/99"), context.localUtil.Format( AV10FechaInicio, "99/99/99"), 1, 1, "text", 8);
+            GxWebStd.gx_label_element( context, edtavFechafin_Internalname, "Fecha Fin", "Label");
+            GxWebStd.gx_single_line_edit( context, edtavFechafin_Internalname, context.localUtil.Format(AV11FechaFin, "99/99/99"), context.localUtil.Format( AV11FechaFin, "99/99/99"), 1, 1, "text", 8);
+            GxWebStd.gx_label_element( context, edtavPacientenombre_Internalname, "Paciente Nombre", "Label");
+            GxWebStd.gx_single_line_edit( context, edtavPacientenombre_Internalname, StringUtil.RTrim( AV6PacienteNombre), "", 1, 1, "text", 200);
+            GxWebStd.gx_label_element( context, edtavPacienteapellidopaterno_Internalname, "Paciente Apellido Paterno", "Label");
+            GxWebStd.gx_single_line_edit( context, edtavPacienteapellidopaterno_Internalname, StringUtil.RTrim( AV33PacienteApellidoPaterno), "", 1, 1, "text", 200);
+            GxWebStd.gx_label_element( context, edtavPacientetelefono_Internalname, "Paciente Telefono", "Label");
+            GxWebStd.gx_single_line_edit( context, edtavPacientetelefono_Internalname, StringUtil.RTrim( AV34PacienteTelefono), "", 1, 1, "tel", 20);
+            GxWebStd.gx_label_element( context, edtavCitahora_Internalname, "Cita Hora", "Label");
+            GxWebStd.gx_single_line_edit( context, edtavCitahora_Internalname, context.localUtil.TToC( AV8CitaHora, 0, 5, 0, 3, "/", ":", " "), context.localUtil.TToC( AV8CitaHora, 0, 5, 0, 3, "/", ":", " "), 1, 1, "text", 5);
+            GxWebStd.gx_label_element( context, cmbavCitaestatus_Internalname, "Cita Estatus", "Label");
+            GxWebStd.gx_combobox_ctrl1( context, cmbavCitaestatus, cmbavCitaestatus_Internalname, StringUtil.RTrim( AV9CitaEstatus), 1, 1);
+            GxWebStd.gx_label_element( context, dynavPodologoid_Internalname, "Podologo Id", "Label");
+            GxWebStd.gx_combobox_ctrl1( context, dynavPodologoid, dynavPodologoid_Internalname, StringUtil.Trim( StringUtil.Str( (decimal)(AV14PodologoId), 4, 0)), 1, 1);
+            /* The branch of a user who may not choose it is posted all the same. */
+            GxWebStd.gx_div_start( context, "", dynavSucursalid.Visible, "form-group");
+            GxWebStd.gx_label_element( context, dynavSucursalid_Internalname, "Sucursal Id", "Label");
+            GxWebStd.gx_combobox_ctrl1( context, dynavSucursalid, dynavSucursalid_Internalname, StringUtil.Trim( StringUtil.Str( (decimal)(AV23SucursalId), 4, 0)), 1, 1);
+            GxWebStd.gx_div_end( context);
+            GxWebStd.gx_button_ctrl( context, bttRefresh_Internalname, "Buscar", "EREFRESH.", 1, 1, "BtnEnter");
+            GxWebStd.gx_div_end( context);
+            /*  Grid Control  */
+            StartGridControl63( ) ;
+         }
+         if ( wbEnd == 63 )
+         {
+            wbEnd = 0;
+            nRC_GXsfl_63 = (int)(nGXsfl_63_idx-1);
+            Grid1Container.SetColumnTitles("Cita Id", "Fecha", "Hora", "Sucursal Id", "Sucursal", "Estatus", "Podologo Id", "Podologo", "Nombre", "Apellido Paterno", "Apellido Materno", "Telefono", "Nuevo Estatus", "", "", "");
+            context.httpAjaxContext.ajax_rsp_assign_grid("_"+"Grid1", Grid1Container, subGrid1_Internalname);
+            GxWebStd.gx_div_end( context);
+         }
+         wbLoad = true;
+      }
+
+      /// <summary>
+      /// Draws the page, refreshed, unless it goes to another.
+      /// </summary>
+      protected void WE0T2( )
+      {
+         if ( ! GxWebStd.gx_redirect( context) )
+         {
+            Refresh( ) ;
+         }
+      }
+
+      public void Refresh( )
+      {
+         RF0T2( ) ;
+      }
+
+      protected void initialize_formulas( )
+      {
+         /* GeneXus formulas. */
+         context.Gx_err = 0;
+      }
+
+      /// <summary>
+      /// The lists are refilled only for the JavaScript client; a full page fills them once, in
+      /// before_start_formulas.
+      /// </summary>
+      protected void clear_multi_value_controls( )
+      {
+         if ( context.isAjaxRequest( ) )
+         {
+            GXVvPODOLOGOID_html0T2( ) ;
+            GXVvSUCURSALID_html0T2( ) ;
+            dynload_actions( ) ;
+            before_start_formulas( ) ;
+         }
+      }
+
+      /// <summary>
+      /// Each filter that a list offers keeps its value only when the list has it; otherwise it
+      /// takes the list's first (all the statuses, podiatrists or branches).
+      /// </summary>
+      protected void fix_multi_value_controls( )
+      {
+         if ( cmbavCitaestatus.ItemCount > 0 )
+         {
+            AV9CitaEstatus = cmbavCitaestatus.getValidValue(AV9CitaEstatus);
+         }
+         if ( dynavPodologoid.ItemCount > 0 )
+         {
+            AV14PodologoId = (short)(Math.Round(NumberUtil.Val( dynavPodologoid.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(AV14PodologoId), 4, 0))), "."), 18, MidpointRounding.ToEven));
+         }
+         if ( dynavSucursalid.ItemCount > 0 )
+         {
+            AV23SucursalId = (short)(Math.Round(NumberUtil.Val( dynavSucursalid.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(AV23SucursalId), 4, 0))), "."), 18, MidpointRounding.ToEven));
+         }
+      }
+
+      protected void dynload_actions( )
+      {
+         /* End function dynload_actions */
+      }
+
+      /// <summary>The podiatrists who see patients, by name, after the choice of all of them.</summary>
+      protected void GXVvPODOLOGOID_html0T2( )
+      {
+         dynavPodologoid.removeAllItems();
+         dynavPodologoid.addItem("0", "Todos", 0);
+         /* Using cursor H000T2 */
+         pr_default.execute(0);
+         while ( (pr_default.getStatus(0) != 101) )
+         {
+            dynavPodologoid.addItem(StringUtil.Trim( StringUtil.Str( (decimal)(H000T2_A3PodologoId[0]), 4, 0)), StringUtil.RTrim( H000T2_A4PodologoNombre[0]), 0);
+            pr_default.readNext(0);
+         }
+         pr_default.close(0);
+      }
+
+      /// <summary>The branches, by name, after the choice of all of them.</summary>
+      protected void GXVvSUCURSALID_html0T2( )
+      {
+         dynavSucursalid.removeAllItems();
+         dynavSucursalid.addItem("0", "Todas", 0);
+         /* Using cursor H000T3 */
+         pr_default.execute(1);
+         while ( (pr_default.getStatus(1) != 101) )
+         {
+            dynavSucursalid.addItem(StringUtil.Trim( StringUtil.Str( (decimal)(H000T3_A11SucursalId[0]), 4, 0)), StringUtil.RTrim( H000T3_A12SucursalNombre[0]), 0);
+            pr_default.readNext(1);
+         }
+         pr_default.close(1);
+      }
+
+      /// <summary>
+      /// Refreshes the grid as the JavaScript client asks for it: its parameters are the page's
+      /// own fields, which the refresh reads.
+      /// </summary>
+      protected void gxgrGrid1_refresh( string AV6PacienteNombre ,
+                                        string AV33PacienteApellidoPaterno ,
+                                        string AV34PacienteTelefono ,
+                                        DateTime AV10FechaInicio ,
+                                        DateTime AV11FechaFin ,
+                                        DateTime AV8CitaHora ,
+                                        string AV9CitaEstatus ,
+                                        short AV14PodologoId ,
+                                        short AV23SucursalId ,
+                                        string AV26pPerfilClave ,
+                                        string AV16WhatsApp ,
+                                        string AV20Editar ,
+                                        string AV21Servicios ,
+                                        string AV28Ticket ,
+                                        string AV32Regresar )
+      {
+         initialize_formulas( ) ;
+         GxWebStd.set_html_headers( context, 0, "", "");
+         RF0T2( ) ;
+         /* End function gxgrGrid1_refresh */
+      }
+
+      /// <summary>The grid starts empty on every draw, with its class and spacing.</summary>
+      protected void StartGridControl63( )
+      {
+         if ( isAjaxCallMode( ) )
+         {
+            Grid1Container = new GXWebGrid( context);
+         }
+         else
+         {
+            Grid1Container.Clear();
+         }
+         Grid1Container.AddObjectProperty("GridName", "Grid1");
+         Grid1Container.AddObjectProperty("Class", "WorkWith");
+         Grid1Container.AddObjectProperty("Cellpadding", StringUtil.LTrim( StringUtil.NToC( (decimal)(1), 4, 0, ".", "")));
+         Grid1Container.AddObjectProperty("Cellspacing", StringUtil.LTrim( StringUtil.NToC( (decimal)(2), 4, 0, ".", "")));
+         Grid1Container.AddObjectProperty("Backcolorstyle", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGrid1_Backcolorstyle), 1, 0, ".", "")));
+         Grid1Container.AddObjectProperty("CmpContext", "");
+         Grid1Container.AddObjectProperty("InMasterPage", "false");
+      }
+
+      /// <summary>
+      /// One row of the grid: the appointment's own fields as text, its status as the domain
+      /// names it, the list of the new status, and the images whose click raises the row's
+      /// events (edit, services, back to scheduled). The row's status and date are signed.
+      /// </summary>
+      protected void sendrow_632( )
+      {
+         SubsflControlProps_632( ) ;
+         WB0T0( ) ;
+         Grid1Row = GXWebRow.GetNew(context,Grid1Container);
+         ROClassString = "Attribute";
+         Grid1Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtCitaId_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A17CitaId), 7, 0, ",", "")),StringUtil.LTrim( context.localUtil.Format( (decimal)(A17CitaId), "ZZZZZZ9")),(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"",(string)"",(string)"",(string)"",(string)"",(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(short)-1,(short)0,(short)0,(string)"text",(string)"1",(short)0,(string)"px",(short)17,(string)"px",(short)7,(short)0,(short)0,(short)63,(short)1,(short)-1,(short)0,(bool)true,(string)"",(string)"end",(bool)false,(string)""});
+         Grid1Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtCitaFecha_Internalname,context.localUtil.Format(A18CitaFecha, "99/99/99"),context.localUtil.Format( A18CitaFecha, "99/99/99"),(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"",(string)"",(string)"",(string)"",(string)"",(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(short)-1,(short)0,(short)0,(string)"text",(string)"",(short)0,(string)"px",(short)17,(string)"px",(short)8,(short)0,(short)0,(short)63,(short)1,(short)-1,(short)0,(bool)true,(string)"",(string)"end",(bool)false,(string)""});
+         Grid1Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtCitaHora_Internalname,context.localUtil.TToC( A19CitaHora, 0, 5, 0, 3, "/", ":", " "),context.localUtil.TToC( A19CitaHora, 0, 5, 0, 3, "/", ":", " "),(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"",(string)"",(string)"",(string)"",(string)"",(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(short)-1,(short)0,(short)0,(string)"text",(string)"",(short)0,(string)"px",(short)17,(string)"px",(short)5,(short)0,(short)0,(short)63,(short)1,(short)-1,(short)0,(bool)true,(string)"",(string)"end",(bool)false,(string)""});
+         Grid1Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtSucursalId_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A11SucursalId), 4, 0, ",", "")),StringUtil.LTrim( context.localUtil.Format( (decimal)(A11SucursalId), "ZZZ9")),(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"",(string)"",(string)"",(string)"",(string)"",(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(int)edtSucursalId_Visible,(short)0,(short)0,(string)"text",(string)"1",(short)0,(string)"px",(short)17,(string)"px",(short)4,(short)0,(short)0,(short)63,(short)1,(short)-1,(short)0,(bool)true,(string)"",(string)"end",(bool)false,(string)""});
+         Grid1Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtSucursalNombre_Internalname,StringUtil.RTrim( A12SucursalNombre),(string)"",(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"",(string)"",(string)"",(string)"",(string)"",(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(int)edtSucursalNombre_Visible,(short)0,(short)0,(string)"text",(string)"",(short)0,(string)"px",(short)17,(string)"px",(short)200,(short)0,(short)0,(short)63,(short)1,(short)-1,(short)-1,(bool)true,(string)"",(string)"start",(bool)true,(string)""});
+         GXCCtl = "CITAESTATUS_" + sGXsfl_63_idx;
+         cmbCitaEstatus.Name = GXCCtl;
+         cmbCitaEstatus.WebTags = "";
+         Grid1Row.AddColumnProperties("combobox", 2, isAjaxCallMode( ), new Object[] {(GXCombobox)cmbCitaEstatus,(string)cmbCitaEstatus_Internalname,StringUtil.RTrim( A55CitaEstatus),(short)1,(string)"",(short)0,(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"char",(string)"",(short)-1,(short)0,(short)0,(short)0,(short)0,(string)"px",(short)0,(string)"px",(string)"",(string)"Attribute",(string)"",(string)"",(string)"",(string)"",(bool)true,(short)0});
+         Grid1Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtPodologoId_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A3PodologoId), 4, 0, ",", "")),StringUtil.LTrim( context.localUtil.Format( (decimal)(A3PodologoId), "ZZZ9")),(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"",(string)"",(string)"",(string)"",(string)"",(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(short)-1,(short)0,(short)0,(string)"text",(string)"1",(short)0,(string)"px",(short)17,(string)"px",(short)4,(short)0,(short)0,(short)63,(short)1,(short)-1,(short)0,(bool)true,(string)"",(string)"end",(bool)false,(string)""});
+         Grid1Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtPodologoNombre_Internalname,StringUtil.RTrim( A4PodologoNombre),(string)"",(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"",(string)"",(string)"",(string)"",(string)"",(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(short)-1,(short)0,(short)0,(string)"text",(string)"",(short)0,(string)"px",(short)17,(string)"px",(short)200,(short)0,(short)0,(short)63,(short)1,(short)-1,(short)-1,(bool)true,(string)"",(string)"start",(bool)true,(string)""});
+         Grid1Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtPacienteNombre_Internalname,StringUtil.RTrim( A6PacienteNombre),(string)"",(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"",(string)"",(string)"",(string)"",(string)"",(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(short)-1,(short)0,(short)0,(string)"text",(string)"",(short)0,(string)"px",(short)17,(string)"px",(short)200,(short)0,(short)0,(short)63,(short)1,(short)-1,(short)-1,(bool)true,(string)"",(string)"start",(bool)true,(string)""});
+         Grid1Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtPacienteApellidoPaterno_Internalname,StringUtil.RTrim( A69PacienteApellidoPaterno),(string)"",(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"",(string)"",(string)"",(string)"",(string)"",(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(short)-1,(short)0,(short)0,(string)"text",(string)"",(short)0,(string)"px",(short)17,(string)"px",(short)200,(short)0,(short)0,(short)63,(short)1,(short)-1,(short)-1,(bool)true,(string)"",(string)"start",(bool)true,(string)""});
+         Grid1Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtPacienteApellidoMaterno_Internalname,StringUtil.RTrim( A70PacienteApellidoMaterno),(string)"",(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)"",(string)"",(string)"",(string)"",(string)"",(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(short)-1,(short)0,(short)0,(string)"text",(string)"",(short)0,(string)"px",(short)17,(string)"px",(short)200,(short)0,(short)0,(short)63,(short)1,(short)-1,(short)-1,(bool)true,(string)"",(string)"start",(bool)true,(string)""});
+         Grid1Row.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(string)edtPacienteTelefono_Internalname,StringUtil.RTrim( A7PacienteTelefono),(string)"",(string)"",(string)"'"+""+"'"+",false,"+"'"+""+"'",(string)gxphoneLink,(string)"",(string)"",(string)"",(string)"",(short)0,(string)"Attribute",(string)"",(string)ROClassString,(string)"",(string)"",(short)-1,(short)0,(short)0,(string)"tel",(string)"",(short)0,(string)"px",(short)17,(string)"px",(short)20,(short)0,(short)0,(short)63,(short)1,(short)-1,(short)0,(bool)true,(string)"GeneXus\\Phone",(string)"start",(bool)true,(string)""});
+         GXCCtl = "vNUEVOESTATUS_" + sGXsfl_63_idx;
+         cmbavNuevoestatus.Name = GXCCtl;
+         cmbavNuevoestatus.WebTags = "";
+         Grid1Row.AddColumnProperties("combobox", 2, isAjaxCallMode( ), new Object[] {(GXCombobox)cmbavNuevoestatus,(string)cmbavNuevoestatus_Internalname,StringUtil.RTrim( AV15NuevoEstatus),(short)1,(string)"",(short)0,(string)"'"+""+"'"+",false,"+"'"+"EVNUEVOESTATUS.CLICK."+sGXsfl_63_idx+"'",(string)"char",(string)"",(short)-1,(int)cmbavNuevoestatus.Enabled,(short)0,(short)0,(short)0,(string)"px",(short)0,(string)"px",(string)"",(string)"Attribute",(string)"",(string)"",(string)"",(string)"",(bool)true,(short)0});
+         sImgUrl = (String.IsNullOrEmpty(StringUtil.RTrim( AV20Editar)) ? AV41Editar_GXI : context.PathToRelativeUrl( AV20Editar));
+         Grid1Row.AddColumnProperties("bitmap", 1, isAjaxCallMode( ), new Object[] {(string)edtavEditar_Internalname,(string)sImgUrl,(string)"",(string)"",(string)"",context.GetTheme( ),(short)-1,(int)edtavEditar_Enabled,(string)"Editar",(string)edtavEditar_Tooltiptext,(short)0,(short)-1,(short)0,(string)"",(short)0,(string)"",(short)0,(short)0,(short)5,(string)"",(string)"'"+""+"'"+",false,"+"'"+"E\\'EDITAR\\'."+sGXsfl_63_idx+"'",(string)"",(string)"",(string)"",(string)"",(string)"",(string)"",(string)"",(string)"",(string)"",(short)1,(bool)false,(bool)false,context.GetImageSrcSet( sImgUrl)});
+         sImgUrl = (String.IsNullOrEmpty(StringUtil.RTrim( AV21Servicios)) ? AV38Servicios_GXI : context.PathToRelativeUrl( AV21Servicios));
+         Grid1Row.AddColumnProperties("bitmap", 1, isAjaxCallMode( ), new Object[] {(string)edtavServicios_Internalname,(string)sImgUrl,(string)"",(string)"",(string)"",context.GetTheme( ),(short)-1,(short)1,(string)"Servicios",(string)"",(short)0,(short)-1,(short)0,(string)"",(short)0,(string)"",(short)0,(short)0,(short)5,(string)"",(string)"'"+""+"'"+",false,"+"'"+"E\\'SERVICIOS\\'."+sGXsfl_63_idx+"'",(string)"",(string)"",(string)"",(string)"",(string)"",(string)"",(string)"",(string)"",(string)"",(short)1,(bool)false,(bool)false,context.GetImageSrcSet( sImgUrl)});
+         sImgUrl = (String.IsNullOrEmpty(StringUtil.RTrim( AV32Regresar)) ? AV43Regresar_GXI : context.PathToRelativeUrl( AV32Regresar));
+         Grid1Row.AddColumnProperties("bitmap", 1, isAjaxCallMode( ), new Object[] {(string)edtavRegresar_Internalname,(string)sImgUrl,(string)"",(string)"",(string)"",context.GetTheme( ),(int)edtavRegresar_Visible,(short)1,(string)"Regresar a agendada",(string)"",(short)0,(short)-1,(short)0,(string)"",(short)0,(string)"",(short)0,(short)0,(short)5,(string)"",(string)"'"+""+"'"+",false,"+"'"+"E\\'REGRESAR\\'."+sGXsfl_63_idx+"'",(string)"",(string)"",(string)"",(string)"",(string)"",(string)"",(string)"",(string)"",(string)"",(short)1,(bool)false,(bool)false,context.GetImageSrcSet( sImgUrl)});
+         send_integrity_lvl_hashes0T2( ) ;
+         Grid1Container.AddRow(Grid1Row);
+         nGXsfl_63_idx = (int)(nGXsfl_63_idx+1);
+         sGXsfl_63_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_63_idx), 4, 0), 4, "0");
+         SubsflControlProps_632( ) ;
+         /* End function sendrow_632 */
+      }
+
+      /// <summary>The page's controls: their names, and the lists with their fixed values.</summary>
+      protected void init_web_controls( )
+      {
+         cmbavCitaestatus.Name = "vCITAESTATUS";
+         cmbavCitaestatus.WebTags = "";
+         AddEstatusItems( cmbavCitaestatus, "Todos") ;
+         dynavPodologoid.Name = "vPODOLOGOID";
+         dynavPodologoid.WebTags = "";
+         dynavSucursalid.Name = "vSUCURSALID";
+         dynavSucursalid.WebTags = "";
+         GXCCtl = "CITAESTATUS_" + sGXsfl_63_idx;
+         cmbCitaEstatus.Name = GXCCtl;
+         cmbCitaEstatus.WebTags = "";
+         AddEstatusItems( cmbCitaEstatus, "") ;
+         GXCCtl = "vNUEVOESTATUS_" + sGXsfl_63_idx;
+         cmbavNuevoestatus.Name = GXCCtl;
+         cmbavNuevoestatus.WebTags = "";
+         AddEstatusItems( cmbavNuevoestatus, "Seleccione") ;
+      }
+
+      /// <summary>The statuses of an appointment (gxdomainestatuscita), after the list's empty choice.</summary>
+      protected void AddEstatusItems( GXCombobox oCombo ,
+                                      string sEmptyDescription )
+      {
+         oCombo.addItem("", sEmptyDescription, 0);
+         oCombo.addItem("A", gxdomainestatuscita.getDescription(context,"A"), 0);
+         oCombo.addItem("S", gxdomainestatuscita.getDescription(context,"S"), 0);
+         oCombo.addItem("C", gxdomainestatuscita.getDescription(context,"C"), 0);
+         oCombo.addItem("T", gxdomainestatuscita.getDescription(context,"T"), 0);
+         oCombo.addItem("R", gxdomainestatuscita.getDescription(context,"R"), 0);
+      }
+
+      protected void init_default_properties( )
+      {
+         lblTextblock1_Internalname = "TEXTBLOCK1";
+         edtavFechainicio_Internalname = "vFECHAINICIO";
+         edtavFechafin_Internalname = "vFECHAFIN";
+         edtavPacientenombre_Internalname = "vPACIENTENOMBRE";
+         edtavPacienteapellidopaterno_Internalname = "vPACIENTEAPELLIDOPATERNO";
+         edtavPacientetelefono_Internalname = "vPACIENTETELEFONO";
+         edtavCitahora_Internalname = "vCITAHORA";
+         cmbavCitaestatus_Internalname = "vCITAESTATUS";
+         dynavPodologoid_Internalname = "vPODOLOGOID";
+         dynavSucursalid_Internalname = "vSUCURSALID";
+         bttRefresh_Internalname = "BTNREFRESH";
+         divTablefiltros_Internalname = "TABLEFILTROS";
+         edtCitaId_Internalname = "CITAID";
+         edtCitaFecha_Internalname = "CITAFECHA";
+         edtCitaHora_Internalname = "CITAHORA";
+         edtSucursalId_Internalname = "SUCURSALID";
+         edtSucursalNombre_Internalname = "SUCURSALNOMBRE";
+         cmbCitaEstatus_Internalname = "CITAESTATUS";
+         edtPodologoId_Internalname = "PODOLOGOID";
+         edtPodologoNombre_Internalname = "PODOLOGONOMBRE";
+         edtPacienteNombre_Internalname = "PACIENTENOMBRE";
+         edtPacienteApellidoPaterno_Internalname = "PACIENTEAPELLIDOPATERNO";
+         edtPacienteApellidoMaterno_Internalname = "PACIENTEAPELLIDOMATERNO";
+         edtPacienteTelefono_Internalname = "PACIENTETELEFONO";
+         cmbavNuevoestatus_Internalname = "vNUEVOESTATUS";
+         edtavEditar_Internalname = "vEDITAR";
+         edtavServicios_Internalname = "vSERVICIOS";
+         edtavRegresar_Internalname = "vREGRESAR";
+         divMaintable_Internalname = "MAINTABLE";
+         Form.Internalname = "FORM";
+         subGrid1_Internalname = "GRID1";
+      }
+
+      /// <summary>
+      /// The controls as the page first shows them: the branch's columns and the row's images
+      /// visible and enabled, until the grid's events say otherwise for a row.
+      /// </summary>
+      public override void initialize_properties( )
+      {
+         context.SetDefaultTheme("Carmine", false);
+         init_default_properties( ) ;
+         edtavRegresar_Visible = 1;
+         edtavTicket_Visible = 1;
+         edtavEditar_Tooltiptext = "";
+         edtavEditar_Enabled = 1;
+         edtSucursalNombre_Visible = 1;
+         edtSucursalId_Visible = 1;
+         subGrid1_Backcolorstyle = 0;
+         cmbavNuevoestatus.Enabled = 1;
+         dynavSucursalid.Visible = 1;
+         Form.Textcolor = 0;
+         Form.Backcolor = (int)(0xFFFFFF);
+         Form.Caption = "Configuracion Cita";
+      }
+
+      public override short ExecuteStartEvent( )
+      {
+         PA0T2( ) ;
+         gxajaxcallmode = (short)((isAjaxCallMode( ) ? 1 : 0)) ;
+         if ( ( gxajaxcallmode == 0 ) && ( GxWebError == 0 ) )
+         {
+            WS0T2( ) ;
+         }
+         return gxajaxcallmode ;
+      }
+
+      public override void DispatchEvents( )
+      {
+         EVT0T2( ) ;
+      }
+
+      public override bool SupportAjaxEvent( )
+      {
+         return true ;
+      }
+
+      public override void RenderHtmlHeaders( )
+      {
+         GxWebStd.gx_html_headers( context, 0, "", "", Form.Meta, Form.Metaequiv, true);
+      }
+
+      public override void RenderHtmlOpenForm( )
+      {
+         context.WriteHtmlText( "<title>") ;
+         context.SendWebValue( Form.Caption) ;
+         context.WriteHtmlTextNl( "</title>") ;
+         if ( StringUtil.Len( sDynURL) > 0 )
+         {
+            context.WriteHtmlText( "<BASE href=\""+sDynURL+"\" />") ;
+         }
+         define_styles( ) ;
+         MasterPageObj.master_styles();
+         CloseStyles();
+         context.CloseHtmlHeader();
+         FormProcess = " data-HasEnter=\"false\" data-Skiponenter=\"false\"";
+         bodyStyle = "background-color:" + context.BuildHTMLColor( Form.Backcolor) + ";color:" + context.BuildHTMLColor( Form.Textcolor) + ";";
+         bodyStyle += "-moz-opacity:0;opacity:0;";
+         context.WriteHtmlText( "<body class=\"form-horizontal Form\" style='"+bodyStyle+"'"+FormProcess+">") ;
+         context.skipLines(1);
+         context.WriteHtmlTextNl( "<form id=\"MAINFORM\" autocomplete=\"off\" name=\"MAINFORM\" method=\"post\" tabindex=-1  class=\"form-horizontal Form\" data-gx-class=\"form-horizontal Form\" novalidate action=\""+formatLink("configuracioncita.aspx") +"\">") ;
+         GxWebStd.gx_hidden_field( context, "_EventName", "");
+         GxWebStd.gx_hidden_field( context, "_EventGridId", "");
+         GxWebStd.gx_hidden_field( context, "_EventRowId", "");
+      }
+
+      public override void RenderHtmlContent( )
+      {
+         context.WriteHtmlText( "<div") ;
+         GxWebStd.ClassAttribute( context, "gx-ct-body"+" "+(String.IsNullOrEmpty(StringUtil.RTrim( Form.Class)) ? "form-horizontal Form" : Form.Class)+"-fx");
+         context.WriteHtmlText( ">") ;
+         WE0T2( ) ;
+         context.WriteHtmlText( "</div>") ;
+      }
+
+      /// <summary>The state that the post brings back: the grid's row count and the new window's settings.</summary>
+      protected void SendCloseFormHiddens( )
+      {
+         GxWebStd.gx_hidden_field( context, "nRC_GXsfl_63", StringUtil.LTrim( StringUtil.NToC( (decimal)(nRC_GXsfl_63), 8, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "vLINK", StringUtil.RTrim( AV17Link));
+         GxWebStd.gx_hidden_field( context, "INNEWWINDOW1_Width", StringUtil.RTrim( Innewwindow1_Width));
+         GxWebStd.gx_hidden_field( context, "INNEWWINDOW1_Height", StringUtil.RTrim( Innewwindow1_Height));
+         GxWebStd.gx_hidden_field( context, "INNEWWINDOW1_Target", StringUtil.RTrim( Innewwindow1_Target));
+         GxWebStd.gx_hidden_field( context, "INNEWWINDOW1_Left", StringUtil.RTrim( Innewwindow1_Left));
+      }
+
+      public override void RenderHtmlCloseForm( )
+      {
+         SendCloseFormHiddens( ) ;
+         GxWebStd.gx_hidden_field( context, "GX_FocusControl", GX_FocusControl);
+         SendAjaxEncryptionKey();
+         SendSecurityToken(sPrefix);
+         SendComponentObjects();
+         SendServerCommands();
+         SendState();
+         context.WriteHtmlTextNl( "</form>") ;
+         include_jscripts( ) ;
+      }
+
+      public override GXWebForm GetForm( )
+      {
+         return Form ;
+      }
+
+      public override string GetSelfLink( )
+      {
+         return formatLink("configuracioncita.aspx")  ;
+      }
+
+      public override string GetPgmname( )
+      {
+         return "ConfiguracionCita" ;
+      }
+
+      public override string GetPgmdesc( )
+      {
+         return "Configuracion Cita" ;
+      }
+
       /// <summary>
       /// Rebuilds the appointment grid: runs the refresh event once, then loads one grid row per
       /// appointment that passes the current filters.
@@ -524,6 +1155,179 @@ namespace GeneXus.Programs
          AssignAttri("", false, "AV22CountServicios", StringUtil.LTrimStr( (decimal)(AV22CountServicios), 4, 0));
       }
 
+      private short nGotPars ;
+      private short GxWebError ;
+      private short gxajaxcallmode ;
+      private short gxcookieaux ;
+      private short nDonePA ;
+      private short nGXWrapped ;
+      private short subGrid1_Backcolorstyle ;
+      private short AV14PodologoId ;
+      private short AV23SucursalId ;
+      private short AV25pPerfilId ;
+      private short AV27pSucursalId ;
+      private short GXt_int2 ;
+      private short AV22CountServicios ;
+      private short cV22CountServicios ;
+      private short A5PacienteId ;
+      private short A3PodologoId ;
+      private short A11SucursalId ;
+      private int nRC_GXsfl_63 ;
+      private int nGXsfl_63_idx=1 ;
+      private int wbStart ;
+      private int wbEnd ;
+      private int idxLst ;
+      private int GXt_int1 ;
+      private int AV37GXV1 ;
+      private int A17CitaId ;
+      private int edtavEditar_Enabled ;
+      private int edtavTicket_Visible ;
+      private int edtavRegresar_Visible ;
+      private int edtSucursalId_Visible ;
+      private int edtSucursalNombre_Visible ;
+      private string gxfirstwebparm ;
+      private string gxfirstwebparm_bkp ;
+      private string sGXsfl_63_idx="0001" ;
+      private string sGXsfl_63_fel_idx="0001" ;
+      private string sDynURL ;
+      private string FormProcess ;
+      private string bodyStyle ;
+      private string GXKey ;
+      private string GX_FocusControl ;
+      private string sPrefix ;
+      private string sEvt ;
+      private string EvtGridId ;
+      private string EvtRowId ;
+      private string sEvtType ;
+      private string GXCCtl ;
+      private string scmdbuf ;
+      private string gxwrpcisep ;
+      private string gxphoneLink ;
+      private string sImgUrl ;
+      private string TempTags ;
+      private string ClassString ;
+      private string StyleString ;
+      private string ROClassString ;
+      private string sStyleString ;
+      private string subGrid1_Linesclass ;
+      private string lblTextblock1_Jsonclick ;
+      private string bttAgregar_Jsonclick ;
+      private string edtavEditar_Tooltiptext ;
+      private string AV17Link ;
+      private string Innewwindow1_Width ;
+      private string Innewwindow1_Height ;
+      private string Innewwindow1_Target ;
+      private string Innewwindow1_Left ;
+      private string lblTextblock1_Internalname ;
+      private string divMaintable_Internalname ;
+      private string divTablefiltros_Internalname ;
+      private string bttRefresh_Internalname ;
+      private string edtavFechainicio_Internalname ;
+      private string edtavFechafin_Internalname ;
+      private string edtavPacientenombre_Internalname ;
+      private string edtavPacienteapellidopaterno_Internalname ;
+      private string edtavPacientetelefono_Internalname ;
+      private string edtavCitahora_Internalname ;
+      private string cmbavCitaestatus_Internalname ;
+      private string dynavPodologoid_Internalname ;
+      private string dynavSucursalid_Internalname ;
+      private string subGrid1_Internalname ;
+      private string edtCitaId_Internalname ;
+      private string edtCitaFecha_Internalname ;
+      private string edtCitaHora_Internalname ;
+      private string edtSucursalId_Internalname ;
+      private string edtSucursalNombre_Internalname ;
+      private string cmbCitaEstatus_Internalname ;
+      private string edtPodologoId_Internalname ;
+      private string edtPodologoNombre_Internalname ;
+      private string edtPacienteNombre_Internalname ;
+      private string edtPacienteApellidoPaterno_Internalname ;
+      private string edtPacienteApellidoMaterno_Internalname ;
+      private string edtPacienteTelefono_Internalname ;
+      private string cmbavNuevoestatus_Internalname ;
+      private string edtavWhatsapp_Internalname ;
+      private string edtavEditar_Internalname ;
+      private string edtavServicios_Internalname ;
+      private string edtavTicket_Internalname ;
+      private string edtavRegresar_Internalname ;
+      private string AV6PacienteNombre ;
+      private string AV33PacienteApellidoPaterno ;
+      private string AV34PacienteTelefono ;
+      private string AV9CitaEstatus ;
+      private string AV15NuevoEstatus ;
+      private string AV24pUsuarioId ;
+      private string AV26pPerfilClave ;
+      private string GXt_char3 ;
+      private string AV16WhatsApp ;
+      private string AV20Editar ;
+      private string AV21Servicios ;
+      private string AV28Ticket ;
+      private string AV32Regresar ;
+      private string AV40Whatsapp_GXI ;
+      private string AV41Editar_GXI ;
+      private string AV38Servicios_GXI ;
+      private string AV42Ticket_GXI ;
+      private string AV43Regresar_GXI ;
+      private string lV6PacienteNombre ;
+      private string lV33PacienteApellidoPaterno ;
+      private string lV34PacienteTelefono ;
+      private string A55CitaEstatus ;
+      private string A12SucursalNombre ;
+      private string A4PodologoNombre ;
+      private string A6PacienteNombre ;
+      private string A69PacienteApellidoPaterno ;
+      private string A70PacienteApellidoMaterno ;
+      private string A7PacienteTelefono ;
+      private DateTime AV10FechaInicio ;
+      private DateTime AV11FechaFin ;
+      private DateTime AV8CitaHora ;
+      private DateTime A18CitaFecha ;
+      private DateTime A19CitaHora ;
+      private bool entryPointCalled ;
+      private bool wbLoad ;
+      private bool wbErr ;
+      private bool returnInSub ;
+      private bool gx_refresh_fired ;
+      private bool gxdyncontrolsrefreshing ;
+      private bool bGXsfl_63_Refreshing=false ;
+      private GXWebForm Form ;
+      private GXWebGrid Grid1Container ;
+      private GXWebRow Grid1Row ;
+      private GXWebColumn Grid1Column ;
+      private GXUserControl ucInnewwindow1 ;
+      private GXCombobox cmbavCitaestatus ;
+      private GXCombobox dynavPodologoid ;
+      private GXCombobox dynavSucursalid ;
+      private GXCombobox cmbCitaEstatus ;
+      private GXCombobox cmbavNuevoestatus ;
+      private GxStringCollection gxdynajaxctrlcodr ;
+      private GxStringCollection gxdynajaxctrldescr ;
+      private msglist BackMsgLst ;
+      private msglist LclMsgLst ;
+      private SdtCita AV29Cita ;
+      private GXBaseCollection<SdtMessages_Message> AV31Messages ;
+      private SdtMessages_Message AV30Message ;
+      private IDataStoreProvider pr_default ;
+      private IGxDataStore dsDefault ;
+      private short[] H000T2_A3PodologoId ;
+      private string[] H000T2_A4PodologoNombre ;
+      private bool[] H000T2_A198PodologoAtiendeCitas ;
+      private short[] H000T3_A11SucursalId ;
+      private string[] H000T3_A12SucursalNombre ;
+      private short[] H000T4_A5PacienteId ;
+      private string[] H000T4_A7PacienteTelefono ;
+      private string[] H000T4_A70PacienteApellidoMaterno ;
+      private string[] H000T4_A69PacienteApellidoPaterno ;
+      private string[] H000T4_A6PacienteNombre ;
+      private string[] H000T4_A4PodologoNombre ;
+      private short[] H000T4_A3PodologoId ;
+      private string[] H000T4_A55CitaEstatus ;
+      private string[] H000T4_A12SucursalNombre ;
+      private short[] H000T4_A11SucursalId ;
+      private DateTime[] H000T4_A19CitaHora ;
+      private DateTime[] H000T4_A18CitaFecha ;
+      private int[] H000T4_A17CitaId ;
+      private short[] H000T5_AV22CountServicios ;
    }
 
 }
