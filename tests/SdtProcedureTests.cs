@@ -12,8 +12,13 @@ namespace Tests
 	{
 		static readonly DateTime Monday = new DateTime(2026, 3, 2), MarchEnd = new DateTime(2026, 3, 31);
 
+		/// <summary>The reports count every appointment, patient and podiatrist: the seed's appointments (the appointments board's) are left out.</summary>
 		[SetUp]
-		public void FreshDatabase() => Db.Fresh();
+		public void FreshDatabase()
+		{
+			Db.Fresh();
+			Db.Exec("DELETE FROM Cita; DELETE FROM Paciente; DELETE FROM PodologoSucursal; DELETE FROM Podologo");
+		}
 
 		static void Branches() => Db.Exec("INSERT OR REPLACE INTO Sucursal (SucursalId, SucursalNombre) VALUES (1, 'Centro'), (2, 'Norte'), (3, 'Sur')");
 
