@@ -105,18 +105,12 @@ namespace GeneXus.Programs
       }
 
       /// <summary>
-      /// The session cookie whose key signs the page, and the lists of the page (statuses,
-      /// podiatrists, branches), once per request.
+      /// The page's controls and their fixed values (the statuses), once per request.
       /// </summary>
       protected void PA0T2( )
       {
          if ( nDonePA == 0 )
          {
-            if ( String.IsNullOrEmpty(StringUtil.RTrim( context.GetCookie( "GX_SESSION_ID"))) )
-            {
-               gxcookieaux = context.SetCookie( "GX_SESSION_ID", Encrypt64( Crypto.GetEncryptionKey( ), Crypto.GetServerKey( )), "", DateTime.MinValue, "", context.GetHttpSecure( ));
-            }
-            GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
             init_web_controls( ) ;
             GX_FocusControl = edtavPacientenombre_Internalname;
             nDonePA = 1;
@@ -195,7 +189,7 @@ namespace GeneXus.Programs
                      AV15NuevoEstatus = cgiGet( cmbavNuevoestatus_Internalname);
                      if ( ( StringUtil.StrCmp(GetSecureSignedToken( sGXsfl_63_idx, StringUtil.RTrim( context.localUtil.Format( A55CitaEstatus, "")), context), cgiGet( "gxhash_CITAESTATUS_"+sGXsfl_63_idx)) != 0 ) || ( StringUtil.StrCmp(GetSecureSignedToken( sGXsfl_63_idx, A18CitaFecha, context), cgiGet( "gxhash_CITAFECHA_"+sGXsfl_63_idx)) != 0 ) )
                      {
-                        GXUtil.WriteLog("configuracioncita:[ SecurityCheckFailed value for]"+"CITAESTATUS_"+sGXsfl_63_idx);
+                        GXUtil.WriteLog("configuracioncita:[ SecurityCheckFailed value for]"+" row "+sGXsfl_63_idx);
                         GxWebError = 1;
                         context.GX_webresponse.StatusCode = 403;
                         return  ;
@@ -1158,7 +1152,6 @@ namespace GeneXus.Programs
       private short nGotPars ;
       private short GxWebError ;
       private short gxajaxcallmode ;
-      private short gxcookieaux ;
       private short nDonePA ;
       private short nGXWrapped ;
       private short subGrid1_Backcolorstyle ;
