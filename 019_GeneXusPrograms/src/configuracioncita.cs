@@ -341,31 +341,33 @@ namespace GeneXus.Programs
       /// <summary>The podiatrists who see patients, by name, after the choice of all of them.</summary>
       protected void GXVvPODOLOGOID_html0T2( )
       {
-         dynavPodologoid.removeAllItems();
-         dynavPodologoid.addItem("0", "Todos", 0);
          /* Using cursor H000T2 */
-         pr_default.execute(0);
-         while ( (pr_default.getStatus(0) != 101) )
-         {
-            dynavPodologoid.addItem(StringUtil.Trim( StringUtil.Str( (decimal)(H000T2_A3PodologoId[0]), 4, 0)), StringUtil.RTrim( H000T2_A4PodologoNombre[0]), 0);
-            pr_default.readNext(0);
-         }
-         pr_default.close(0);
+         GXVv_html0T2( dynavPodologoid, "Todos", 0, H000T2_A3PodologoId, H000T2_A4PodologoNombre) ;
       }
 
       /// <summary>The branches, by name, after the choice of all of them.</summary>
       protected void GXVvSUCURSALID_html0T2( )
       {
-         dynavSucursalid.removeAllItems();
-         dynavSucursalid.addItem("0", "Todas", 0);
          /* Using cursor H000T3 */
-         pr_default.execute(1);
-         while ( (pr_default.getStatus(1) != 101) )
+         GXVv_html0T2( dynavSucursalid, "Todas", 1, H000T3_A11SucursalId, H000T3_A12SucursalNombre) ;
+      }
+
+      /// <summary>A list filled anew with the rows of a cursor (id and name, read into these buffers), after the choice of all of them (0).</summary>
+      protected void GXVv_html0T2( GXCombobox dynavList ,
+                                   string sAllDescription ,
+                                   int nCursor ,
+                                   short[] aId ,
+                                   string[] aName )
+      {
+         dynavList.removeAllItems();
+         dynavList.addItem("0", sAllDescription, 0);
+         pr_default.execute(nCursor);
+         while ( (pr_default.getStatus(nCursor) != 101) )
          {
-            dynavSucursalid.addItem(StringUtil.Trim( StringUtil.Str( (decimal)(H000T3_A11SucursalId[0]), 4, 0)), StringUtil.RTrim( H000T3_A12SucursalNombre[0]), 0);
-            pr_default.readNext(1);
+            dynavList.addItem(StringUtil.Trim( StringUtil.Str( (decimal)(aId[0]), 4, 0)), StringUtil.RTrim( aName[0]), 0);
+            pr_default.readNext(nCursor);
          }
-         pr_default.close(1);
+         pr_default.close(nCursor);
       }
 
       /// <summary>
