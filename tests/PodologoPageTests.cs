@@ -37,7 +37,7 @@ namespace Tests
 				"PODOLOGOHORARIOSUCURSALDIA_00010001", "2", "PODOLOGOSUCURSALHORARIOENTRADA_00010001", "09:00", "PODOLOGOSUCURSALHORARIOSALIDA_00010001", "17:00",
 				"PODOLOGOHORARIOSUCURSALDIA_00020001", "3", "PODOLOGOHORARIOSUCURSALESTATUS_00020001", "N");
 			Assert.That(confirmed.Messages(), Is.EqualTo(new[] { "Datos correctos: confirme para guardarlos." }));
-			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Podologo"), Is.EqualTo(0), "the first Confirm only checks");
+			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Podologo WHERE PodologoNombre = 'Luis'"), Is.EqualTo(0), "the first Confirm only checks");
 
 			Assert.That(browser.Post("podologo.aspx?INS,0", confirmed, "ENTER").Status, Is.EqualTo(HttpStatusCode.Found), "saved, back to the caller");
 			object id = Db.Scalar("SELECT PodologoId FROM Podologo WHERE PodologoNombre = 'Luis' AND PodologoFechaNacimiento = '1990-06-15' AND PodologoFechaIngreso = '2020-02-01'");
@@ -63,7 +63,7 @@ namespace Tests
 			// The branch row marked deleted, as the client marks it, is refused for the appointment.
 			Page branchRefused = browser.Post("podologo.aspx?UPD,1", browser.Get("podologo.aspx?UPD,1"), "ENTER", "nRcdDeleted_26_0001", "1");
 			Assert.That(branchRefused.Messages(), Is.EqualTo(new[] { "No se puede eliminar: hay registros de Cita que lo usan." }));
-			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Podologo") + " " + Db.Scalar("SELECT COUNT(*) FROM PodologoSucursal"), Is.EqualTo("1 1"));
+			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Podologo WHERE PodologoId = 1") + " " + Db.Scalar("SELECT COUNT(*) FROM PodologoSucursal WHERE PodologoId = 1"), Is.EqualTo("1 1"));
 		}
 
 		[Test]

@@ -111,6 +111,7 @@ namespace Tests
 		public void MensualClientesListsThePatientsWithNoAppointmentInTheMonthsGiven()
 		{
 			DateTime today = DateTime.Today;
+			Db.Exec("DELETE FROM Cita; DELETE FROM Paciente");
 			Db.Exec("INSERT INTO Paciente (PacienteId, PacienteNombre, PacienteApellidoPaterno, PacienteApellidoMaterno, PacienteTelefono) VALUES (1, 'Ana', 'Ruiz', 'Paz', '5551234567'), (2, 'Beto', 'Luna', 'Sol', '5557654321')");
 			Db.Exec("INSERT INTO Cita (CitaId, PacienteId, SucursalId, CitaEstatus, CitaFecha) VALUES (1, 1, 1, 'T', @p0), (2, 2, 1, 'T', @p1)",
 				today.AddMonths(-8).ToString("yyyy-MM-dd"), today.AddMonths(-1).ToString("yyyy-MM-dd"));

@@ -55,3 +55,11 @@ namespace GeneXus.Http.Encoding { }
 namespace GeneXus.Presentation { }
 namespace GeneXus.DataAccess { }
 namespace GeneXus.Middlewares { }
+namespace GeneXus.Db { }
+namespace GeneXus.Http.WebSession { }
+namespace GeneXus.Messages { }
+namespace GeneXus.Notifications { }
+namespace GeneXus.Notifications.Facade { }
+namespace GeneXus.Security.Authorizer { }
+namespace GeneXus.WebSockets.SignalR { }
+namespace GeneXus.XMLSerializer { }

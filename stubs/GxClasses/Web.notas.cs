@@ -42,7 +42,7 @@ namespace GeneXus.WebControls
 		/// The cells that a freestyle row adds beside its fields: "div_start" (id, ..., class at 6,
 		/// style at 10) and "div_end", "html_label" (for, caption, class), "label" (name, caption,
 		/// ..., click at 5, class at 7, visible at 10), "grid" (a grid nested in the row and its
-		/// name); and a "bitmap" whose click (at 20) raises an event. Answers whether it drew the cell.
+		/// name). Answers whether it drew the cell.
 		/// </summary>
 		bool RenderOther(IGxContext context, string type, object[] p)
 		{
@@ -62,17 +62,11 @@ namespace GeneXus.WebControls
 				case "label":
 					if (Convert.ToInt32(p[10]) != 0)
 					{
-						if (ClickEvent(p[5]).Length > 0)
-							EventButton(context, (string)p[0], ClickEvent(p[5]), (string)p[1], "");
+						if (GXHtml.ClientEvent(p[5]).Length > 0)
+							EventButton(context, (string)p[0], GXHtml.ClientEvent(p[5]), (string)p[1]);
 						else
 							context.WriteHtmlText("<span id=\"" + GXHtml.Attr((string)p[0]) + "\" class=\"" + GXHtml.Attr((string)p[7]) + "\">" + HttpUtility.HtmlEncode(((string)p[1]).Trim()) + "</span>");
 					}
-					return true;
-				case "bitmap":
-					if (ClickEvent(p[20]).Length == 0)
-						return false;
-					if (Convert.ToInt32(p[6]) != 0)
-						EventButton(context, (string)p[0], ClickEvent(p[20]), (string)p[9], (string)p[1]);
 					return true;
 				case "grid":
 					((GXWebGrid)p[0]).Render(context, (string)p[1]);
@@ -82,19 +76,10 @@ namespace GeneXus.WebControls
 			}
 		}
 
-		/// <summary>The event that a click raises, from its description ('',false,'E&lt;event&gt;.&lt;row&gt;'); empty when it raises none.</summary>
-		static string ClickEvent(object click)
+		/// <summary>A submit that posts the form with the event, its text as its face.</summary>
+		static void EventButton(IGxContext context, string name, string eventName, string text)
 		{
-			string text = (string)click;
-			int at = text.IndexOf(",false,'", StringComparison.Ordinal);
-			return at < 0 ? "" : text.Substring(at + 8).TrimEnd('\'').Replace("\\'", "'");
-		}
-
-		/// <summary>A submit that posts the form with the event: the image when it has one, else its text.</summary>
-		static void EventButton(IGxContext context, string name, string eventName, string text, string imageUrl)
-		{
-			context.WriteHtmlText("<button type=\"submit\" id=\"" + GXHtml.Attr(name) + "\" name=\"_EventName\" value=\"" + GXHtml.Attr(eventName) + "\">"
-				+ (imageUrl.Length > 0 ? "<img src=\"" + GXHtml.Attr(imageUrl) + "\" alt=\"" + GXHtml.Attr(text) + "\"/>" : HttpUtility.HtmlEncode(text)) + "</button>");
+			context.WriteHtmlText("<button type=\"submit\" id=\"" + GXHtml.Attr(name) + "\" name=\"_EventName\" value=\"" + GXHtml.Attr(eventName) + "\">" + HttpUtility.HtmlEncode(text) + "</button>");
 		}
 	}
 
@@ -147,11 +132,13 @@ namespace GeneXus.Application
 
 		/// <summary>
 		/// Opens the page of the URL over this one. Without the client there is no window to open it
-		/// in: the browser goes to it, and the way back (PushCurrentUrl) leads to this page again.
+		/// in: the browser goes to the first that the events ask for, and the way back
+		/// (PushCurrentUrl) leads to this page again.
 		/// </summary>
 		public void PopUp(string url, object[] returnParms)
 		{
-			wjLoc = url;
+			if (string.IsNullOrEmpty(wjLoc))
+				wjLoc = url;
 		}
 
 		/// <summary>The page is drawn whole after its events, its grids loaded anew, so there is nothing more to refresh.</summary>

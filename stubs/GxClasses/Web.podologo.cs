@@ -18,11 +18,6 @@ namespace GeneXus.WebControls
 					values[value.Key] = value.Value;
 		}
 	}
-
-	public partial class GXCombobox
-	{
-		public int Visible { get; set; } = 1;
-	}
 }
 
 namespace GeneXus.Utils
