@@ -30,3 +30,8 @@ namespace GeneXus.Diagnostics { }
 namespace GeneXus.Mail { }
 namespace GeneXus.Programs.geral { }
 namespace GeneXus.WebServices { }
+namespace GeneXus.Artech { }
+namespace GeneXus.Caching { }
+namespace GeneXus.Images { }
+namespace GeneXus.Secure { }
+namespace Artech.Security { }

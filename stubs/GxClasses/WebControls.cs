@@ -204,11 +204,13 @@ namespace GeneXus.WebControls
 
 		internal void Render(IGxContext context)
 		{
-			context.WriteHtmlText("<tr>");
+			bool freestyle = Freestyle;
+			context.WriteHtmlText(freestyle ? "<tr><td>" : "<tr>");
 			foreach (KeyValuePair<string, object[]> cell in cells)
 			{
 				object[] p = cell.Value;
-				context.WriteHtmlText("<td>");
+				if (!freestyle)
+					context.WriteHtmlText("<td>");
 				switch (cell.Key)
 				{
 					case "edit":
@@ -226,11 +228,13 @@ namespace GeneXus.WebControls
 						GXHtml.Text(context, (string)p[0], System.IO.Path.GetFileName((string)p[1]), "");
 						break;
 					default:
-						throw new NotSupportedException("A grid cell of type " + cell.Key + " is not drawn yet.");
+						RenderBlock(context, cell.Key, p);
+						break;
 				}
-				context.WriteHtmlText("</td>");
+				if (!freestyle)
+					context.WriteHtmlText("</td>");
 			}
-			context.WriteHtmlTextNl("</tr>");
+			context.WriteHtmlTextNl(freestyle ? "</td></tr>" : "</tr>");
 		}
 	}
 

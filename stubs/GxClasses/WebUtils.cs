@@ -98,10 +98,16 @@ namespace GeneXus.Utils
 			return decimals > 0 ? text + DecimalPoint + digits[1] : text.ToString();
 		}
 
-		/// <summary>The date by a picture such as 99/99/99, in the locale's order; the empty date is blank.</summary>
+		/// <summary>
+		/// The date by a picture such as 99/99/99, in the locale's order, and its time by a picture
+		/// such as 99:99 (after the date's, past a blank); the empty date is blank.
+		/// </summary>
 		public string Format(DateTime value, string picture)
 		{
-			return value == DateTime.MinValue ? "" : DateText(value, DateOrder, "/", picture.Length > 8 ? 4 : 2);
+			string[] pictures = picture.Split(' ');
+			string date = pictures[0].Contains("/") ? DateText(value, DateOrder, "/", pictures[0].Length > 8 ? 4 : 2) : "";
+			string time = pictures[pictures.Length - 1].Contains(":") ? TimeText(value, pictures[pictures.Length - 1].Length, ":") : "";
+			return value == DateTime.MinValue ? "" : (date + " " + time).Trim();
 		}
 
 		/// <summary>"@!" upper-cases the text.</summary>
@@ -146,6 +152,12 @@ namespace GeneXus.Utils
 		{
 			string Part(char p) => p == 'D' ? value.Day.ToString("00") : p == 'M' ? value.Month.ToString("00") : (value.Year % (yearDigits == 2 ? 100 : 10000)).ToString(new string('0', yearDigits));
 			return string.Join(separator, order.Select(Part));
+		}
+
+		/// <summary>The time on the 24-hour clock in length characters: 5 hours and minutes, 8 with seconds.</summary>
+		static string TimeText(DateTime value, int length, string separator)
+		{
+			return value.ToString("HH:mm:ss", CultureInfo.InvariantCulture).Substring(0, Math.Min(length, 8)).Replace(":", separator);
 		}
 
 		bool TryDate(string s, int format, out DateTime value)
