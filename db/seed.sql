@@ -29,3 +29,13 @@ INSERT INTO [UsuarioSucursal] ([UsuarioId], [SucursalId]) VALUES ('ADMIN', 1);
 INSERT INTO [UsuarioSucursalPerfil] ([UsuarioId], [SucursalId], [PerfilId]) VALUES ('ADMIN', 1, 1);
 INSERT INTO [UsuarioAlmacen] ([UsuarioId], [AlmacenId]) VALUES ('ADMIN', 1);
 INSERT INTO [UsuarioAlmacenAlmacenPerfil] ([UsuarioId], [AlmacenId], [AlmacenPerfilId]) VALUES ('ADMIN', 1, 1);
+
+-- almacenexistencias: the products that the seed's warehouse stocks, with their minimums, and the
+-- movements (entries E, issues S) that make up their current stock.
+INSERT INTO [Producto] ([ProductoId], [ProductoNombre], [ProductoTipo], [ProductoCosto], [ProductoCostoSucursal], [ProductoPrecio]) VALUES
+  (11, 'Plantilla ortopedica', 'VentaPublico', 120, 150, 250), (12, 'Crema antimicotica', 'VentaPublico', 60, 80, 140), (13, 'Gasa esteril', 'MateriaPrima', 5, 8, 0);
+INSERT INTO [AlmacenExistencia] ([AlmacenId], [ProductoId], [AlmacenExistenciaMinimo]) VALUES (1, 11, 5), (1, 12, 5), (1, 13, 20);
+INSERT INTO [AlmacenExistenciaMovimiento] ([AlmacenId], [ProductoId], [AlmacenMovimientoFecha], [AlmacenMovimientoCantidad], [AlmacenMovimientoTipo]) VALUES
+  (1, 11, '2024-01-08 09:00:00', 20, 'E'), (1, 11, '2024-01-15 12:30:00', 6, 'S'),
+  (1, 12, '2024-01-08 09:00:00', 10, 'E'), (1, 12, '2024-01-20 17:45:00', 7, 'S'),
+  (1, 13, '2024-01-08 09:00:00', 50, 'E');

@@ -158,7 +158,7 @@ namespace Tests
 			Db.Exec("INSERT INTO NotaProducto (NotaId, AlmacenId, ProductoId, NotaProductoCantidad) VALUES (4, 1, 8, 3), (4, 1, 9, 2), (5, 1, 8, 7)");
 			int nota = 4, almacen = 1; string tipo = "S";
 			new notaaceptada().execute(ref nota, ref almacen, ref tipo);
-			Assert.That(Db.Rows("SELECT AlmacenId, ProductoId, AlmacenMovimientoTipo, AlmacenMovimientoCantidad FROM AlmacenExistenciaMovimiento ORDER BY ProductoId"),
+			Assert.That(Db.Rows("SELECT AlmacenId, ProductoId, AlmacenMovimientoTipo, AlmacenMovimientoCantidad FROM AlmacenExistenciaMovimiento WHERE ProductoId IN (8, 9) ORDER BY ProductoId"),
 				Is.EqualTo(new[] { new object[] { 1, (short)8, "S", (short)3 }, new object[] { 1, (short)9, "S", (short)2 } }));
 		}
 
