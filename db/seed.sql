@@ -74,3 +74,12 @@ INSERT INTO [PerfilMenu] ([PerfilMenuId], [PerfilId], [PerfilMenuNombre]) VALUES
 INSERT INTO [PerfilMenuObjeto] ([PerfilMenuId], [PerfilId], [ObjetoId]) VALUES (170, 17, 15), (170, 17, 16);
   VALUES ('SUCURSAL', 'A', '', '', 'Sucursal Matriz', '7B1D3F5A9C2E4B6D8F0A1C3E5B7D9F2A', '+OOLH2/AtdpdsOuVXN6IlA==', 0);
 INSERT INTO [UsuarioSucursalPerfil] ([UsuarioId], [SucursalId], [PerfilId]) VALUES ('SUCURSAL', 1, 17);
+-- almacenexistencias: the products that the seed's warehouse stocks, with their minimums, and the
+-- movements (entries E, issues S) that make up their current stock.
+INSERT INTO [Producto] ([ProductoId], [ProductoNombre], [ProductoTipo], [ProductoCosto], [ProductoCostoSucursal], [ProductoPrecio]) VALUES
+  (11, 'Plantilla ortopedica', 'VentaPublico', 120, 150, 250), (12, 'Crema antimicotica', 'VentaPublico', 60, 80, 140), (13, 'Gasa esteril', 'MateriaPrima', 5, 8, 0);
+INSERT INTO [AlmacenExistencia] ([AlmacenId], [ProductoId], [AlmacenExistenciaMinimo]) VALUES (1, 11, 5), (1, 12, 5), (1, 13, 20);
+INSERT INTO [AlmacenExistenciaMovimiento] ([AlmacenId], [ProductoId], [AlmacenMovimientoFecha], [AlmacenMovimientoCantidad], [AlmacenMovimientoTipo]) VALUES
+  (1, 11, '2024-01-08 09:00:00', 20, 'E'), (1, 11, '2024-01-15 12:30:00', 6, 'S'),
+  (1, 12, '2024-01-08 09:00:00', 10, 'E'), (1, 12, '2024-01-20 17:45:00', 7, 'S'),
+  (1, 13, '2024-01-08 09:00:00', 50, 'E');

@@ -63,3 +63,6 @@ namespace GeneXus.Notifications.Facade { }
 namespace GeneXus.Security.Authorizer { }
 namespace GeneXus.WebSockets.SignalR { }
 namespace GeneXus.XMLSerializer { }
+namespace GeneXus.Artech { }
+namespace GeneXus.Caching { }
+namespace GeneXus.Secure { }

@@ -53,13 +53,6 @@ namespace GeneXus.WebControls
 {
 	public partial class GXWebGrid
 	{
-		/// <summary>Empties the grid before it is filled again: its rows, columns and properties.</summary>
-		public void Clear()
-		{
-			ClearRows();
-			columns.Clear();
-			properties.Clear();
-		}
 	}
 
 	public partial class GXCombobox

@@ -42,7 +42,8 @@ namespace GeneXus.WebControls
 		/// The cells that a freestyle row adds beside its fields: "div_start" (id, ..., class at 6,
 		/// style at 10) and "div_end", "html_label" (for, caption, class), "label" (name, caption,
 		/// ..., click at 5, class at 7, visible at 10), "grid" (a grid nested in the row and its
-		/// name). Answers whether it drew the cell.
+		/// name), "subfile" (the container of the grid that AddGrid gave the row). Answers whether it
+		/// drew the cell.
 		/// </summary>
 		bool RenderOther(IGxContext context, string type, object[] p)
 		{
@@ -70,6 +71,10 @@ namespace GeneXus.WebControls
 					return true;
 				case "grid":
 					((GXWebGrid)p[0]).Render(context, (string)p[1]);
+					return true;
+				case "subfile":
+					if (grids.TryGetValue((string)p[0], out GXWebGrid attached))
+						attached.Render(context, (string)p[0]);
 					return true;
 				default:
 					return false;

@@ -45,9 +45,10 @@ namespace GeneXus.Utils
 	public partial class LocalUtil
 	{
 		/// <summary>
-		/// A date and time as text: the date as DToC writes it in dateFormat, unless it has none (a
-		/// time alone) or dateLength is 0, then the time on the 24-hour clock, to the minute when
-		/// timeLength is 5 and to the second when it is 8; the empty date is blank.
+		/// A date and time as text: the date in the locale's order (dateLength 8 a two-digit year, 10
+		/// a four-digit one), unless it has none (a time alone) or dateLength is 0, then the time on
+		/// the 24-hour clock, to the minute when timeLength is 5 and to the second when it is 8; the
+		/// empty date is blank.
 		/// </summary>
 		public string TToC(DateTime value, int dateLength, int timeLength, int timeFormat, int dateFormat, string dateSeparator, string timeSeparator, string separator)
 		{
@@ -56,7 +57,7 @@ namespace GeneXus.Utils
 			string time = timeLength == 0 ? "" : value.ToString(timeLength > 5 ? "HH:mm:ss" : "HH:mm", CultureInfo.InvariantCulture).Replace(":", timeSeparator);
 			if (dateLength == 0 || value.Date == DateTime.MinValue.Date)
 				return time;
-			string date = DToC(value, dateFormat, dateSeparator);
+			string date = DateText(value, DateOrder, dateSeparator, dateLength > 8 ? 4 : 2);
 			return time.Length == 0 ? date : date + separator + time;
 		}
 

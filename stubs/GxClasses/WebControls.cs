@@ -201,6 +201,8 @@ namespace GeneXus.WebControls
 					values[(string)p[1]] = ((GXCombobox)p[0]).getValidValue((string)p[2]);
 				else if (cell.Key == "grid")
 					((GXWebGrid)p[0]).AddPostedValues(values);
+				else if (cell.Key == "subfile" && grids.TryGetValue((string)p[0], out GXWebGrid attached))
+					attached.AddPostedValues(values);
 			}
 			return values;
 		}
