@@ -30,3 +30,13 @@ namespace GeneXus.Diagnostics { }
 namespace GeneXus.Mail { }
 namespace GeneXus.Programs.geral { }
 namespace GeneXus.WebServices { }
+namespace GxClasses.Web { }
+namespace GeneXus.Data.SqlClient { }
+namespace GeneXus.DataAccess { }
+namespace GeneXus.Events { }
+namespace GeneXus.Printer { }
+namespace GeneXus.Utils.Cryptography { }
+namespace GeneXus.WebHandler { }
+namespace GeneXus.Window { }
+namespace GeneXus.WorkWith { }
+namespace GeneXus.XML.Xsd { }

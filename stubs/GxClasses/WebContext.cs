@@ -258,9 +258,13 @@ namespace GeneXus.Http
 			sendingRow?.AddHidden(name);
 		}
 
-		public void ajax_rsp_assign_hidden_sdt(string name, object sdt) => ajax_rsp_assign_hidden(name, ((GxUserType)sdt).ToJSonString());
+		/// <summary>A structured value, or a collection of them, as JSON in a hidden field.</summary>
+		public void ajax_rsp_assign_hidden_sdt(string name, object sdt) => ajax_rsp_assign_hidden(name, Json.Write(Json.ToValue(sdt)));
 
-		public void ajax_rsp_assign_sdt_attri(string componentPrefix, bool sendAjax, string name, object sdt) => throw NotServed();
+		/// <summary>The page is drawn whole on every request, its structured values in hidden fields, so a changed one needs no message to the client.</summary>
+		public void ajax_rsp_assign_sdt_attri(string componentPrefix, bool sendAjax, string name, object sdt)
+		{
+		}
 
 		/// <summary>The hidden fields written until the next call (with null) belong to this row.</summary>
 		public void ajax_sending_grid_row(GXWebRow row) => sendingRow = row;

@@ -172,9 +172,9 @@ namespace GeneXus.WebControls
 		internal string ModifiedFlag { get; private set; }
 
 		/// <summary>
-		/// A cell. "edit": name, value, shown value, ..., enabled at 17, input type at 19, length
-		/// at 25; "combobox": the combo box, name, value, ..., enabled at 10; "bitmap": name, image
-		/// URL, link; "blob": name, file, URL.
+		/// A cell. "edit": name, value, shown value, ..., visible at 16, enabled at 17, input type
+		/// at 19, length at 25; "combobox": the combo box, name, value, ..., enabled at 10;
+		/// "bitmap": name, image URL, link; "blob": name, file, URL.
 		/// </summary>
 		public void AddColumnProperties(string type, int span, bool ajaxCall, object[] props)
 		{
@@ -202,17 +202,23 @@ namespace GeneXus.WebControls
 			return values;
 		}
 
+		/// <summary>A row laid out in blocks (div_start ... div_end) is drawn as one cell that holds them.</summary>
 		internal void Render(IGxContext context)
 		{
-			context.WriteHtmlText("<tr>");
+			bool blocks = cells.Exists(c => c.Key == "div_start");
+			context.WriteHtmlText(blocks ? "<tr><td>" : "<tr>");
 			foreach (KeyValuePair<string, object[]> cell in cells)
 			{
 				object[] p = cell.Value;
-				context.WriteHtmlText("<td>");
+				if (!blocks)
+					context.WriteHtmlText("<td>");
 				switch (cell.Key)
 				{
 					case "edit":
-						GXHtml.Edit(context, (string)p[0], (string)p[1], (string)p[2], Convert.ToInt32(p[17]) != 0, (string)p[19], Convert.ToInt32(p[25]));
+						if (Convert.ToInt32(p[16]) != 0)
+							GXHtml.Edit(context, (string)p[0], (string)p[1], (string)p[2], Convert.ToInt32(p[17]) != 0, (string)p[19], Convert.ToInt32(p[25]));
+						else
+							GXHtml.Text(context, (string)p[0], "", (string)p[1]);
 						break;
 					case "combobox":
 						GXHtml.Select(context, (GXCombobox)p[0], (string)p[1], (string)p[2], Convert.ToInt32(p[10]) != 0);
@@ -226,11 +232,13 @@ namespace GeneXus.WebControls
 						GXHtml.Text(context, (string)p[0], System.IO.Path.GetFileName((string)p[1]), "");
 						break;
 					default:
-						throw new NotSupportedException("A grid cell of type " + cell.Key + " is not drawn yet.");
+						RenderBlock(context, cell.Key, p);
+						break;
 				}
-				context.WriteHtmlText("</td>");
+				if (!blocks)
+					context.WriteHtmlText("</td>");
 			}
-			context.WriteHtmlTextNl("</tr>");
+			context.WriteHtmlTextNl(blocks ? "</td></tr>" : "</tr>");
 		}
 	}
 
