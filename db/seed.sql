@@ -29,3 +29,10 @@ INSERT INTO [UsuarioSucursal] ([UsuarioId], [SucursalId]) VALUES ('ADMIN', 1);
 INSERT INTO [UsuarioSucursalPerfil] ([UsuarioId], [SucursalId], [PerfilId]) VALUES ('ADMIN', 1, 1);
 INSERT INTO [UsuarioAlmacen] ([UsuarioId], [AlmacenId]) VALUES ('ADMIN', 1);
 INSERT INTO [UsuarioAlmacenAlmacenPerfil] ([UsuarioId], [AlmacenId], [AlmacenPerfilId]) VALUES ('ADMIN', 1, 1);
+
+-- utilidades.aspx: the branch's attended appointments and delivered sale of February 2026, so that
+-- the closing of a period has income, commissions and profit to show.
+INSERT INTO [Cita] ([CitaId], [SucursalId], [CitaEstatus], [CitaFecha], [CitaFormaPago], [CitaTotal], [ComisionCitas]) VALUES
+  (901, 1, 'T', '2026-02-02', 'E', 500, 100), (902, 1, 'T', '2026-02-09', 'T', 300, 60);
+INSERT INTO [Venta] ([VentaId], [SucursalId], [VentaEstatus], [VentaFecha], [VentaFormaPago], [VentaTotal], [VentaTotalComisiones]) VALUES
+  (901, 1, 'E', '2026-02-05', 'A', 250, 25);

@@ -19,9 +19,8 @@ public partial class utilidades : GXDataArea , System.Web.SessionState.IRequires
 	#pragma warning disable 8618
 	   protected void sendrow_392150( )
 	   {
-		  // Builds one closing row: the "Total" label next to the read-only profit field, followed
+		  // Ends the branch's row: the "Total" label next to the read-only profit field, followed
 		  // by the hidden collapsed-state fields for the nested grids.
-		  Grid1Row = new GXWebRow();
 		  Grid1Row.AddColumnProperties("div_start", -1, this.isAjaxCallMode(), new Object[] {divTable13_Internalname+"_"+sGXsfl_39_idx,(short)1,(short)50,"%",(short)0,"px","Table","start","top"," data-gx-smarttable ","grid-template-columns:50fr 50fr;grid-template-rows:auto;","div"});
 		  Grid1Row.AddColumnProperties("div_start", -1, this.isAjaxCallMode(), new Object[] {"",(short)1,(short)0,"px",(short)0,"px","","start","top"," data-gx-smarttable-cell ","display:flex;justify-content:flex-end;align-items:center;","div"});
 		  Grid1Row.AddColumnProperties("label", 1, this.isAjaxCallMode(), new Object[] {(string)lblTextblock22_Internalname,"Total","","",(string)lblTextblock22_Jsonclick,"'',false,''","","Titulo",(short)0,"Total Ingresos - Total de Comisiones",(short)1,(short)1,(short)0,(short)0});
