@@ -1476,7 +1476,6 @@ namespace GeneXus.Programs
 			StyleString = "";
 			AV6FechaInicial = DateTime.MinValue;
 			AV5FechaFinal = DateTime.MinValue;
-			Gx_date = DateTime.MinValue;
 			AV10SDTCierre = new GXBaseCollection<SdtSDTCierre_SDTCierreItem>( context, "SDTCierreItem", "Eltarel_V22");
 			Grid1Container = new GXWebGrid( context);
 			Grid2Container = new GXWebGrid( context);
