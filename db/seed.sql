@@ -83,3 +83,9 @@ INSERT INTO [AlmacenExistenciaMovimiento] ([AlmacenId], [ProductoId], [AlmacenMo
   (1, 11, '2024-01-08 09:00:00', 20, 'E'), (1, 11, '2024-01-15 12:30:00', 6, 'S'),
   (1, 12, '2024-01-08 09:00:00', 10, 'E'), (1, 12, '2024-01-20 17:45:00', 7, 'S'),
   (1, 13, '2024-01-08 09:00:00', 50, 'E');
+-- utilidades.aspx: the branch's attended appointments and delivered sale of February 2026, so that
+-- the closing of a period has income, commissions and profit to show.
+INSERT INTO [Cita] ([CitaId], [SucursalId], [CitaEstatus], [CitaFecha], [CitaFormaPago], [CitaTotal], [ComisionCitas]) VALUES
+  (901, 1, 'T', '2026-02-02', 'E', 500, 100), (902, 1, 'T', '2026-02-09', 'T', 300, 60);
+INSERT INTO [Venta] ([VentaId], [SucursalId], [VentaEstatus], [VentaFecha], [VentaFormaPago], [VentaTotal], [VentaTotalComisiones]) VALUES
+  (901, 1, 'E', '2026-02-05', 'A', 250, 25);

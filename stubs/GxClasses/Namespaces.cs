@@ -66,3 +66,12 @@ namespace GeneXus.XMLSerializer { }
 namespace GeneXus.Artech { }
 namespace GeneXus.Caching { }
 namespace GeneXus.Secure { }
+namespace GxClasses.Web { }
+namespace GeneXus.Data.SqlClient { }
+namespace GeneXus.Events { }
+namespace GeneXus.Printer { }
+namespace GeneXus.Utils.Cryptography { }
+namespace GeneXus.WebHandler { }
+namespace GeneXus.Window { }
+namespace GeneXus.WorkWith { }
+namespace GeneXus.XML.Xsd { }

@@ -36,21 +36,28 @@ namespace GeneXus.WebControls
 	{
 		GXWebGrid grid;
 
-		public static GXWebRow GetNew(IGxContext context, GXWebGrid grid) => new GXWebRow { grid = grid };
+		/// <summary>A new row of that grid.</summary>
+		public static GXWebRow GetNew(IGxContext context, GXWebGrid grid)
+		{
+			GXWebRow row = new GXWebRow { grid = grid };
+			context.httpAjaxContext.RowMade(grid, row);
+			return row;
+		}
 
 		/// <summary>
-		/// The cells that a freestyle row adds beside its fields: "div_start" (id, ..., class at 6,
-		/// style at 10) and "div_end", "html_label" (for, caption, class), "label" (name, caption,
-		/// ..., click at 5, class at 7, visible at 10), "grid" (a grid nested in the row and its
-		/// name), "subfile" (the container of the grid that AddGrid gave the row). Answers whether it
-		/// drew the cell.
+		/// The cells that a freestyle row adds beside its fields: "div_start" (id, visible, ...,
+		/// class at 6, style at 10) and "div_end", "html_label" (for, caption, class, shown at 3),
+		/// "html_textarea" (name, value, ..., enabled at 6, columns at 8, lines at 10), "label"
+		/// (name, caption, ..., click at 5, class at 7, visible at 10), "grid" (a grid nested in the
+		/// row and its name), "subfile" (the container of the grid that the row holds). Answers
+		/// whether it drew the cell.
 		/// </summary>
 		bool RenderOther(IGxContext context, string type, object[] p)
 		{
 			switch (type)
 			{
 				case "div_start":
-					string id = (string)p[0], style = (string)p[10];
+					string id = (string)p[0], style = Convert.ToInt32(p[1]) == 0 ? "display:none" : (string)p[10];
 					context.WriteHtmlText("<div" + (id.Length > 0 ? " id=\"" + GXHtml.Attr(id) + "\"" : "") + " class=\"" + GXHtml.Attr(((string)p[6]).Trim()) + "\""
 						+ (style.Length > 0 ? " style=\"" + GXHtml.Attr(style) + "\"" : "") + ">");
 					return true;
@@ -58,7 +65,15 @@ namespace GeneXus.WebControls
 					context.WriteHtmlText("</div>");
 					return true;
 				case "html_label":
-					context.WriteHtmlText("<label for=\"" + GXHtml.Attr((string)p[0]) + "\" class=\"" + GXHtml.Attr((string)p[2]) + "\">" + HttpUtility.HtmlEncode((string)p[1]) + "</label>");
+					if (p.Length <= 3 || Convert.ToInt32(p[3]) != 0)
+						context.WriteHtmlText("<label for=\"" + GXHtml.Attr((string)p[0]) + "\" class=\"" + GXHtml.Attr((string)p[2]) + "\">" + HttpUtility.HtmlEncode((string)p[1]) + "</label>");
+					return true;
+				case "html_textarea":
+					if (Convert.ToInt32(p[6]) != 0)
+						context.WriteHtmlText("<textarea name=\"" + GXHtml.Attr((string)p[0]) + "\" id=\"" + GXHtml.Attr((string)p[0]) + "\" cols=\"" + p[8] + "\" rows=\"" + p[10] + "\">"
+							+ HttpUtility.HtmlEncode((string)p[1]) + "</textarea>");
+					else
+						GXHtml.Text(context, (string)p[0], (string)p[1], (string)p[1]);
 					return true;
 				case "label":
 					if (Convert.ToInt32(p[10]) != 0)
@@ -108,9 +123,8 @@ namespace GeneXus.WebControls
 namespace GeneXus.Utils
 {
 	/// <summary>Texts numbered from 1, such as the values and descriptions of a combo list read from the database.</summary>
-	public class GxStringCollection : GxSimpleCollection<string>
+	public class GxStringCollection : GXBaseCollection<string>
 	{
-		public string Item(int i) => this[i - 1];
 	}
 
 	public static partial class GXDbFile

@@ -172,10 +172,10 @@ namespace GeneXus.WebControls
 		internal string ModifiedFlag { get; private set; }
 
 		/// <summary>
-		/// A cell. "edit": name, value, shown value, ..., enabled at 17, input type at 19, length
-		/// at 25; "combobox": the combo box, name, value, ..., its event at 6, enabled at 10;
-		/// "bitmap": name, image URL, link, ..., visible at 6 (see GXHtml.Bitmap); "blob": name,
-		/// file, URL.
+		/// A cell. "edit": name, value, shown value, ..., visible at 16, enabled at 17, input type
+		/// at 19, length at 25; "combobox": the combo box, name, value, ..., its event at 6, enabled
+		/// at 10; "bitmap": name, image URL, link, ..., visible at 6 (see GXHtml.Bitmap); "blob":
+		/// name, file, URL; and the cells of a row laid out in blocks (see RenderOther).
 		/// </summary>
 		public void AddColumnProperties(string type, int span, bool ajaxCall, object[] props)
 		{
@@ -207,9 +207,10 @@ namespace GeneXus.WebControls
 			return values;
 		}
 
+		/// <summary>A row laid out in blocks (div_start ... div_end) is drawn as one cell that holds them.</summary>
 		internal void Render(IGxContext context)
 		{
-			bool freestyle = grid != null && grid.IsFreestyle;
+			bool freestyle = (grid != null && grid.IsFreestyle) || cells.Exists(c => c.Key == "div_start");
 			context.WriteHtmlText(freestyle ? "<tr><td>" : "<tr>");
 			foreach (KeyValuePair<string, object[]> cell in cells)
 			{
@@ -220,7 +221,10 @@ namespace GeneXus.WebControls
 				switch (cell.Key)
 				{
 					case "edit":
-						GXHtml.Edit(context, (string)p[0], (string)p[1], (string)p[2], Convert.ToInt32(p[17]) != 0, (string)p[19], Convert.ToInt32(p[25]));
+						if (Convert.ToInt32(p[16]) != 0)
+							GXHtml.Edit(context, (string)p[0], (string)p[1], (string)p[2], Convert.ToInt32(p[17]) != 0, (string)p[19], Convert.ToInt32(p[25]));
+						else
+							GXHtml.Text(context, (string)p[0], "", (string)p[1]);
 						break;
 					case "combobox":
 						GXHtml.Select(context, (GXCombobox)p[0], (string)p[1], (string)p[2], Convert.ToInt32(p[10]) != 0);
