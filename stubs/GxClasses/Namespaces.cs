@@ -30,3 +30,9 @@ namespace GeneXus.Diagnostics { }
 namespace GeneXus.Mail { }
 namespace GeneXus.Programs.geral { }
 namespace GeneXus.WebServices { }
+namespace GeneXus.Server { }
+namespace GeneXus.Server.Services { }
+namespace GeneXus.XML.Cursor { }
+namespace GeneXus.WebControls.ThemeHandling { }
+namespace GeneXus.Http.Filters { }
+namespace GeneXus.Http.HttpSession { }
