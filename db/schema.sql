@@ -30,7 +30,7 @@ CREATE TABLE [AlmacenSucursal] (
   PRIMARY KEY ([AlmacenId], [SucursalId])
 );
 
--- AsuetoId is the one key that the database gives (asueto_bc reads it back after the insert):
+-- AsuetoId is a key that the database gives (asueto_bc reads it back after the insert):
 -- an INTEGER primary key is SQLite's identity column.
 CREATE TABLE [Asueto] (
   [AsuetoId] INTEGER NOT NULL,
@@ -56,8 +56,9 @@ CREATE TABLE [Ausentismo] (
   PRIMARY KEY ([AusentismoId])
 );
 
+-- CitaId is given by the database as well (the cita page reads it back after the insert).
 CREATE TABLE [Cita] (
-  [CitaId] INT NOT NULL,
+  [CitaId] INTEGER NOT NULL,
   [PacienteId] SMALLINT,
   [PodologoId] SMALLINT,
   [SucursalId] SMALLINT,
@@ -68,6 +69,15 @@ CREATE TABLE [Cita] (
   [CitaTotal] DECIMAL(10,2),
   [ComisionCitas] DECIMAL(10,2),
   PRIMARY KEY ([CitaId])
+);
+
+CREATE TABLE [CitaFotos] (
+  [CitaId] INT NOT NULL,
+  [CitaFotosId] SMALLINT NOT NULL,
+  [CitaFotosFecha] DATE,
+  [CitaFotosFoto] BLOB,
+  [CitaFotosFoto_GXI] NVARCHAR(2048),
+  PRIMARY KEY ([CitaId], [CitaFotosId])
 );
 
 CREATE TABLE [CitaServicios] (
