@@ -29,3 +29,11 @@ INSERT INTO [UsuarioSucursal] ([UsuarioId], [SucursalId]) VALUES ('ADMIN', 1);
 INSERT INTO [UsuarioSucursalPerfil] ([UsuarioId], [SucursalId], [PerfilId]) VALUES ('ADMIN', 1, 1);
 INSERT INTO [UsuarioAlmacen] ([UsuarioId], [AlmacenId]) VALUES ('ADMIN', 1);
 INSERT INTO [UsuarioAlmacenAlmacenPerfil] ([UsuarioId], [AlmacenId], [AlmacenPerfilId]) VALUES ('ADMIN', 1, 1);
+
+-- cita.aspx: a patient, a podiatrist who attends at the branch, and a service that the branch
+-- offers with its price, so that a first appointment can be made.
+INSERT INTO [Paciente] ([PacienteId], [PacienteNombre], [PacienteApellidoPaterno], [PacienteApellidoMaterno], [PacienteTelefono]) VALUES (1, 'Ana', 'Lopez', 'Ruiz', '5551234567');
+INSERT INTO [Podologo] ([PodologoId], [PodologoNombre], [PodologoAtiendeCitas]) VALUES (1, 'Luis Perez', 1);
+INSERT INTO [PodologoSucursal] ([PodologoId], [SucursalId]) VALUES (1, 1);
+INSERT INTO [Servicio] ([ServicioId], [ServicioNombre]) VALUES (1, 'Quiropodia');
+INSERT INTO [ServicioSucursal] ([ServicioId], [SucursalId], [ServicioCosto]) VALUES (1, 1, 350);

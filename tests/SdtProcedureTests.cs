@@ -12,8 +12,13 @@ namespace Tests
 	{
 		static readonly DateTime Monday = new DateTime(2026, 3, 2), MarchEnd = new DateTime(2026, 3, 31);
 
+		/// <summary>The tests make their own patients, podiatrists and services: the seed's are taken out.</summary>
 		[SetUp]
-		public void FreshDatabase() => Db.Fresh();
+		public void FreshDatabase()
+		{
+			Db.Fresh();
+			Db.Exec("DELETE FROM Paciente; DELETE FROM Podologo; DELETE FROM PodologoSucursal; DELETE FROM Servicio; DELETE FROM ServicioSucursal");
+		}
 
 		static void Branches() => Db.Exec("INSERT OR REPLACE INTO Sucursal (SucursalId, SucursalNombre) VALUES (1, 'Centro'), (2, 'Norte'), (3, 'Sur')");
 
