@@ -89,3 +89,10 @@ INSERT INTO [Cita] ([CitaId], [SucursalId], [CitaEstatus], [CitaFecha], [CitaFor
   (901, 1, 'T', '2026-02-02', 'E', 500, 100), (902, 1, 'T', '2026-02-09', 'T', 300, 60);
 INSERT INTO [Venta] ([VentaId], [SucursalId], [VentaEstatus], [VentaFecha], [VentaFormaPago], [VentaTotal], [VentaTotalComisiones]) VALUES
   (901, 1, 'E', '2026-02-05', 'A', 250, 25);
+-- cita.aspx: a patient, a podiatrist who attends at the branch, and a service that the branch
+-- offers with its price, so that a first appointment can be made.
+INSERT INTO [Paciente] ([PacienteId], [PacienteNombre], [PacienteApellidoPaterno], [PacienteApellidoMaterno], [PacienteTelefono]) VALUES (171, 'Ana', 'Lopez', 'Ruiz', '5551234567');
+INSERT INTO [Podologo] ([PodologoId], [PodologoNombre], [PodologoAtiendeCitas]) VALUES (171, 'Luis Perez', 1);
+INSERT INTO [PodologoSucursal] ([PodologoId], [SucursalId]) VALUES (171, 1);
+INSERT INTO [Servicio] ([ServicioId], [ServicioNombre]) VALUES (171, 'Quiropodia');
+INSERT INTO [ServicioSucursal] ([ServicioId], [SucursalId], [ServicioCosto]) VALUES (171, 1, 350);

@@ -75,3 +75,8 @@ namespace GeneXus.WebHandler { }
 namespace GeneXus.Window { }
 namespace GeneXus.WorkWith { }
 namespace GeneXus.XML.Xsd { }
+namespace GeneXus.Server.Services { }
+namespace GeneXus.XML.Cursor { }
+namespace GeneXus.WebControls.ThemeHandling { }
+namespace GeneXus.Http.Filters { }
+namespace GeneXus.Http.HttpSession { }

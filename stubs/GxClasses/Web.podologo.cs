@@ -38,45 +38,6 @@ namespace GeneXus.Utils
 			return years;
 		}
 
-		/// <summary>The time of day alone, on the empty date.</summary>
-		public static DateTime ResetDate(DateTime d) => DateTime.MinValue.Add(d.TimeOfDay);
 	}
 
-	public partial class LocalUtil
-	{
-		/// <summary>
-		/// A date and time as text: the date in the locale's order (dateLength 8 a two-digit year, 10
-		/// a four-digit one), unless it has none (a time alone) or dateLength is 0, then the time on
-		/// the 24-hour clock, to the minute when timeLength is 5 and to the second when it is 8; the
-		/// empty date is blank.
-		/// </summary>
-		public string TToC(DateTime value, int dateLength, int timeLength, int timeFormat, int dateFormat, string dateSeparator, string timeSeparator, string separator)
-		{
-			if (value == DateTime.MinValue)
-				return "";
-			string time = timeLength == 0 ? "" : value.ToString(timeLength > 5 ? "HH:mm:ss" : "HH:mm", CultureInfo.InvariantCulture).Replace(":", timeSeparator);
-			if (dateLength == 0 || value.Date == DateTime.MinValue.Date)
-				return time;
-			string date = DateText(value, DateOrder, dateSeparator, dateLength > 8 ? 4 : 2);
-			return time.Length == 0 ? date : date + separator + time;
-		}
-
-		/// <summary>
-		/// The date and time that the text holds: a time (hours and minutes, seconds optional)
-		/// alone, or after a date in the locale's order; the empty date when it holds neither.
-		/// </summary>
-		public DateTime CToT(string s)
-		{
-			string[] parts = (s ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-			DateTime date = DateTime.MinValue;
-			if (parts.Length == 0 || parts.Length > 2 || (parts.Length == 2 && !TryDate(parts[0], 2, out date)))
-				return DateTime.MinValue;
-			string text = parts[parts.Length - 1];
-			if (!text.Contains(":"))
-				return parts.Length == 1 && TryDate(text, 2, out date) ? date : DateTime.MinValue;
-			if (!TimeSpan.TryParseExact(text, new[] { @"h\:mm", @"h\:mm\:ss" }, CultureInfo.InvariantCulture, out TimeSpan time) || time.TotalDays >= 1)
-				return DateTime.MinValue;
-			return date.Add(time);
-		}
-	}
 }
