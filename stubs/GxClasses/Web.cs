@@ -121,6 +121,7 @@ namespace GeneXus.Http
 						if (key != null)
 							posted[key] = Array.FindLast(form.GetValues(key), v => v.Length > 0) ?? "";
 					GXWebGrid.MarkModifiedRows(posted);
+					RowEventProperties(posted);
 				}
 				return posted;
 			}

@@ -72,7 +72,10 @@ namespace GeneXus.WebControls
 					if (ClickEvent(p[20]).Length == 0)
 						return false;
 					if (Convert.ToInt32(p[6]) != 0)
+					{
 						EventButton(context, (string)p[0], ClickEvent(p[20]), (string)p[9], (string)p[1]);
+						RowProperty(context, (string)p[0], "Tooltiptext", (string)p[9]);
+					}
 					return true;
 				case "grid":
 					((GXWebGrid)p[0]).Render(context, (string)p[1]);

@@ -172,9 +172,10 @@ namespace GeneXus.WebControls
 		internal string ModifiedFlag { get; private set; }
 
 		/// <summary>
-		/// A cell. "edit": name, value, shown value, ..., enabled at 17, input type at 19, length
-		/// at 25; "combobox": the combo box, name, value, ..., enabled at 10; "bitmap": name, image
-		/// URL, link; "blob": name, file, URL.
+		/// A cell. "edit": name, value, shown value, ..., visible at 16, enabled at 17, input type
+		/// at 19, length at 25; "html_textarea": name, value, ..., visible at 5, enabled at 6;
+		/// "combobox": the combo box, name, value, ..., enabled at 10; "bitmap": name, image URL,
+		/// link; "blob": name, file, URL.
 		/// </summary>
 		public void AddColumnProperties(string type, int span, bool ajaxCall, object[] props)
 		{
@@ -215,7 +216,12 @@ namespace GeneXus.WebControls
 				switch (cell.Key)
 				{
 					case "edit":
-						GXHtml.Edit(context, (string)p[0], (string)p[1], (string)p[2], Convert.ToInt32(p[17]) != 0, (string)p[19], Convert.ToInt32(p[25]));
+						if (Convert.ToInt32(p[16]) != 0)
+							GXHtml.Edit(context, (string)p[0], (string)p[1], (string)p[2], Convert.ToInt32(p[17]) != 0, (string)p[19], Convert.ToInt32(p[25]));
+						break;
+					case "html_textarea":
+						if (Convert.ToInt32(p[5]) != 0)
+							GXHtml.TextArea(context, (string)p[0], (string)p[1], Convert.ToInt32(p[6]) != 0);
 						break;
 					case "combobox":
 						GXHtml.Select(context, (GXCombobox)p[0], (string)p[1], (string)p[2], Convert.ToInt32(p[10]) != 0);

@@ -98,10 +98,15 @@ namespace GeneXus.Utils
 			return decimals > 0 ? text + DecimalPoint + digits[1] : text.ToString();
 		}
 
-		/// <summary>The date by a picture such as 99/99/99, in the locale's order; the empty date is blank.</summary>
+		/// <summary>
+		/// The date by a picture such as 99/99/99, in the locale's order, and its time when the
+		/// picture has one (99/99/99 99:99 or 99/99/99 99:99:99); the empty date is blank.
+		/// </summary>
 		public string Format(DateTime value, string picture)
 		{
-			return value == DateTime.MinValue ? "" : DateText(value, DateOrder, "/", picture.Length > 8 ? 4 : 2);
+			string[] parts = picture.Split(' ');
+			return value == DateTime.MinValue ? "" : DateText(value, DateOrder, "/", parts[0].Length > 8 ? 4 : 2)
+				+ (parts.Length > 1 ? " " + value.ToString(parts[1].Length > 5 ? "HH:mm:ss" : "HH:mm", CultureInfo.InvariantCulture) : "");
 		}
 
 		/// <summary>"@!" upper-cases the text.</summary>
