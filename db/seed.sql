@@ -57,3 +57,13 @@ INSERT INTO [NotaAbonos] ([NotaId], [AlmacenId], [NotaAbonosId], [NotaAbonosCant
   (1, 21, 1, 100, '2024-03-05', '', '');
 INSERT INTO [NotaHistorico] ([NotaId], [AlmacenId], [HistoricoId], [HistoricoFecha], [HistoricoNotaEstatus]) VALUES
   (1, 21, 1, '2024-03-04', 1), (2, 21, 1, '2024-03-11', 1), (2, 21, 2, '2024-03-12', 2), (3, 21, 1, '2024-04-20', 1);
+
+-- The branch stock page (sucursalexistencias.aspx): the seed's branch keeps the notas block's
+-- insoles and gauze, which its pending notes hold, and cotton, which no note holds, each with the
+-- movements that make its stock.
+INSERT INTO [Producto] ([ProductoId], [ProductoNombre], [ProductoCostoSucursal], [ProductoTipo]) VALUES (131, 'Algodon', 15, 'MateriaPrima');
+INSERT INTO [SucursalExistencia] ([SucursalId], [ProductoId], [SucursalExistenciaMinimo]) VALUES (1, 121, 5), (1, 122, 2), (1, 131, 3);
+INSERT INTO [SucursalMovimiento] ([SucursalId], [ProductoId], [SucursalMovimientoFecha], [SucursalMovimientoObservacione], [SucursalMovimientoCantidad], [SucursalMovimientoTipo]) VALUES
+  (1, 121, '2024-03-01 09:00:00', 'Inventario inicial', 10, 'E'), (1, 121, '2024-03-02 12:30:00', 'Venta', 3, 'S'),
+  (1, 122, '2024-03-01 09:00:00', 'Inventario inicial', 2, 'E'),
+  (1, 131, '2024-03-01 09:00:00', 'Inventario inicial', 8, 'E');

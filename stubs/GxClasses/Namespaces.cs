@@ -47,3 +47,13 @@ namespace GeneXus.Server { }
 namespace GeneXus.Webservices { }
 namespace GeneXus.Mail.Message { }
 namespace GeneXus.Programs.Common { }
+namespace GeneXus.WebControls.Report { }
+namespace GeneXus.Data.Graph { }
+namespace GeneXus.XML.DOMparserHelper { }
+namespace GeneXus.Experimental { }
+namespace GeneXus.Attributes { }
+namespace GeneXus.Management { }
+namespace GeneXus.Web.Services { }
+namespace GeneXus.Web.Utils { }
+namespace GeneXus.WebServer { }
+namespace GeneXus.XMLSerializer { }
