@@ -96,3 +96,13 @@ INSERT INTO [Podologo] ([PodologoId], [PodologoNombre], [PodologoAtiendeCitas]) 
 INSERT INTO [PodologoSucursal] ([PodologoId], [SucursalId]) VALUES (171, 1);
 INSERT INTO [Servicio] ([ServicioId], [ServicioNombre]) VALUES (171, 'Quiropodia');
 INSERT INTO [ServicioSucursal] ([ServicioId], [SucursalId], [ServicioCosto]) VALUES (171, 1, 350);
+
+-- The branch stock page (sucursalexistencias.aspx): the seed's branch keeps the notas block's
+-- insoles and gauze, which its pending notes hold, and cotton, which no note holds, each with the
+-- movements that make its stock.
+INSERT INTO [Producto] ([ProductoId], [ProductoNombre], [ProductoCostoSucursal], [ProductoTipo]) VALUES (131, 'Algodon', 15, 'MateriaPrima');
+INSERT INTO [SucursalExistencia] ([SucursalId], [ProductoId], [SucursalExistenciaMinimo]) VALUES (1, 121, 5), (1, 122, 2), (1, 131, 3);
+INSERT INTO [SucursalMovimiento] ([SucursalId], [ProductoId], [SucursalMovimientoFecha], [SucursalMovimientoObservacione], [SucursalMovimientoCantidad], [SucursalMovimientoTipo]) VALUES
+  (1, 121, '2024-03-01 09:00:00', 'Inventario inicial', 10, 'E'), (1, 121, '2024-03-02 12:30:00', 'Venta', 3, 'S'),
+  (1, 122, '2024-03-01 09:00:00', 'Inventario inicial', 2, 'E'),
+  (1, 131, '2024-03-01 09:00:00', 'Inventario inicial', 8, 'E');

@@ -80,3 +80,12 @@ namespace GeneXus.XML.Cursor { }
 namespace GeneXus.WebControls.ThemeHandling { }
 namespace GeneXus.Http.Filters { }
 namespace GeneXus.Http.HttpSession { }
+namespace GeneXus.WebControls.Report { }
+namespace GeneXus.Data.Graph { }
+namespace GeneXus.XML.DOMparserHelper { }
+namespace GeneXus.Experimental { }
+namespace GeneXus.Attributes { }
+namespace GeneXus.Management { }
+namespace GeneXus.Web.Services { }
+namespace GeneXus.Web.Utils { }
+namespace GeneXus.WebServer { }

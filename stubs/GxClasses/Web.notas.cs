@@ -47,8 +47,7 @@ namespace GeneXus.WebControls
 		/// <summary>
 		/// The cells that a freestyle row adds beside its fields: "div_start" (id, visible, ...,
 		/// class at 6, style at 10) and "div_end", "html_label" (for, caption, class, shown at 3),
-		/// "html_textarea" (name, value, ..., enabled at 6, columns at 8, lines at 10), "label"
-		/// (name, caption, ..., click at 5, class at 7, visible at 10), "grid" (a grid nested in the
+		/// "label" (name, caption, ..., click at 5, class at 7, visible at 10), "grid" (a grid nested in the
 		/// row and its name), "subfile" (the container of the grid that the row holds). Answers
 		/// whether it drew the cell.
 		/// </summary>
@@ -67,13 +66,6 @@ namespace GeneXus.WebControls
 				case "html_label":
 					if (p.Length <= 3 || Convert.ToInt32(p[3]) != 0)
 						context.WriteHtmlText("<label for=\"" + GXHtml.Attr((string)p[0]) + "\" class=\"" + GXHtml.Attr((string)p[2]) + "\">" + HttpUtility.HtmlEncode((string)p[1]) + "</label>");
-					return true;
-				case "html_textarea":
-					if (Convert.ToInt32(p[6]) != 0)
-						context.WriteHtmlText("<textarea name=\"" + GXHtml.Attr((string)p[0]) + "\" id=\"" + GXHtml.Attr((string)p[0]) + "\" cols=\"" + p[8] + "\" rows=\"" + p[10] + "\">"
-							+ HttpUtility.HtmlEncode((string)p[1]) + "</textarea>");
-					else
-						GXHtml.Text(context, (string)p[0], (string)p[1], (string)p[1]);
 					return true;
 				case "label":
 					if (Convert.ToInt32(p[10]) != 0)

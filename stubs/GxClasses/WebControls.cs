@@ -173,9 +173,10 @@ namespace GeneXus.WebControls
 
 		/// <summary>
 		/// A cell. "edit": name, value, shown value, ..., visible at 16, enabled at 17, input type
-		/// at 19, length at 25; "combobox": the combo box, name, value, ..., its event at 6, enabled
-		/// at 10; "bitmap": name, image URL, link, ..., visible at 6 (see GXHtml.Bitmap); "blob":
-		/// name, file, URL; and the cells of a row laid out in blocks (see RenderOther).
+		/// at 19, length at 25; "html_textarea": name, value, ..., visible at 5, enabled at 6;
+		/// "combobox": the combo box, name, value, ..., its event at 6, enabled at 10; "bitmap":
+		/// name, image URL, link, ..., visible at 6 (see GXHtml.Bitmap); "blob": name, file, URL;
+		/// and the cells of a row laid out in blocks (see RenderOther).
 		/// </summary>
 		public void AddColumnProperties(string type, int span, bool ajaxCall, object[] props)
 		{
@@ -226,12 +227,18 @@ namespace GeneXus.WebControls
 						else
 							GXHtml.Text(context, (string)p[0], "", (string)p[1]);
 						break;
+					case "html_textarea":
+						if (Convert.ToInt32(p[5]) != 0)
+							GXHtml.TextArea(context, (string)p[0], (string)p[1], Convert.ToInt32(p[6]) != 0);
+						break;
 					case "combobox":
 						GXHtml.Select(context, (GXCombobox)p[0], (string)p[1], (string)p[2], Convert.ToInt32(p[10]) != 0);
 						GXHtml.SelectEvent(context, p);
 						break;
 					case "bitmap":
 						GXHtml.Bitmap(context, p);
+						if (Convert.ToInt32(p[6]) != 0 && GXHtml.ClientEvent(p[20]).Length > 0)
+							RowProperty(context, (string)p[0], "Tooltiptext", Convert.ToString(p[9]));
 						break;
 					case "blob":
 						// A file is sent with a multipart form, which the pages' forms are not: the cell shows the file's name.
