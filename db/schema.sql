@@ -101,6 +101,13 @@ CREATE TABLE [GastosMovimientos] (
   PRIMARY KEY ([SucursalId], [GastosMesAnio], [GastosMovimientosId])
 );
 
+CREATE TABLE [MateriaPrima] (
+  [MateriaPrimaId] SMALLINT NOT NULL,
+  [MateriaPrimaNombre] NCHAR(200),
+  [MateriaPrimaPrecio] SMALLINT,
+  PRIMARY KEY ([MateriaPrimaId])
+);
+
 CREATE TABLE [Nota] (
   [NotaId] INT NOT NULL,
   [AlmacenId] INT NOT NULL,
@@ -221,12 +228,30 @@ CREATE TABLE [Producto] (
   PRIMARY KEY ([ProductoId])
 );
 
+-- SalidaMaterialId is given by the database (salidamaterial reads it back after the insert).
 CREATE TABLE [SalidaMaterial] (
-  [SalidaMaterialId] SMALLINT NOT NULL,
+  [SalidaMaterialId] INTEGER NOT NULL,
   [SalidaMaterialResta] SMALLINT,
   [SalidaMaterialTotal] SMALLINT,
   [SucursalId] SMALLINT,
   PRIMARY KEY ([SalidaMaterialId])
+);
+
+CREATE TABLE [SalidaMaterialAbonos] (
+  [SalidaMaterialId] SMALLINT NOT NULL,
+  [SalidaMaterialAbonosId] SMALLINT NOT NULL,
+  [SalidaMaterialAbonosFecha] DATE,
+  [SalidaMaterialAbonosCantidad] SMALLINT,
+  [PodologoId] SMALLINT,
+  PRIMARY KEY ([SalidaMaterialId], [SalidaMaterialAbonosId])
+);
+
+CREATE TABLE [SalidaMaterialSalidaMateriaPrima] (
+  [SalidaMaterialId] SMALLINT NOT NULL,
+  [MateriaPrimaId] SMALLINT NOT NULL,
+  [MateriaPrimaCantidad] SMALLINT,
+  [SalidaMaterialSubTotal] SMALLINT,
+  PRIMARY KEY ([SalidaMaterialId], [MateriaPrimaId])
 );
 
 CREATE TABLE [Servicio] (
