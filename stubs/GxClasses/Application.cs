@@ -111,6 +111,7 @@ namespace GeneXus.Application
 			{ "GXM_badtime", "Hora no válida." },
 			{ "GXM_mustconfirm", "Datos correctos: confirme para guardarlos." },
 			{ "GXM_confdelete", "Confirme para eliminar los datos." },
+			{ "GXM_norectobrowse", "No hay más registros que recorrer." },
 		};
 
 		public static string Text(string id)

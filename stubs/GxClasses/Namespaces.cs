@@ -30,3 +30,5 @@ namespace GeneXus.Diagnostics { }
 namespace GeneXus.Mail { }
 namespace GeneXus.Programs.geral { }
 namespace GeneXus.WebServices { }
+namespace GeneXus.Printer { }
+namespace GeneXus.Reorganization { }
