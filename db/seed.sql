@@ -29,3 +29,8 @@ INSERT INTO [UsuarioSucursal] ([UsuarioId], [SucursalId]) VALUES ('ADMIN', 1);
 INSERT INTO [UsuarioSucursalPerfil] ([UsuarioId], [SucursalId], [PerfilId]) VALUES ('ADMIN', 1, 1);
 INSERT INTO [UsuarioAlmacen] ([UsuarioId], [AlmacenId]) VALUES ('ADMIN', 1);
 INSERT INTO [UsuarioAlmacenAlmacenPerfil] ([UsuarioId], [AlmacenId], [AlmacenPerfilId]) VALUES ('ADMIN', 1, 1);
+
+-- salidamaterial: the raw materials that an issue can take, and a podiatrist to take its payments.
+INSERT INTO [MateriaPrima] ([MateriaPrimaId], [MateriaPrimaNombre], [MateriaPrimaPrecio]) VALUES
+  (1, 'Gasas', 5), (2, 'Alcohol', 12), (3, 'Guantes', 3);
+INSERT INTO [Podologo] ([PodologoId], [PodologoNombre]) VALUES (10, 'Laura Mendez');
