@@ -106,3 +106,7 @@ INSERT INTO [SucursalMovimiento] ([SucursalId], [ProductoId], [SucursalMovimient
   (1, 121, '2024-03-01 09:00:00', 'Inventario inicial', 10, 'E'), (1, 121, '2024-03-02 12:30:00', 'Venta', 3, 'S'),
   (1, 122, '2024-03-01 09:00:00', 'Inventario inicial', 2, 'E'),
   (1, 131, '2024-03-01 09:00:00', 'Inventario inicial', 8, 'E');
+-- salidamaterial: the raw materials that an issue can take, and a podiatrist to take its payments.
+INSERT INTO [MateriaPrima] ([MateriaPrimaId], [MateriaPrimaNombre], [MateriaPrimaPrecio]) VALUES
+  (1, 'Gasas', 5), (2, 'Alcohol', 12), (3, 'Guantes', 3);
+INSERT INTO [Podologo] ([PodologoId], [PodologoNombre]) VALUES (10, 'Laura Mendez');

@@ -112,6 +112,7 @@ namespace GeneXus.Application
 			{ "GXM_mustconfirm", "Datos correctos: confirme para guardarlos." },
 			{ "GXM_confdelete", "Confirme para eliminar los datos." },
 			{ "GXM_1004", "Ya existe un registro con el mismo {0}." },
+			{ "GXM_norectobrowse", "No hay más registros que recorrer." },
 		};
 
 		public static string Text(string id)

@@ -89,3 +89,4 @@ namespace GeneXus.Management { }
 namespace GeneXus.Web.Services { }
 namespace GeneXus.Web.Utils { }
 namespace GeneXus.WebServer { }
+namespace GeneXus.Reorganization { }
