@@ -313,8 +313,10 @@ CREATE TABLE [UsuarioSucursalPerfil] (
   PRIMARY KEY ([UsuarioId], [SucursalId], [PerfilId])
 );
 
+-- VentaId is given by the database (the venta page reads it back after the insert): an INTEGER
+-- primary key is SQLite's identity column.
 CREATE TABLE [Venta] (
-  [VentaId] SMALLINT NOT NULL,
+  [VentaId] INTEGER NOT NULL,
   [PodologoId] SMALLINT,
   [SucursalId] SMALLINT,
   [VentaEstatus] NCHAR(1),
@@ -330,5 +332,7 @@ CREATE TABLE [VentaProducto] (
   [VentaId] SMALLINT NOT NULL,
   [ProductoId] SMALLINT NOT NULL,
   [VentaProductoCantidad] SMALLINT,
+  [VentaProductoTotal] SMALLINT,
+  [VentaProductoComision] DECIMAL(10,2),
   PRIMARY KEY ([VentaId], [ProductoId])
 );

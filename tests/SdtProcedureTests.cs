@@ -160,7 +160,7 @@ namespace Tests
 			Db.Exec("INSERT INTO CitaServicios (CitaId, ServicioId) VALUES (10, 1), (10, 2), (11, 1)");
 			Db.Exec("INSERT INTO Venta (VentaId, SucursalId, VentaEstatus, VentaFecha, VentaFormaPago, VentaTotal, VentaTotalComisiones) VALUES " +
 				"(20, 1, 'E', '2026-03-02', 'T', 400, 40), (21, 1, 'E', '2026-03-04', 'E', 100, 10), (22, 1, 'P', '2026-03-04', 'E', 999, 99)");
-			Db.Exec("INSERT INTO VentaProducto VALUES (20, 5, 2), (20, 6, 1), (21, 5, 3)");
+			Db.Exec("INSERT INTO VentaProducto (VentaId, ProductoId, VentaProductoCantidad) VALUES (20, 5, 2), (20, 6, 1), (21, 5, 3)");
 		}
 
 		[Test]
