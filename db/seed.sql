@@ -32,3 +32,8 @@ INSERT INTO [UsuarioAlmacenAlmacenPerfil] ([UsuarioId], [AlmacenId], [AlmacenPer
 
 -- gastos.aspx: the kinds of expense that a month's movements name.
 INSERT INTO [Gasto] ([GastoId], [GastoNombre]) VALUES (10, 'Renta'), (11, 'Luz');
+
+-- venta.aspx: a podiatrist who works at the branch, and two products that a sale names.
+INSERT INTO [Podologo] ([PodologoId], [PodologoNombre]) VALUES (35, 'Laura Mendez');
+INSERT INTO [PodologoSucursal] ([PodologoId], [SucursalId]) VALUES (35, 1);
+INSERT INTO [Producto] ([ProductoId], [ProductoNombre], [ProductoPrecio], [ProductoComision]) VALUES (35, 'Plantilla', 450, 45), (36, 'Crema', 120, 12);
