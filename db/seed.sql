@@ -110,3 +110,7 @@ INSERT INTO [SucursalMovimiento] ([SucursalId], [ProductoId], [SucursalMovimient
 INSERT INTO [MateriaPrima] ([MateriaPrimaId], [MateriaPrimaNombre], [MateriaPrimaPrecio]) VALUES
   (1, 'Gasas', 5), (2, 'Alcohol', 12), (3, 'Guantes', 3);
 INSERT INTO [Podologo] ([PodologoId], [PodologoNombre]) VALUES (10, 'Laura Mendez');
+-- venta.aspx: a podiatrist who works at the branch, and two products that a sale names.
+INSERT INTO [Podologo] ([PodologoId], [PodologoNombre]) VALUES (35, 'Laura Mendez');
+INSERT INTO [PodologoSucursal] ([PodologoId], [SucursalId]) VALUES (35, 1);
+INSERT INTO [Producto] ([ProductoId], [ProductoNombre], [ProductoPrecio], [ProductoComision]) VALUES (35, 'Plantilla', 450, 45), (36, 'Crema', 120, 12);
