@@ -57,10 +57,11 @@ INSERT INTO [NotaAbonos] ([NotaId], [AlmacenId], [NotaAbonosId], [NotaAbonosCant
   (1, 21, 1, 100, '2024-03-05', '', '');
 INSERT INTO [NotaHistorico] ([NotaId], [AlmacenId], [HistoricoId], [HistoricoFecha], [HistoricoNotaEstatus]) VALUES
   (1, 21, 1, '2024-03-04', 1), (2, 21, 1, '2024-03-11', 1), (2, 21, 2, '2024-03-12', 2), (3, 21, 1, '2024-04-20', 1);
+
 -- configuracioncita (the appointments board): a podiatrist who sees patients at the branch, three
 -- patients and their appointments of the first week of March 2025 (two attended, one scheduled,
--- one confirmed) and one of the week after (cancelled); and a user of the branch profile (SUC),
--- SUCURSAL (password sucursal123), whose menu holds the appointment pages.
+-- one confirmed) and one of the week after (cancelled); and the appointment pages on the menu of
+-- the branch profile (SUC) of the notas page's user SUCURSAL.
 INSERT INTO [Podologo] ([PodologoId], [PodologoNombre], [PodologoAtiendeCitas]) VALUES (1701, 'Luis Mora', 1);
 INSERT INTO [PodologoSucursal] ([PodologoId], [SucursalId]) VALUES (1701, 1);
 INSERT INTO [Paciente] ([PacienteId], [PacienteNombre], [PacienteApellidoPaterno], [PacienteApellidoMaterno], [PacienteTelefono]) VALUES
@@ -69,11 +70,9 @@ INSERT INTO [Cita] ([CitaId], [PacienteId], [PodologoId], [SucursalId], [CitaEst
   (1701, 1701, 1701, 1, 'T', '2025-03-03', '2025-03-03 10:00:00'), (1702, 1702, 1701, 1, 'A', '2025-03-03', '2025-03-03 11:30:00'),
   (1703, 1703, 1701, 1, 'S', '2025-03-04', '2025-03-04 09:00:00'), (1704, 1701, 1701, 1, 'T', '2025-03-04', '2025-03-04 12:00:00'),
   (1705, 1702, 1701, 1, 'C', '2025-03-10', '2025-03-10 10:00:00');
-INSERT INTO [Perfil] ([PerfilId], [PerfilNombre], [PerfilClave]) VALUES (17, 'Sucursal', 'SUC');
-INSERT INTO [PerfilMenu] ([PerfilMenuId], [PerfilId], [PerfilMenuNombre]) VALUES (170, 17, 'Citas');
-INSERT INTO [PerfilMenuObjeto] ([PerfilMenuId], [PerfilId], [ObjetoId]) VALUES (170, 17, 15), (170, 17, 16);
-  VALUES ('SUCURSAL', 'A', '', '', 'Sucursal Matriz', '7B1D3F5A9C2E4B6D8F0A1C3E5B7D9F2A', '+OOLH2/AtdpdsOuVXN6IlA==', 0);
-INSERT INTO [UsuarioSucursalPerfil] ([UsuarioId], [SucursalId], [PerfilId]) VALUES ('SUCURSAL', 1, 17);
+INSERT INTO [PerfilMenu] ([PerfilMenuId], [PerfilId], [PerfilMenuNombre]) VALUES (170, 21, 'Citas');
+INSERT INTO [PerfilMenuObjeto] ([PerfilMenuId], [PerfilId], [ObjetoId]) VALUES (170, 21, 15), (170, 21, 16);
+
 -- almacenexistencias: the products that the seed's warehouse stocks, with their minimums, and the
 -- movements (entries E, issues S) that make up their current stock.
 INSERT INTO [Producto] ([ProductoId], [ProductoNombre], [ProductoTipo], [ProductoCosto], [ProductoCostoSucursal], [ProductoPrecio]) VALUES
@@ -83,12 +82,14 @@ INSERT INTO [AlmacenExistenciaMovimiento] ([AlmacenId], [ProductoId], [AlmacenMo
   (1, 11, '2024-01-08 09:00:00', 20, 'E'), (1, 11, '2024-01-15 12:30:00', 6, 'S'),
   (1, 12, '2024-01-08 09:00:00', 10, 'E'), (1, 12, '2024-01-20 17:45:00', 7, 'S'),
   (1, 13, '2024-01-08 09:00:00', 50, 'E');
+
 -- utilidades.aspx: the branch's attended appointments and delivered sale of February 2026, so that
 -- the closing of a period has income, commissions and profit to show.
 INSERT INTO [Cita] ([CitaId], [SucursalId], [CitaEstatus], [CitaFecha], [CitaFormaPago], [CitaTotal], [ComisionCitas]) VALUES
   (901, 1, 'T', '2026-02-02', 'E', 500, 100), (902, 1, 'T', '2026-02-09', 'T', 300, 60);
 INSERT INTO [Venta] ([VentaId], [SucursalId], [VentaEstatus], [VentaFecha], [VentaFormaPago], [VentaTotal], [VentaTotalComisiones]) VALUES
   (901, 1, 'E', '2026-02-05', 'A', 250, 25);
+
 -- cita.aspx: a patient, a podiatrist who attends at the branch, and a service that the branch
 -- offers with its price, so that a first appointment can be made.
 INSERT INTO [Paciente] ([PacienteId], [PacienteNombre], [PacienteApellidoPaterno], [PacienteApellidoMaterno], [PacienteTelefono]) VALUES (171, 'Ana', 'Lopez', 'Ruiz', '5551234567');
@@ -106,10 +107,12 @@ INSERT INTO [SucursalMovimiento] ([SucursalId], [ProductoId], [SucursalMovimient
   (1, 121, '2024-03-01 09:00:00', 'Inventario inicial', 10, 'E'), (1, 121, '2024-03-02 12:30:00', 'Venta', 3, 'S'),
   (1, 122, '2024-03-01 09:00:00', 'Inventario inicial', 2, 'E'),
   (1, 131, '2024-03-01 09:00:00', 'Inventario inicial', 8, 'E');
+
 -- salidamaterial: the raw materials that an issue can take, and a podiatrist to take its payments.
 INSERT INTO [MateriaPrima] ([MateriaPrimaId], [MateriaPrimaNombre], [MateriaPrimaPrecio]) VALUES
   (1, 'Gasas', 5), (2, 'Alcohol', 12), (3, 'Guantes', 3);
 INSERT INTO [Podologo] ([PodologoId], [PodologoNombre]) VALUES (10, 'Laura Mendez');
+
 -- venta.aspx: a podiatrist who works at the branch, and two products that a sale names.
 INSERT INTO [Podologo] ([PodologoId], [PodologoNombre]) VALUES (35, 'Laura Mendez');
 INSERT INTO [PodologoSucursal] ([PodologoId], [SucursalId]) VALUES (35, 1);
