@@ -110,3 +110,8 @@ INSERT INTO [SucursalMovimiento] ([SucursalId], [ProductoId], [SucursalMovimient
 INSERT INTO [MateriaPrima] ([MateriaPrimaId], [MateriaPrimaNombre], [MateriaPrimaPrecio]) VALUES
   (1, 'Gasas', 5), (2, 'Alcohol', 12), (3, 'Guantes', 3);
 INSERT INTO [Podologo] ([PodologoId], [PodologoNombre]) VALUES (10, 'Laura Mendez');
+-- asignacionpresupuestomensual.aspx (the branches' monthly budgets): the seed branch's budgets of
+-- February 2025, spent on its rent and its light, and of March 2025, with nothing spent yet.
+INSERT INTO [Gastos] ([SucursalId], [GastosMesAnio], [GastosMesPresupuesto]) VALUES (1, 22025, 5000), (1, 32025, 4000);
+INSERT INTO [GastosMovimientos] ([SucursalId], [GastosMesAnio], [GastosMovimientosId], [GastosMovimientosMonto], [GastosMovimientosDetalle], [GastosMovimientosFecha], [GastoId]) VALUES
+  (1, 22025, 1, 3000, 'Renta de febrero', '2025-02-01', 10), (1, 22025, 2, 450.5, 'Recibo de luz', '2025-02-14', 11);

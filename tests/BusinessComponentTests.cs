@@ -47,12 +47,12 @@ namespace Tests
 			loaded.Save();
 			Commit();
 			Assert.That(new object[] { loaded.gxTpr_Gastostotal, loaded.gxTpr_Gastosrestante }, Is.EqualTo(new object[] { 450m, 750m }));
-			Assert.That(Db.Rows("SELECT GastosMesPresupuesto, GastosMovimientosMonto FROM Gastos JOIN GastosMovimientos USING (SucursalId, GastosMesAnio)").Single(), Is.EqualTo(new object[] { 1200m, 450m }));
+			Assert.That(Db.Rows("SELECT GastosMesPresupuesto, GastosMovimientosMonto FROM Gastos JOIN GastosMovimientos USING (SucursalId, GastosMesAnio) WHERE SucursalId = 3").Single(), Is.EqualTo(new object[] { 1200m, 450m }));
 
 			loaded.Delete();
 			Commit();
 			Assert.That(loaded.Success(), Is.True, string.Join("; ", Messages(loaded)));
-			Assert.That(Db.Scalar("SELECT (SELECT COUNT(*) FROM Gastos) + (SELECT COUNT(*) FROM GastosMovimientos)"), Is.EqualTo(0));
+			Assert.That(Db.Scalar("SELECT (SELECT COUNT(*) FROM Gastos WHERE SucursalId = 3) + (SELECT COUNT(*) FROM GastosMovimientos WHERE SucursalId = 3)"), Is.EqualTo(0));
 		}
 
 		[Test]
@@ -63,7 +63,7 @@ namespace Tests
 			Commit();
 			Assert.That(gastos.Success(), Is.False);
 			Assert.That(Messages(gastos), Is.EqualTo(new[] { "No existe 'Sucursal'." }));
-			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Gastos"), Is.EqualTo(0));
+			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Gastos WHERE SucursalId = 9"), Is.EqualTo(0));
 		}
 
 		[Test]
@@ -72,12 +72,12 @@ namespace Tests
 			Db.Exec("INSERT INTO Gastos VALUES (3, 52024, 500)");
 			short sucursal = 0; int mes = 52024; decimal presupuesto = 800;
 			new actualizapresupuestos().execute(ref sucursal, ref mes, ref presupuesto);
-			Assert.That(Db.Rows("SELECT SucursalId, GastosMesPresupuesto FROM Gastos ORDER BY SucursalId"),
+			Assert.That(Db.Rows("SELECT SucursalId, GastosMesPresupuesto FROM Gastos WHERE GastosMesAnio = 52024 ORDER BY SucursalId"),
 				Is.EqualTo(new[] { new object[] { (short)1, 800m }, new object[] { (short)3, 800m }, new object[] { (short)4, 800m } }), "every branch, the seed's too");
 
 			sucursal = 4; presupuesto = 650;
 			new actualizapresupuestos().execute(ref sucursal, ref mes, ref presupuesto);
-			Assert.That(Db.Rows("SELECT GastosMesPresupuesto FROM Gastos ORDER BY SucursalId").Select(r => r[0]), Is.EqualTo(new object[] { 800m, 800m, 650m }), "one branch");
+			Assert.That(Db.Rows("SELECT GastosMesPresupuesto FROM Gastos WHERE GastosMesAnio = 52024 ORDER BY SucursalId").Select(r => r[0]), Is.EqualTo(new object[] { 800m, 800m, 650m }), "one branch");
 		}
 
 		[Test]

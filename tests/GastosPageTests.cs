@@ -32,11 +32,11 @@ namespace Tests
 		{
 			Page confirmed = Confirm("1");
 			Assert.That(confirmed.Messages(), Is.EqualTo(new[] { "Datos correctos: confirme para guardarlos." }));
-			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Gastos"), Is.EqualTo(0), "the first Confirm only checks");
+			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Gastos WHERE GastosMesAnio = 12024"), Is.EqualTo(0), "the first Confirm only checks");
 
 			Assert.That(browser.Post("gastos.aspx?INS,0,0", confirmed, "ENTER").Status, Is.EqualTo(HttpStatusCode.Found), "saved, back to the caller");
-			Assert.That(Db.Rows("SELECT SucursalId, GastosMesAnio, GastosMesPresupuesto FROM Gastos").Single(), Is.EqualTo(new object[] { (short)1, 12024, 1000m }));
-			Assert.That(Db.Rows("SELECT GastosMovimientosId, GastosMovimientosFecha, GastosMovimientosMonto, GastosMovimientosDetalle, GastoId FROM GastosMovimientos ORDER BY GastosMovimientosId"),
+			Assert.That(Db.Rows("SELECT SucursalId, GastosMesAnio, GastosMesPresupuesto FROM Gastos WHERE GastosMesAnio = 12024").Single(), Is.EqualTo(new object[] { (short)1, 12024, 1000m }));
+			Assert.That(Db.Rows("SELECT GastosMovimientosId, GastosMovimientosFecha, GastosMovimientosMonto, GastosMovimientosDetalle, GastoId FROM GastosMovimientos WHERE GastosMesAnio = 12024 ORDER BY GastosMovimientosId"),
 				Is.EqualTo(new[] { new object[] { (short)1, new DateTime(2024, 1, 5), 300m, "Local", (short)10 }, new object[] { (short)2, new DateTime(2024, 1, 20), 120.5m, "", (short)11 } }),
 				"rows left blank are not saved");
 
@@ -51,7 +51,7 @@ namespace Tests
 			Page refused = Confirm("9");
 			Assert.That(refused.Messages(), Is.EqualTo(new[] { "No existe 'Sucursal'." }));
 			Assert.That(browser.Post("gastos.aspx?INS,0,0", refused, "ENTER", "IsConfirmed", "1").Messages(), Does.Contain("No existe 'Sucursal'."), "the save checks it too");
-			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Gastos"), Is.EqualTo(0));
+			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Gastos WHERE SucursalId = 9"), Is.EqualTo(0));
 		}
 	}
 }

@@ -1,0 +1,47 @@
+using System;
+using System.Net;
+using NUnit.Framework;
+
+namespace Tests
+{
+	/// <summary>
+	/// The branches' monthly budgets (asignacionpresupuestomensual.aspx) through the real host, on a
+	/// fresh database with the seed's budgets of Matriz: February 2025 (5000, spent 3000 on rent and
+	/// 450,50 on light) and March 2025 (4000, nothing spent).
+	/// </summary>
+	public class AsignacionpresupuestomensualPageTests
+	{
+		Browser browser;
+		Page budgets;
+
+		[SetUp]
+		public void SignedIn()
+		{
+			Db.Fresh();
+			browser = new Browser(WebHost.Running);
+			browser.SignIn("ADMIN", "admin123");
+			budgets = browser.Get("asignacionpresupuestomensual.aspx");
+		}
+
+		string[] Texts(Page page, params string[] ids) => Array.ConvertAll(ids, page.Text);
+
+		Page Month(string month)
+		{
+			return browser.Post("asignacionpresupuestomensual.aspx", budgets, "EREFRESH.", "vGASTOSMESANIO", month);
+		}
+
+		[Test]
+		public void AMonthListsEachBudgetWithWhatItsMovementsSpentAndARowsExpenseOpensItsMonthInGastos()
+		{
+			Page february = Month("22025");
+			Assert.That(Texts(february, "SUCURSALID_0001", "GASTOSMESANIO_0001", "GASTOSMESPRESUPUESTO_0001", "GASTOSTOTAL_0001", "GASTONOMBRE_00020001", "GASTOSMOVIMIENTOSMONTO_00020001", "GASTOSMESANIO_0002"),
+				Is.EqualTo(new[] { "1", "02/2025", "$    5.000,00", "$    3.450,50", "Luz", "$      450,50", "" }));
+			Assert.That(Texts(Month("32025"), "GASTOSMESANIO_0001", "GASTOSTOTAL_0001"), Is.EqualTo(new[] { "03/2025", "$        0,00" }), "a month with nothing spent");
+			Assert.That(Month("42025").Html, Does.Contain("<table id=\"GRID1\" class=\"FreeStyleGrid\"></table>"), "a month with no budget");
+
+			Page expense = browser.Post("asignacionpresupuestomensual.aspx", february, "E'AGREGAGASTO'.0001");
+			Assert.That(expense.Location, Is.EqualTo("gastos.aspx?UPD,1,22025"));
+			Assert.That(Texts(browser.Get(expense.Location), "GASTOSMESANIO", "GASTOSTOTAL"), Is.EqualTo(new[] { "02/2025", "$    3.450,50" }));
+		}
+	}
+}
