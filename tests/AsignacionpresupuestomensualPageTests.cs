@@ -25,9 +25,9 @@ namespace Tests
 
 		string[] Texts(Page page, params string[] ids) => Array.ConvertAll(ids, page.Text);
 
-		Page Month(string month)
+		Page Month(string month, string eventName = "EREFRESH.", string budget = "0")
 		{
-			return browser.Post("asignacionpresupuestomensual.aspx", budgets, "EREFRESH.", "vGASTOSMESANIO", month);
+			return browser.Post("asignacionpresupuestomensual.aspx", budgets, eventName, "vGASTOSMESANIO", month, "vGASTOSMESPRESUPUESTO", budget);
 		}
 
 		[Test]
@@ -42,6 +42,18 @@ namespace Tests
 			Page expense = browser.Post("asignacionpresupuestomensual.aspx", february, "E'AGREGAGASTO'.0001");
 			Assert.That(expense.Location, Is.EqualTo("gastos.aspx?UPD,1,22025"));
 			Assert.That(Texts(browser.Get(expense.Location), "GASTOSMESANIO", "GASTOSTOTAL"), Is.EqualTo(new[] { "02/2025", "$    3.450,50" }));
+		}
+
+		[Test]
+		public void AssignGivesTheMonthItsBudgetUnlessAFilterIsNotANumber()
+		{
+			Page assigned = Month("42025", "E'ASIGNAR'.", "6000");
+			Assert.That(Texts(assigned, "GASTOSMESANIO_0001", "GASTOSMESPRESUPUESTO_0001", "GASTOSMESANIO_0002"), Is.EqualTo(new[] { "04/2025", "$    6.000,00", "" }));
+			Assert.That(Db.Rows("SELECT SucursalId, GastosMesPresupuesto FROM Gastos WHERE GastosMesAnio = 42025"), Is.EqualTo(new[] { new object[] { (short)1, 6000m } }));
+
+			Page refused = Month("-42025", "E'ASIGNAR'.", "7000");
+			Assert.That(refused.Messages(), Is.EqualTo(new[] { "Número no válido." }));
+			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Gastos WHERE GastosMesPresupuesto = 7000"), Is.EqualTo(0));
 		}
 	}
 }

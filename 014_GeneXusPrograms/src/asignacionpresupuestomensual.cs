@@ -162,7 +162,8 @@ namespace GeneXus.Programs {
 
 		/// <summary>
 		/// The posted event: "E" and its name, then "." and, for the event of a row, the row
-		/// ("E'AGREGAGASTO'.0002"), whose branch and month the row posted back.
+		/// ("E'AGREGAGASTO'.0002"), whose branch and month the row posted back. Asignar runs only
+		/// when the filters it takes were read without error.
 		/// </summary>
 		protected void EVT442( )
 		{
@@ -180,6 +181,15 @@ namespace GeneXus.Programs {
 						if ( StringUtil.StrCmp(sEvt, "REFRESH") == 0 )
 						{
 							context.wbHandled = 1;
+						}
+						else if ( StringUtil.StrCmp(sEvt, "'ASIGNAR'") == 0 )
+						{
+							context.wbHandled = 1;
+							if ( ! wbErr )
+							{
+								/* Execute user event: 'Asignar' */
+								E12442 ();
+							}
 						}
 					}
 					else
@@ -231,6 +241,7 @@ namespace GeneXus.Programs {
 				GxWebStd.gx_single_line_edit( context, edtavGastosmespresupuesto_Internalname, StringUtil.LTrim( StringUtil.NToC( AV7GastosMesPresupuesto, 13, 2, ",", "")), StringUtil.LTrim( context.localUtil.Format( AV7GastosMesPresupuesto, "$ZZ,ZZ,ZZ9.99")), 1, 1, "text", 13);
 				GxWebStd.gx_div_end( context);
 				GxWebStd.gx_button_ctrl( context, bttBuscar_Internalname, "Buscar", "EREFRESH.", 1, 1, "BtnEnter");
+				GxWebStd.gx_button_ctrl( context, bttAsignar_Internalname, "Asignar", "E'ASIGNAR'.", 1, 1, "Button");
 				GxWebStd.gx_div_end( context);
 				/*  Grid Control  */
 				StartGridControl38( ) ;
@@ -351,6 +362,17 @@ namespace GeneXus.Programs {
 			returnInSub = false;
 			CallWebObject(formatLink("gastos.aspx", new object[] {UrlEncode(StringUtil.RTrim("UPD")),UrlEncode(StringUtil.LTrimStr(A11SucursalId,4,0)),UrlEncode(StringUtil.LTrimStr(A105GastosMesAnio,6,0))}, new string[] {"Mode","SucursalId","GastosMesAnio"}) );
 			context.wjLocDisableFrm = 1;
+		}
+
+		/// <summary>
+		/// 'Asignar': gives the month the budget, for the branch chosen or for every branch; the
+		/// grid then shows the budgets so assigned.
+		/// </summary>
+		protected void E12442( )
+		{
+			/* 'Asignar' Routine */
+			returnInSub = false;
+			new actualizapresupuestos(context ).execute( ref  AV8SucursalId, ref  AV6GastosMesAnio, ref  AV7GastosMesPresupuesto) ;
 		}
 
 		/// <summary>The grid starts empty on every draw; each row is laid out in blocks.</summary>
@@ -679,6 +701,7 @@ namespace GeneXus.Programs {
 			edtavGastosmesanio_Internalname = "vGASTOSMESANIO";
 			edtavGastosmespresupuesto_Internalname = "vGASTOSMESPRESUPUESTO";
 			bttBuscar_Internalname = "BUSCAR";
+			bttAsignar_Internalname = "ASIGNAR";
 			divTablefiltros_Internalname = "TABLEFILTROS";
 			divTable4_Internalname = "TABLE4";
 			divTable2_Internalname = "TABLE2";
@@ -912,6 +935,7 @@ namespace GeneXus.Programs {
 		private string edtavGastosmesanio_Internalname ;
 		private string edtavGastosmespresupuesto_Internalname ;
 		private string bttBuscar_Internalname ;
+		private string bttAsignar_Internalname ;
 		private string divMaintable_Internalname ;
 		private string divTablefiltros_Internalname ;
 		private string divGrid2table_Internalname ;
