@@ -90,3 +90,7 @@ namespace GeneXus.Web.Services { }
 namespace GeneXus.Web.Utils { }
 namespace GeneXus.WebServer { }
 namespace GeneXus.Reorganization { }
+namespace GeneXus.Servlet { }
+namespace GeneXus.Routing { }
+namespace GeneXus.SilverThreading { }
+namespace GeneXus.Artech.Procedure.Providers { }

@@ -166,7 +166,13 @@ namespace GeneXus.WebControls
 	{
 		readonly List<KeyValuePair<string, object[]>> cells = new List<KeyValuePair<string, object[]>>();
 
-		public static GXWebRow GetNew(IGxContext context) => new GXWebRow();
+		/// <summary>A new row, made as a transaction makes its levels' rows, without naming its grid.</summary>
+		public static GXWebRow GetNew(IGxContext context)
+		{
+			GXWebRow row = new GXWebRow();
+			context.httpAjaxContext.RowMade(row);
+			return row;
+		}
 
 		/// <summary>The hidden field that marks the row as modified (nIsMod_...), which the client would set.</summary>
 		internal string ModifiedFlag { get; private set; }
