@@ -90,3 +90,7 @@ namespace GeneXus.Web.Services { }
 namespace GeneXus.Web.Utils { }
 namespace GeneXus.WebServer { }
 namespace GeneXus.Reorganization { }
+namespace GeneXus.WebSession { }
+namespace GeneXus.Linq { }
+namespace GeneXus.XML.Json { }
+namespace GeneXus.Http.GAM { }

@@ -240,6 +240,9 @@ namespace GeneXus.WebControls
 						if (Convert.ToInt32(p[6]) != 0 && GXHtml.ClientEvent(p[20]).Length > 0)
 							RowProperty(context, (string)p[0], "Tooltiptext", Convert.ToString(p[9]));
 						break;
+					case "checkbox":
+						GXHtml.GridCheckbox(context, p);
+						break;
 					case "blob":
 						// A file is sent with a multipart form, which the pages' forms are not: the cell shows the file's name.
 						GXHtml.Text(context, (string)p[0], System.IO.Path.GetFileName((string)p[1]), "");
