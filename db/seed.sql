@@ -110,3 +110,23 @@ INSERT INTO [SucursalMovimiento] ([SucursalId], [ProductoId], [SucursalMovimient
 INSERT INTO [MateriaPrima] ([MateriaPrimaId], [MateriaPrimaNombre], [MateriaPrimaPrecio]) VALUES
   (1, 'Gasas', 5), (2, 'Alcohol', 12), (3, 'Guantes', 3);
 INSERT INTO [Podologo] ([PodologoId], [PodologoNombre]) VALUES (10, 'Laura Mendez');
+-- The podiatrists' pay pages (wppodologossueldo.aspx, cierreporpodologo.aspx): three active
+-- podiatrists of the seed's branch for the week of Monday 2 June 2025: Rosa, who takes
+-- appointments on a weekly salary (two attended appointments with three services, a sale, an
+-- unexcused absence on a working day); Jorge, on a weekly salary without appointments (an excused
+-- absence); Paula, who takes appointments without a salary (an attended appointment, a sale and
+-- an excused absence, which she is paid for).
+INSERT INTO [Podologo] ([PodologoId], [PodologoNombre], [PodologoAtiendeCitas], [PodologoTipo], [PodologoEstatus], [PodologoSueldoDiario]) VALUES
+  (381, 'Rosa Campos', 1, 'A', 'A', 400), (382, 'Jorge Ibarra', 0, 'A', 'A', 300), (383, 'Paula Ruiz', 1, 'B', 'A', 350);
+INSERT INTO [PodologoSucursal] ([PodologoId], [SucursalId], [PodologoSueldoSemanal]) VALUES (381, 1, 2800), (382, 1, 2100), (383, 1, 0);
+INSERT INTO [PodologoSucursalHorario] ([PodologoId], [SucursalId], [PodologoHorarioSucursalDia]) VALUES
+  (381, 1, 2), (381, 1, 3), (381, 1, 4), (381, 1, 5), (381, 1, 6), (382, 1, 2), (382, 1, 3), (382, 1, 4), (382, 1, 5), (382, 1, 6), (383, 1, 3), (383, 1, 4);
+INSERT INTO [Servicio] ([ServicioId], [ServicioNombre]) VALUES (381, 'Onicocriptosis'), (382, 'Pedicure clinico');
+INSERT INTO [ServicioSucursalComision] ([ServicioId], [SucursalId], [PodologoTipo], [ServicioComision]) VALUES (381, 1, 'A', 150), (382, 1, 'A', 80), (382, 1, 'B', 60);
+INSERT INTO [Cita] ([CitaId], [PodologoId], [SucursalId], [CitaEstatus], [CitaFecha]) VALUES
+  (381, 381, 1, 'T', '2025-06-02'), (382, 381, 1, 'T', '2025-06-04'), (383, 383, 1, 'T', '2025-06-04');
+INSERT INTO [CitaServicios] ([CitaId], [ServicioId]) VALUES (381, 381), (381, 382), (382, 381), (383, 382);
+INSERT INTO [Venta] ([VentaId], [PodologoId], [SucursalId], [VentaEstatus], [VentaFecha], [VentaTotalComisiones]) VALUES
+  (381, 381, 1, 'E', '2025-06-03', 45), (382, 383, 1, 'E', '2025-06-05', 30);
+INSERT INTO [Ausentismo] ([AusentismoId], [PodologoId], [AusentismoFecha], [AusentismoJustificado]) VALUES
+  (381, 381, '2025-06-05', 0), (382, 382, '2025-06-06', 1), (383, 383, '2025-06-03', 1);

@@ -80,7 +80,7 @@ namespace Tests
 			LuisAtTheBranchOnMonday();
 			Page confirmed = browser.Post("podologo.aspx?UPD,1", browser.Get("podologo.aspx?UPD,1"), "ENTER", "PODOLOGOSUCURSALHORARIOSALIDA_00010001", "19:30");
 			Assert.That(browser.Post("podologo.aspx?UPD,1", confirmed, "ENTER").Status, Is.EqualTo(HttpStatusCode.Found));
-			Assert.That(Db.Scalar("SELECT PodologoSucursalHorarioSalida FROM PodologoSucursalHorario"), Is.EqualTo(new DateTime(1, 1, 1, 19, 30, 0)));
+			Assert.That(Db.Scalar("SELECT PodologoSucursalHorarioSalida FROM PodologoSucursalHorario WHERE PodologoId = 1"), Is.EqualTo(new DateTime(1, 1, 1, 19, 30, 0)));
 		}
 	}
 }

@@ -42,7 +42,7 @@ namespace Tests
 		{
 			string mode = "INS";
 			new guardaservicios().execute(10, 2, ref mode);
-			Assert.That(Db.Rows("SELECT CitaId, ServicioId, ComisionDelServicio FROM CitaServicios").Single(), Is.EqualTo(new object[] { 10, (short)2, 0m }));
+			Assert.That(Db.Rows("SELECT CitaId, ServicioId, ComisionDelServicio FROM CitaServicios WHERE CitaId = 10").Single(), Is.EqualTo(new object[] { 10, (short)2, 0m }));
 
 			GxContext context = new GxContext();
 			new guardaservicios(context).execute(10, 2, ref mode);
@@ -51,7 +51,7 @@ namespace Tests
 
 			mode = "DLT";
 			new guardaservicios().execute(10, 2, ref mode);
-			Assert.That(Db.Scalar("SELECT COUNT(*) FROM CitaServicios"), Is.EqualTo(0));
+			Assert.That(Db.Scalar("SELECT COUNT(*) FROM CitaServicios WHERE CitaId = 10"), Is.EqualTo(0));
 		}
 
 		[Test]
@@ -61,7 +61,7 @@ namespace Tests
 			Db.Exec("INSERT INTO CitaServicios VALUES (10, 1, 0)");
 			short servicio = 1, sucursal = 3; string tipo = "B"; int cita = 10;
 			new agregacitaserviciocomision().execute(ref servicio, ref sucursal, ref tipo, ref cita);
-			Assert.That(Db.Scalar("SELECT ComisionDelServicio FROM CitaServicios"), Is.EqualTo(20m));
+			Assert.That(Db.Scalar("SELECT ComisionDelServicio FROM CitaServicios WHERE CitaId = 10"), Is.EqualTo(20m));
 		}
 
 		[Test]
