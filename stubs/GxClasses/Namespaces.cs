@@ -94,3 +94,7 @@ namespace GeneXus.Servlet { }
 namespace GeneXus.Routing { }
 namespace GeneXus.SilverThreading { }
 namespace GeneXus.Artech.Procedure.Providers { }
+namespace GeneXus.WebSession { }
+namespace GeneXus.Linq { }
+namespace GeneXus.XML.Json { }
+namespace GeneXus.Http.GAM { }
