@@ -1,6 +1,6 @@
 // Stand-in for the runtime library: what the appointments board (configuracioncita) asks of a web
 // panel, its grid and its context beyond the other pages: images and lists that raise an event
-// from a grid row, dynamic lists refilled from the database, pop-ups, times of day. Written from
+// from a grid row, dynamic lists refilled from the database, parts of a text, colours. Written from
 // this project's own calls; the JavaScript client that raises those events is not to be had, so a
 // grid row's event is a submit that posts it.
 using System;
@@ -51,10 +51,6 @@ namespace GeneXus.Application
 
 namespace GeneXus.WebControls
 {
-	public partial class GXWebGrid
-	{
-	}
-
 	public partial class GXCombobox
 	{
 		public int Visible { get; set; } = 1;

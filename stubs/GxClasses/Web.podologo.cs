@@ -1,6 +1,6 @@
 // Stand-in for the runtime library: what the podiatrist page (podologo) asks of it beyond the other
-// pages: the posted values of a grid nested in a grid's row, a list that can be hidden, the age of a date and the text
-// of a time. Written from this project's own calls.
+// pages: the posted values of a grid nested in a grid's row, the server's time and the age of a
+// date. Written from this project's own calls.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -37,7 +37,5 @@ namespace GeneXus.Utils
 				years--;
 			return years;
 		}
-
 	}
-
 }
