@@ -9,19 +9,12 @@ namespace Tests
 	/// fresh database with the seed's budgets of Matriz: February 2025 (5000, spent 3000 on rent and
 	/// 450,50 on light) and March 2025 (4000, nothing spent).
 	/// </summary>
-	public class AsignacionpresupuestomensualPageTests
+	public class AsignacionpresupuestomensualPageTests : AdminPageTest
 	{
-		Browser browser;
 		Page budgets;
 
 		[SetUp]
-		public void SignedIn()
-		{
-			Db.Fresh();
-			browser = new Browser(WebHost.Running);
-			browser.SignIn("ADMIN", "admin123");
-			budgets = browser.Get("asignacionpresupuestomensual.aspx");
-		}
+		public void OnThePage() => budgets = browser.Get("asignacionpresupuestomensual.aspx");
 
 		string[] Texts(Page page, params string[] ids) => Array.ConvertAll(ids, page.Text);
 

@@ -5,18 +5,8 @@ using NUnit.Framework;
 namespace Tests
 {
 	/// <summary>The appointment page (cita.aspx) through the real host, signed in as the seed user, on a fresh database.</summary>
-	public class CitaPageTests
+	public class CitaPageTests : AdminPageTest
 	{
-		Browser browser;
-
-		[SetUp]
-		public void SignedIn()
-		{
-			Db.Fresh();
-			browser = new Browser(WebHost.Running);
-			browser.SignIn("ADMIN", "admin123");
-		}
-
 		/// <summary>A new appointment of the seed's patient with its podiatrist at its branch, with the seed's service: the first Confirm.</summary>
 		Page Confirm(params string[] changed)
 		{

@@ -6,18 +6,8 @@ using NUnit.Framework;
 namespace Tests
 {
 	/// <summary>The expense budget page (gastos.aspx) through the real host, signed in as the seed user, on a fresh database.</summary>
-	public class GastosPageTests
+	public class GastosPageTests : AdminPageTest
 	{
-		Browser browser;
-
-		[SetUp]
-		public void SignedIn()
-		{
-			Db.Fresh();
-			browser = new Browser(WebHost.Running);
-			browser.SignIn("ADMIN", "admin123");
-		}
-
 		/// <summary>A budget of 1000 for January 2024 (12024) of that branch, with a movement of the seed's rent and one of its light: the first Confirm.</summary>
 		Page Confirm(string branch)
 		{

@@ -6,18 +6,13 @@ using NUnit.Framework;
 namespace Tests
 {
 	/// <summary>The note page (nota.aspx) through the real host, signed in as the seed user, on a fresh database.</summary>
-	public class NotaPageTests
+	public class NotaPageTests : AdminPageTest
 	{
-		Browser browser;
-
 		[SetUp]
-		public void SignedInWithTwoProducts()
+		public void TwoProducts()
 		{
-			Db.Fresh();
 			Db.Exec("INSERT INTO Producto (ProductoId, ProductoNombre, ProductoCostoSucursal) VALUES (1, 'Plantilla', 10), (2, 'Crema', 4)");
 			Db.Exec("INSERT INTO AlmacenExistencia (AlmacenId, ProductoId) VALUES (1, 1)");
-			browser = new Browser(WebHost.Running);
-			browser.SignIn("ADMIN", "admin123");
 		}
 
 		/// <summary>A new note 7 of the seed's warehouse and branch, with 3 of the product and a payment of 5: the first Confirm.</summary>

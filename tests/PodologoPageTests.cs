@@ -6,18 +6,8 @@ using NUnit.Framework;
 namespace Tests
 {
 	/// <summary>The podiatrist page (podologo.aspx) through the real host, signed in as the seed user, on a fresh database.</summary>
-	public class PodologoPageTests
+	public class PodologoPageTests : AdminPageTest
 	{
-		Browser browser;
-
-		[SetUp]
-		public void SignedIn()
-		{
-			Db.Fresh();
-			browser = new Browser(WebHost.Running);
-			browser.SignIn("ADMIN", "admin123");
-		}
-
 		/// <summary>Luis (Podologo 1) at the seed's branch, on Monday (day 2) 09:00 to 17:00.</summary>
 		static void LuisAtTheBranchOnMonday()
 		{

@@ -4,18 +4,8 @@ using NUnit.Framework;
 namespace Tests
 {
 	/// <summary>The page of material issued to a branch (salidamaterial.aspx) through the real host, signed in as the seed user, on a fresh database.</summary>
-	public class SalidamaterialPageTests
+	public class SalidamaterialPageTests : AdminPageTest
 	{
-		Browser browser;
-
-		[SetUp]
-		public void SignedIn()
-		{
-			Db.Fresh();
-			browser = new Browser(WebHost.Running);
-			browser.SignIn("ADMIN", "admin123");
-		}
-
 		/// <summary>A new issue to the seed's branch of 4 gauzes (5 each) and 2 of the second raw material, with a payment of 15: the first Confirm.</summary>
 		Page Confirm(string materiaPrima)
 		{

@@ -5,18 +5,8 @@ using NUnit.Framework;
 namespace Tests
 {
 	/// <summary>The user page (usuario.aspx) through the real host, signed in as the seed user, on a fresh database.</summary>
-	public class UsuarioPageTests
+	public class UsuarioPageTests : AdminPageTest
 	{
-		Browser browser;
-
-		[SetUp]
-		public void SignedIn()
-		{
-			Db.Fresh();
-			browser = new Browser(WebHost.Running);
-			browser.SignIn("ADMIN", "admin123");
-		}
-
 		/// <summary>A new user CAJA with the seed's branch and warehouse, each with the profile given: the first Confirm.</summary>
 		Page Confirm(string perfil, string almacenPerfil)
 		{

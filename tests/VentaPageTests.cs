@@ -5,19 +5,11 @@ using NUnit.Framework;
 namespace Tests
 {
 	/// <summary>The sale page (venta.aspx) through the real host, signed in as the seed user, on a fresh database.</summary>
-	public class VentaPageTests
+	public class VentaPageTests : AdminPageTest
 	{
-		Browser browser;
-
 		/// <summary>The page's sales are the tests' own: the seed's (the utilidades page's) are taken out.</summary>
 		[SetUp]
-		public void SignedIn()
-		{
-			Db.Fresh();
-			Db.Exec("DELETE FROM VentaProducto; DELETE FROM Venta");
-			browser = new Browser(WebHost.Running);
-			browser.SignIn("ADMIN", "admin123");
-		}
+		public void WithoutTheSeedsSales() => Db.Exec("DELETE FROM VentaProducto; DELETE FROM Venta");
 
 		/// <summary>A sale by the seed's podiatrist at its branch, paid by card: 2 of its insoles and 1 of that product, the first Confirm.</summary>
 		Page Confirm(string product)

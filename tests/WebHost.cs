@@ -85,6 +85,20 @@ namespace Tests
 		public void StopTheHost() => WebHost.Stop();
 	}
 
+	/// <summary>A page's tests: each on a fresh database, with a browser signed in as the seed's administrator.</summary>
+	public abstract class AdminPageTest
+	{
+		internal Browser browser;
+
+		[SetUp]
+		public void SignedIn()
+		{
+			Db.Fresh();
+			browser = new Browser(WebHost.Running);
+			browser.SignIn("ADMIN", "admin123");
+		}
+	}
+
 	/// <summary>A browser without scripts: it keeps its cookies and posts a form with every field it holds.</summary>
 	class Browser
 	{
