@@ -67,9 +67,9 @@ INSERT INTO [PodologoSucursal] ([PodologoId], [SucursalId]) VALUES (1701, 1);
 INSERT INTO [Paciente] ([PacienteId], [PacienteNombre], [PacienteApellidoPaterno], [PacienteApellidoMaterno], [PacienteTelefono]) VALUES
   (1701, 'Ana', 'Lopez', 'Ruiz', '5551110001'), (1702, 'Beto', 'Diaz', 'Solis', '5551110002'), (1703, 'Carla', 'Perez', 'Gil', '5551110003');
 INSERT INTO [Cita] ([CitaId], [PacienteId], [PodologoId], [SucursalId], [CitaEstatus], [CitaFecha], [CitaHora]) VALUES
-  (1701, 1701, 1701, 1, 'T', '2025-03-03', '2025-03-03 10:00:00'), (1702, 1702, 1701, 1, 'A', '2025-03-03', '2025-03-03 11:30:00'),
-  (1703, 1703, 1701, 1, 'S', '2025-03-04', '2025-03-04 09:00:00'), (1704, 1701, 1701, 1, 'T', '2025-03-04', '2025-03-04 12:00:00'),
-  (1705, 1702, 1701, 1, 'C', '2025-03-10', '2025-03-10 10:00:00');
+  (1701, 1701, 1701, 1, 'T', '2025-03-03', '0001-01-01 10:00:00'), (1702, 1702, 1701, 1, 'A', '2025-03-03', '0001-01-01 11:30:00'),
+  (1703, 1703, 1701, 1, 'S', '2025-03-04', '0001-01-01 09:00:00'), (1704, 1701, 1701, 1, 'T', '2025-03-04', '0001-01-01 12:00:00'),
+  (1705, 1702, 1701, 1, 'C', '2025-03-10', '0001-01-01 10:00:00');
 INSERT INTO [PerfilMenu] ([PerfilMenuId], [PerfilId], [PerfilMenuNombre]) VALUES (170, 21, 'Citas');
 INSERT INTO [PerfilMenuObjeto] ([PerfilMenuId], [PerfilId], [ObjetoId]) VALUES (170, 21, 15), (170, 21, 16);
 

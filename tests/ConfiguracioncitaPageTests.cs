@@ -44,7 +44,17 @@ namespace Tests
 			Assert.That(back.Messages(), Is.EqualTo(new[] { "Estatus actualizado" }));
 			Assert.That(Estatus(1701), Is.EqualTo("A"));
 			Assert.That(Rows(browser.Post("configuracioncita.aspx", back, "EREFRESH.", "vCITAESTATUS", "")),
-				Is.EqualTo(new[] { "1701 Agendada", "1702 Agendada", "1703 Confirmada", "1704 Atendida" }));
+				Is.EqualTo(new[] { "1703 Confirmada", "1701 Agendada", "1702 Agendada", "1704 Atendida" }), "by the hour of day");
+		}
+
+		[Test]
+		public void TheHourFilterListsTheMonthsAppointmentsAtThatHour()
+		{
+			Browser browser = SignedIn("ADMIN", "admin123");
+			Page page = browser.Post("configuracioncita.aspx", browser.Get("configuracioncita.aspx"), "EREFRESH.",
+				"vFECHAINICIO", "01/03/25", "vFECHAFIN", "31/03/25", "vCITAHORA", "10:00");
+			Assert.That(page.Messages(), Is.Empty);
+			Assert.That(Rows(page), Is.EqualTo(new[] { "1701 Atendida", "1705 Cancelada" }));
 		}
 
 		[Test]

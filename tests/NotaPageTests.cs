@@ -43,6 +43,20 @@ namespace Tests
 		}
 
 		[Test]
+		public void UpdateModeAddsAPaymentToAStoredNote()
+		{
+			Db.Exec("INSERT INTO Nota (NotaId, AlmacenId, SucursalId, NotaEstatus, NotaFecha) VALUES (7, 1, 1, 1, '2024-01-02')");
+			Db.Exec("INSERT INTO NotaAbonos (NotaId, AlmacenId, NotaAbonosId, NotaAbonosCantidad, NotalAbonosFecha) VALUES (7, 1, 1, 5, '2024-01-03')");
+			Page stored = browser.Get("nota.aspx?UPD,7,1");
+			Assert.That(stored.Html, Does.Contain("<input type=\"text\" name=\"NOTAABONOSCANTIDAD_0002\""), "a blank payment row can be typed in");
+			Page confirmed = browser.Post("nota.aspx?UPD,7,1", stored, "ENTER",
+				"NOTAABONOSID_0002", "2", "NOTALABONOSFECHA_0002", "04/01/24", "NOTAABONOSCANTIDAD_0002", "8");
+			Assert.That(browser.Post("nota.aspx?UPD,7,1", confirmed, "ENTER").Status, Is.EqualTo(HttpStatusCode.Found), "saved, back to the caller");
+			Assert.That(Db.Rows("SELECT NotaAbonosId, NotaAbonosCantidad FROM NotaAbonos WHERE AlmacenId = 1 ORDER BY 1"),
+				Is.EqualTo(new[] { new object[] { (short)1, 5m }, new object[] { (short)2, 8m } }));
+		}
+
+		[Test]
 		public void AProductThatTheWarehouseDoesNotStockIsRefused()
 		{
 			Page refused = Confirm("2");

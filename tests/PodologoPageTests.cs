@@ -65,6 +65,15 @@ namespace Tests
 		}
 
 		[Test]
+		public void UpdateModeChangesABranchsWeeklySalary()
+		{
+			LuisAtTheBranchOnMonday();
+			Page confirmed = browser.Post("podologo.aspx?UPD,1", browser.Get("podologo.aspx?UPD,1"), "ENTER", "PODOLOGOSUELDOSEMANAL_0001", "1800");
+			Assert.That(browser.Post("podologo.aspx?UPD,1", confirmed, "ENTER").Status, Is.EqualTo(HttpStatusCode.Found));
+			Assert.That(Db.Scalar("SELECT PodologoSueldoSemanal FROM PodologoSucursal WHERE PodologoId = 1"), Is.EqualTo(1800m));
+		}
+
+		[Test]
 		public void AScheduleTimeChangedAloneIsSavedInUpdateMode()
 		{
 			LuisAtTheBranchOnMonday();

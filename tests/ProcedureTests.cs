@@ -72,10 +72,10 @@ namespace Tests
 		}
 
 		[Test]
-		public void TelefonorandomGivesTenCharacters()
+		public void TelefonorandomGivesTenDigits()
 		{
 			new telefonorandom().execute(out string telefono);
-			Assert.That(telefono.Length, Is.EqualTo(10));
+			Assert.That(telefono, Does.Match("^[0-9]{10}$"));
 		}
 
 		[Test]
@@ -192,10 +192,10 @@ namespace Tests
 		[Test]
 		public void ProductoennotapendienteRefusesAProductOnAPendingNote()
 		{
-			Db.Exec("INSERT INTO Nota (NotaId, AlmacenId, SucursalId, NotaEstatus) VALUES (4, 1, 3, 4), (5, 1, 2, 11)");
-			Db.Exec("INSERT INTO NotaProducto (NotaId, AlmacenId, ProductoId) VALUES (4, 1, 8), (5, 1, 9)");
+			Db.Exec("INSERT INTO Nota (NotaId, AlmacenId, SucursalId, NotaEstatus) VALUES (4, 1, 3, 4), (5, 1, 2, 11), (6, 1, 3, 5)");
+			Db.Exec("INSERT INTO NotaProducto (NotaId, AlmacenId, ProductoId) VALUES (4, 1, 8), (5, 1, 9), (6, 1, 8)");
 			new productoennotapendiente().execute(8, 3, out bool puede, out int nota);
-			Assert.That(new object[] { puede, nota }, Is.EqualTo(new object[] { false, 4 }));
+			Assert.That(new object[] { puede, nota }, Is.EqualTo(new object[] { false, 4 }), "a later note in status 5 does not free it");
 			new productoennotapendiente().execute(9, 0, out puede, out nota);
 			Assert.That(puede, Is.True, "a paid note does not hold the product back");
 			new productoennotapendiente().execute(8, 2, out puede, out nota);

@@ -8,8 +8,8 @@ namespace Tests
 	/// <summary>
 	/// The branch stock page (sucursalexistencias.aspx) through the real host, on a fresh database
 	/// with the seed's stock: at Matriz, insoles (10 in, 3 out, minimum 5) and gauze (2 in, minimum
-	/// 2), which the pending notes 3 and 1 hold, and cotton (8 in, minimum 3), which no note holds;
-	/// at Norte, cotton (4 in).
+	/// 2), which the pending note 1 holds (the insoles, note 3 too), and cotton (8 in, minimum 3),
+	/// which no note holds; at Norte, cotton (4 in).
 	/// </summary>
 	public class SucursalexistenciasPageTests
 	{
@@ -40,7 +40,7 @@ namespace Tests
 		public void TheRequestOfAProductThatAPendingNoteHoldsGoesToTheNotesAndOfAnotherToItsRequest()
 		{
 			SignIn("ADMIN", "admin123");
-			Assert.That(Texts(stock, "vSOLICITARPROD_0001", "vSOLICITARPROD_0003"), Is.EqualTo(new[] { "Nota:         3", "Solicitar producto" }));
+			Assert.That(Texts(stock, "vSOLICITARPROD_0001", "vSOLICITARPROD_0003"), Is.EqualTo(new[] { "Nota:         1", "Solicitar producto" }), "the first pending note that holds it");
 			Assert.That(browser.Post("sucursalexistencias.aspx", stock, "E'SOLICITARMERCANCIA'.0001").Location, Is.EqualTo("notas.aspx"));
 			Assert.That(browser.Post("sucursalexistencias.aspx", stock, "E'SOLICITARMERCANCIA'.0003").Location, Is.EqualTo("solicitarexistencia.aspx?1,131"),
 				"the request page is not in the program: the link stays as the code writes it");

@@ -853,9 +853,7 @@ namespace GeneXus.Programs
                AV11FechaFin = context.localUtil.CToD( cgiGet( edtavFechafin_Internalname), 2);
                AssignAttri("", false, "AV11FechaFin", context.localUtil.Format(AV11FechaFin, "99/99/99"));
             }
-            // The time is checked with the date validator, and a bad value is also reset to the
-            // minimum date.
-            if ( context.localUtil.VCDate( cgiGet( edtavCitahora_Internalname), 2) == 0 )
+            if ( context.localUtil.VCDateTime( cgiGet( edtavCitahora_Internalname), 2) == 0 )
             {
                GX_msglist.addItem(context.GetMessage( "GXM_badtime", new   object[]  {"Cita Hora"}), 1, "vCITAHORA");
                GX_FocusControl = edtavCitahora_Internalname;

@@ -65,14 +65,14 @@ namespace GeneXus.Programs
 
       void executePrivate( )
       {
-         // Loops until the value is at least ten characters long, appending one converted number
+         // Loops until the value is at least ten characters long, appending one random digit
          // per pass, so every run starts again from the empty value set in initialize.
          while ( StringUtil.Len( AV11Telefono) < 10 )
          {
-            AV8Random1 = (short)(NumberUtil.Random( ));
+            AV8Random1 = (short)(NumberUtil.Random( )*10);
             GX_msglist.addItem("&Random1: "+AV8Random1);
-            // Scales the first number by nine and keeps it as a short, e.g. 7 becomes 63.
-            AV9Random2 = (short)(AV8Random1*9);
+            // The digit's character code ('0' is 48), e.g. 7 becomes 55.
+            AV9Random2 = (short)(48+AV8Random1);
             GX_msglist.addItem("&Random2: "+AV9Random2);
             AV12Char1 = StringUtil.Chr( AV9Random2);
             AV11Telefono = AV11Telefono + AV12Char1;

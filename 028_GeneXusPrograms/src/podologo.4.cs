@@ -342,8 +342,7 @@ namespace GeneXus.Programs {
 				Gx_mode = sMode26;
 				AssignAttri("", false, "Gx_mode", Gx_mode);
 			}
-			// Fields are locked unless the screen is displaying or deleting.
-			if ( ! ( IsDsp() || IsDlt() ) )
+			if ( IsDsp( ) || IsDlt( ) )
 			{
 				DisableAttributes0326( ) ;
 			}

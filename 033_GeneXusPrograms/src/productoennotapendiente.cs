@@ -115,10 +115,7 @@ namespace GeneXus.Programs
 			});
 			/* Using cursor P00192 */
 			pr_default.execute(0, new Object[] {AV8ProductoId, AV12SucursalId});
-			// Status 101 means no more rows. Each row overwrites the result, so the last row in
-			// NotaId order decides the outcome, unless a later row changes it back. Example: a
-			// note in status 1, then a note in status 3, gives true, with NotaId still set from
-			// the first note.
+			// Status 101 means no more rows.
 			while ( (pr_default.getStatus(0) != 101) )
 			{
 				A103AlmacenId = P00192_A103AlmacenId[0] ;
@@ -133,6 +130,7 @@ namespace GeneXus.Programs
 				{
 					AV9PuedeHacerPedido = false ;
 					AV10NotaId = A93NotaId ;
+					if (true) break;
 				}
 				else
 				{

@@ -91,8 +91,7 @@ namespace GeneXus.Programs
             Gx_mode = sMode30;
             AssignAttri("", false, "Gx_mode", Gx_mode);
          }
-         // The fields are locked only when the mode is neither display nor delete.
-         if ( ! ( IsDsp() || IsDlt() ) )
+         if ( IsDsp( ) || IsDlt( ) )
          {
             DisableAttributes0530( ) ;
          }
@@ -602,7 +601,7 @@ namespace GeneXus.Programs
             Gx_mode = sMode31;
             AssignAttri("", false, "Gx_mode", Gx_mode);
          }
-         if ( ! ( IsDsp() || IsDlt() ) )
+         if ( IsDsp( ) || IsDlt( ) )
          {
             DisableAttributes0531( ) ;
          }
