@@ -50,6 +50,16 @@ namespace Tests
 		}
 
 		[Test]
+		public void ARowsImagesOpenThePagesOfThatRowsWarehouseAndProduct()
+		{
+			Page page = SignedIn("ADMIN", "admin123");
+			Assert.That(browser.Post("almacenexistencias.aspx", page, page.Event("IMAGE2_0002")).Location, Is.EqualTo("almacenexistencia.aspx?UPD,1,12"),
+				"the cream's minimum; the page is not in the program");
+			Assert.That(browser.Post("almacenexistencias.aspx", page, page.Event("IMAGE1_0003")).Location, Does.StartWith("almacenexistenciamovimiento.aspx?INS,1,13,"),
+				"a movement of the gauze");
+		}
+
+		[Test]
 		public void TheFiltersNarrowTheListAndOneThatMatchesNothingLeavesItEmpty()
 		{
 			Page page = SignedIn("ADMIN", "admin123");

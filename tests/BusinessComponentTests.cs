@@ -44,10 +44,13 @@ namespace Tests
 
 			loaded.gxTpr_Gastosmespresupuesto = 1200;
 			loaded.gxTpr_Movimientos.Item(1).gxTpr_Gastosmovimientosmonto = 450;
+			loaded.gxTpr_Movimientos.Add(new SdtGastos_Movimientos(context) { gxTpr_Gastosmovimientosid = 2, gxTpr_Gastoid = 2, gxTpr_Gastosmovimientosmonto = 100 }, 0);
 			loaded.Save();
+			Assert.That(loaded.Success(), Is.True, string.Join("; ", Messages(loaded)));
 			Commit();
-			Assert.That(new object[] { loaded.gxTpr_Gastostotal, loaded.gxTpr_Gastosrestante }, Is.EqualTo(new object[] { 450m, 750m }));
-			Assert.That(Db.Rows("SELECT GastosMesPresupuesto, GastosMovimientosMonto FROM Gastos JOIN GastosMovimientos USING (SucursalId, GastosMesAnio) WHERE SucursalId = 3").Single(), Is.EqualTo(new object[] { 1200m, 450m }));
+			Assert.That(new object[] { loaded.gxTpr_Gastostotal, loaded.gxTpr_Gastosrestante }, Is.EqualTo(new object[] { 550m, 650m }), "the new movement counts");
+			Assert.That(Db.Rows("SELECT GastosMesPresupuesto, GastosMovimientosMonto FROM Gastos JOIN GastosMovimientos USING (SucursalId, GastosMesAnio) WHERE SucursalId = 3 ORDER BY GastosMovimientosId"),
+				Is.EqualTo(new[] { new object[] { 1200m, 450m }, new object[] { 1200m, 100m } }));
 
 			loaded.Delete();
 			Commit();
@@ -98,7 +101,7 @@ namespace Tests
 				Is.EqualTo(new object[] { "Navidad", new DateTime(2024, 12, 25), "Centro", "Luis" }));
 
 			loaded.gxTpr_Asuetomotivo = "Nochebuena";
-			loaded.gxTpr_Podologo.Add(new SdtAsueto_Podologo(context) { gxTpr_Podologoid = 6, gxTpr_Mode = "INS" }, 0);
+			loaded.gxTpr_Podologo.Add(new SdtAsueto_Podologo(context) { gxTpr_Podologoid = 6 }, 0);
 			loaded.Save();
 			Assert.That(loaded.Success(), Is.True, string.Join("; ", Messages(loaded)));
 			Commit();
@@ -123,9 +126,12 @@ namespace Tests
 		{
 			Db.Exec("INSERT INTO Perfil (PerfilId, PerfilNombre, PerfilClave) VALUES (2, 'Administrador', 'ADMI')");
 			SdtUsuario usuario = new SdtUsuario(context) { gxTpr_Usuarioid = "ana", gxTpr_Usuarionombre = "Ana", gxTpr_Usuarioestatus = "A", gxTpr_Usuariotemporal = true };
-			SdtUsuario_Sucursal sucursal = new SdtUsuario_Sucursal(context) { gxTpr_Sucursalid = 3 };
-			sucursal.gxTpr_Perfil.Add(new SdtUsuario_Sucursal_Perfil(context) { gxTpr_Perfilid = 2 }, 0);
-			usuario.gxTpr_Sucursal.Add(sucursal, 0);
+			foreach (short id in new short[] { 3, 4 })
+			{
+				SdtUsuario_Sucursal sucursal = new SdtUsuario_Sucursal(context) { gxTpr_Sucursalid = id };
+				sucursal.gxTpr_Perfil.Add(new SdtUsuario_Sucursal_Perfil(context) { gxTpr_Perfilid = 2 }, 0);
+				usuario.gxTpr_Sucursal.Add(sucursal, 0);
+			}
 			usuario.Save();
 			Assert.That(usuario.Success(), Is.True, string.Join("; ", Messages(usuario)));
 			Commit();
@@ -136,6 +142,8 @@ namespace Tests
 		public void UsuarioKeepsAUserWithItsBranchesAndProfiles()
 		{
 			NewUser();
+			Assert.That(Db.Rows("SELECT s.SucursalId, p.PerfilId FROM UsuarioSucursal s JOIN UsuarioSucursalPerfil p USING (UsuarioId, SucursalId) WHERE UsuarioId = 'ana' ORDER BY 1"),
+				Is.EqualTo(new[] { new object[] { (short)3, (short)2 }, new object[] { (short)4, (short)2 } }), "every branch with its profile");
 			SdtUsuario loaded = new SdtUsuario(context);
 			loaded.Load("ana");
 			Assert.That(new object[] { loaded.gxTpr_Usuarionombre.Trim(), loaded.gxTpr_Usuariotemporal, loaded.gxTpr_Sucursal.Item(1).gxTpr_Sucursalnombre.Trim(), loaded.gxTpr_Sucursal.Item(1).gxTpr_Perfil.Item(1).gxTpr_Perfilnombre.Trim() },
@@ -143,6 +151,7 @@ namespace Tests
 
 			loaded.gxTpr_Usuarionombre = "Ana Maria";
 			loaded.gxTpr_Sucursal.RemoveByKey(new object[] { (short)3 });
+			loaded.gxTpr_Sucursal.RemoveByKey(new object[] { (short)4 });
 			loaded.Save();
 			Assert.That(loaded.Success(), Is.True, string.Join("; ", Messages(loaded)));
 			Commit();
@@ -188,7 +197,7 @@ namespace Tests
 			Assert.That(new object[] { loaded.gxTpr_Almacennombre.Trim(), loaded.gxTpr_Notatotal, loaded.gxTpr_Notaresta, loaded.gxTpr_Notapagado, loaded.gxTpr_Producto.Item(1).gxTpr_Productonombre.Trim() },
 				Is.EqualTo(new object[] { "General", 50m, 50m, false, "Plantilla" }));
 
-			loaded.gxTpr_Abonos.Add(new SdtNota_Abonos(context) { gxTpr_Notaabonosid = 1, gxTpr_Notaabonoscantidad = 50, gxTpr_Notalabonosfecha = new DateTime(2024, 3, 2), gxTpr_Mode = "INS" }, 0);
+			loaded.gxTpr_Abonos.Add(new SdtNota_Abonos(context) { gxTpr_Notaabonosid = 1, gxTpr_Notaabonoscantidad = 50, gxTpr_Notalabonosfecha = new DateTime(2024, 3, 2) }, 0);
 			loaded.Save();
 			Assert.That(loaded.Success(), Is.True, string.Join("; ", Messages(loaded)));
 			Commit();

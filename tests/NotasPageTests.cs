@@ -43,6 +43,15 @@ namespace Tests
 		}
 
 		[Test]
+		public void ADraftsStatusActionAsksToConfirmTheNewStatus()
+		{
+			Page found = Search("1", "01/03/24", "31/03/24");
+			Assert.That(found.Html, Does.Contain("value=\"EINGRESADA.CLICK.0001\" title=\"Ingresada\">"), "drawn enabled");
+			Assert.That(browser.Post("notas.aspx", found, "EINGRESADA.CLICK.0001").Location, Does.EndWith(",1,21,1,2"),
+				"confirmacionnota.aspx, which the code does not hold, for note 1 of warehouse 21 and branch 1, to status 2");
+		}
+
+		[Test]
 		public void RemovingAProductSavesTheNoteWithoutIt()
 		{
 			Page found = Search("1", "01/03/24", "31/03/24");

@@ -47,6 +47,18 @@ namespace Tests
 		}
 
 		[Test]
+		public void ARowsImagesActOnThatRowsBranchProductAndType()
+		{
+			SignIn("ADMIN", "admin123");
+			Assert.That(browser.Post("sucursalexistencias.aspx", stock, stock.Event("IMAGE2_0002")).Location, Is.EqualTo("sucursalexistencia.aspx?UPD,1,122"),
+				"the gauze's minimum; the page is not in the program");
+			Assert.That(browser.Post("sucursalexistencias.aspx", stock, stock.Event("vMATERIAPRIMA_0002")).Location, Does.StartWith("ingresarmateriaprima.aspx?1,122,"),
+				"the gauze is raw material");
+			Assert.That(browser.Post("sucursalexistencias.aspx", stock, stock.Event("vMATERIAPRIMA_0001")).Messages(),
+				Is.EqualTo(new[] { "No puede descontar existencias de productos que no sean materia prima" }), "the insoles are not");
+		}
+
+		[Test]
 		public void TheStockFilterListsWhatIsAtOrBelowItsMinimumOrAboveIt()
 		{
 			SignIn("ADMIN", "admin123");

@@ -29,6 +29,7 @@ namespace Tests
 			Page confirmed = Confirm("36");
 			Assert.That(confirmed.Messages(), Is.EqualTo(new[] { "Datos correctos: confirme para guardarlos." }));
 			Assert.That(Db.Scalar("SELECT COUNT(*) FROM Venta"), Is.EqualTo(0), "the first Confirm only checks");
+			Assert.That(confirmed.Fields().Count(f => f.Key.StartsWith("PRODUCTOID_")), Is.EqualTo(5), "the rows posted, two filled among the five blanks, and no more");
 
 			Assert.That(browser.Post("venta.aspx", confirmed, "ENTER").Messages(), Is.EqualTo(new[] { "Datos agregados." }));
 			Assert.That(Db.Rows("SELECT VentaId, PodologoId, SucursalId, UsuarioId, VentaFecha, VentaEstatus, VentaFormaPago, VentaTotal, VentaTotalComisiones FROM Venta").Single(),

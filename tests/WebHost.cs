@@ -210,6 +210,9 @@ namespace Tests
 		/// <summary>The messages that the page lists.</summary>
 		public string[] Messages() => Regex.Matches(Html, "ErrorViewer(?:Error|Message)\">([^<]*)<").Cast<Match>().Select(m => WebUtility.HtmlDecode(m.Groups[1].Value)).ToArray();
 
+		/// <summary>The event that the button with that id posts, as the page draws it.</summary>
+		public string Event(string id) => WebUtility.HtmlDecode(Regex.Match(Html, "id=\"" + id + "\" name=\"_EventName\" value=\"([^\"]*)\"").Groups[1].Value);
+
 		/// <summary>The text that the page shows in the element with that id.</summary>
 		public string Text(string id) => WebUtility.HtmlDecode(Regex.Match(Html, "id=\"" + id + "\"[^>]*>([^<]*)<").Groups[1].Value).Trim();
 	}

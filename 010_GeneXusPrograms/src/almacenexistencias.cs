@@ -572,15 +572,46 @@ namespace GeneXus.Programs
 		}
 
 		/// <summary>
-		/// The event of the button pressed. Any other post (the refresh that Enter in a filter
-		/// sends) only draws the page again, with its grids loaded for the filters posted.
+		/// The event of the button pressed. An image of a stock row comes as E, the event, a dot and
+		/// the row's suffix; its warehouse and product are read back before the event runs. Any
+		/// other post (the refresh that Enter in a filter sends) only draws the page again, with its
+		/// grids loaded for the filters posted.
 		/// </summary>
 		protected void EVT3X2( )
 		{
 			if ( ( StringUtil.StrCmp(context.GetRequestMethod( ), "POST") == 0 ) && ! context.WillRedirect( ) && ! wbErr )
 			{
 				sEvt = cgiGet( "_EventName");
-				if ( StringUtil.StrCmp(sEvt, "'AGREGAALMACENEXISTENCIA'") == 0 )
+				sEvtType = StringUtil.Substring( sEvt, 1, 1);
+				if ( ( StringUtil.StrCmp(sEvtType, "E") == 0 ) && ( sEvt.LastIndexOf(".") > 0 ) )
+				{
+					EvtRowId = StringUtil.Substring( sEvt, sEvt.LastIndexOf(".")+2, StringUtil.Len( sEvt));
+					sEvt = StringUtil.Substring( sEvt, 2, sEvt.LastIndexOf(".")-1);
+					nGXsfl_57_idx = (int)(NumberUtil.Val( StringUtil.Substring( EvtRowId, StringUtil.Len( EvtRowId)-3, 4), "."));
+					sGXsfl_57_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_57_idx), 4, 0), 4, "0");
+					SubsflControlProps_572( ) ;
+					AV10GridAlmacenId = (int)(context.localUtil.CToN( cgiGet( edtavGridalmacenid_Internalname), ",", "."));
+					AV12GridProductoId = (short)(context.localUtil.CToN( cgiGet( edtavGridproductoid_Internalname), ",", "."));
+				}
+				if ( StringUtil.StrCmp(sEvt, "'AGREGAREXISTENCIA'") == 0 )
+				{
+					context.wbHandled = 1;
+					/* Execute user event: 'DoAgregarexistencia' */
+					E173X2 ();
+				}
+				else if ( StringUtil.StrCmp(sEvt, "'AGREGARMOVIMIENTO'") == 0 )
+				{
+					context.wbHandled = 1;
+					/* Execute user event: 'DoAgregarMovimiento' */
+					E183X2 ();
+				}
+				else if ( StringUtil.StrCmp(sEvt, "'MODIFICAREXISTENCIAMINIMA'") == 0 )
+				{
+					context.wbHandled = 1;
+					/* Execute user event: 'DoEdition' */
+					E193X2 ();
+				}
+				else if ( StringUtil.StrCmp(sEvt, "'AGREGAALMACENEXISTENCIA'") == 0 )
 				{
 					context.wbHandled = 1;
 					/* Execute user event: 'AgregaAlmacenExistencia' */

@@ -89,7 +89,7 @@ namespace GeneXus.Programs
 			// without it.
 			if ( ( GxWebError == 0 ) && ! isAjaxCallMode( ) )
 			{
-				MasterPageObj = (GeneXus.Http.GXMasterPage) ClassLoader.GetInstance("rwdmasterpage","GeneXus.Programs.rwdmasterpage", new Object[] {context});
+				MasterPageObj = (GeneXus.Http.GXMasterPage) ClassLoader.GetInstance("rwdmasterpage","GeneXus.Programs.rwdmasterpage", new Object[] {new GxContext( context.handle, context.DataStores, context.HttpContext )});
 				MasterPageObj.setDataArea(this,false);
 				ValidateSpaRequest();
 				MasterPageObj.webExecute();

@@ -482,8 +482,8 @@ namespace GeneXus.Programs
 
 		/// <summary>
 		/// The event of a posted form. A control of a stock row comes as E, the event, a dot and the
-		/// row's suffix, whose last four digits are the stock row; its branch and product are read
-		/// back before the event runs. Enter only posts the filters, with which the grid loads again.
+		/// row's suffix, whose last four digits are the stock row; its branch, product and product
+		/// type are read back before the event runs. Enter only posts the filters, with which the grid loads again.
 		/// </summary>
 		protected void EVT1T2( )
 		{
@@ -502,6 +502,7 @@ namespace GeneXus.Programs
 					SubsflControlProps_432( ) ;
 					AV16GridSucursalId = (short)(context.localUtil.CToN( cgiGet( edtavGridsucursalid_Internalname), ",", "."));
 					AV13GridProductoId = (short)(context.localUtil.CToN( cgiGet( edtavGridproductoid_Internalname), ",", "."));
+					AV30GridProductoTipo = cgiGet( "vGRIDPRODUCTOTIPO_"+sGXsfl_43_idx);
 				}
 				if ( StringUtil.StrCmp(sEvt, "ENTER") == 0 )
 				{
@@ -757,6 +758,7 @@ namespace GeneXus.Programs
 			SubsflControlProps_432( ) ;
 			WB1T0( ) ;
 			Grid2Row = GXWebRow.GetNew(context,Grid2Container);
+			GxWebStd.gx_hidden_field( context, "vGRIDPRODUCTOTIPO_"+sGXsfl_43_idx, StringUtil.RTrim( AV30GridProductoTipo));
 			Grid2Row.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {"",(short)1,(short)0,"px",(short)0,"px","Table","start","top"," data-gx-smarttable ","","div"});
 			Grid2Row.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {"",(short)1,(short)0,"px",(short)0,"px","","start","top"," data-gx-smarttable-cell ","","div"});
 			Grid2Row.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {"",(short)1,(short)0,"px",(short)0,"px"," gx-attribute","start","top","","","div"});

@@ -413,8 +413,8 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
-      /// The grid of products: after a check, or a save that failed, the rows as they were posted;
-      /// otherwise the stored rows of the sale. Five blank rows follow to add new ones.
+      /// The grid of products: after a check, or a save that failed, the rows as they were posted,
+      /// blanks included; otherwise the stored rows of the sale and five blank rows to add new ones.
       /// </summary>
       protected void gxdraw_Gridventa_producto( )
       {
@@ -432,20 +432,24 @@ namespace GeneXus.Programs {
                SendRow047( ) ;
             }
          }
-         else if ( ! IsIns( ) )
+         else
          {
-            ScanStart047( ) ;
-            while ( RcdFound7 != 0 )
+            nBlankRcdCount7 = 5;
+            if ( ! IsIns( ) )
             {
-               getByPrimaryKey047( ) ;
-               nRcdExists_7 = 1;
-               nIsMod_7 = 0;
-               nRcdDeleted_7 = 0;
-               standaloneModal047( ) ;
-               AddRow047( ) ;
-               ScanNext047( ) ;
+               ScanStart047( ) ;
+               while ( RcdFound7 != 0 )
+               {
+                  getByPrimaryKey047( ) ;
+                  nRcdExists_7 = 1;
+                  nIsMod_7 = 0;
+                  nRcdDeleted_7 = 0;
+                  standaloneModal047( ) ;
+                  AddRow047( ) ;
+                  ScanNext047( ) ;
+               }
+               ScanEnd047( ) ;
             }
-            ScanEnd047( ) ;
          }
          Gx_mode = "INS";
          InitAll047( ) ;
@@ -453,7 +457,6 @@ namespace GeneXus.Programs {
          nRcdExists_7 = 0;
          nIsMod_7 = 0;
          nRcdDeleted_7 = 0;
-         nBlankRcdCount7 = 5;
          while ( nBlankRcdCount7 > 0 )
          {
             AddRow047( ) ;

@@ -2,6 +2,7 @@
 // messages). Written from this project's own calls.
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using System.Web;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
@@ -11,6 +12,9 @@ namespace GeneXus.Application
 {
 	public partial interface IGxContext
 	{
+		int handle { get; }
+		Dictionary<string, GxDataStore> DataStores { get; }
+		HttpContext HttpContext { get; }
 		short Gx_err { get; set; }
 		msglist GX_msglist { get; set; }
 		IGxDataStore GetDataStore(string name);
@@ -25,11 +29,48 @@ namespace GeneXus.Application
 
 	public partial class GxContext : IGxContext
 	{
+		const string HandleKey = "GxContext.";
+		static int handles;
 		readonly Dictionary<string, GxDataStore> dataStores = new Dictionary<string, GxDataStore>();
+		readonly RequestState request = new RequestState();
 		IGxSession session;
 
+		/// <summary>A context of its own, known on the request that it serves by its handle.</summary>
+		public GxContext()
+		{
+			handle = Interlocked.Increment(ref handles);
+			HttpContext.Current?.Items.Add(HandleKey + handle, this);
+		}
+
+		/// <summary>
+		/// A context on the same request as the context of that handle, with these data stores: it
+		/// shares that context's session, messages and answer (where the browser goes, whether
+		/// the page writes).
+		/// </summary>
+		public GxContext(int handle, Dictionary<string, GxDataStore> dataStores, HttpContext httpContext)
+		{
+			GxContext owner = (GxContext)httpContext.Items[HandleKey + handle];
+			this.handle = handle;
+			this.dataStores = dataStores;
+			request = owner.request;
+			session = owner.GetSession();
+		}
+
+		public int handle { get; }
+		public Dictionary<string, GxDataStore> DataStores => dataStores;
+		public HttpContext HttpContext => HttpContext.Current;
+
+		/// <summary>What the contexts on one request share.</summary>
+		sealed class RequestState
+		{
+			internal msglist Messages = new msglist();
+			internal string Location = "";
+			internal short UserReturn;
+			internal bool OutputEnabled = true;
+		}
+
 		public short Gx_err { get; set; }
-		public msglist GX_msglist { get; set; } = new msglist();
+		public msglist GX_msglist { get => request.Messages; set => request.Messages = value; }
 
 		public IGxDataStore GetDataStore(string name)
 		{

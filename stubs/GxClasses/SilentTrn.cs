@@ -35,8 +35,8 @@ namespace GeneXus.Application
 
 	public partial class GxContext
 	{
-		public string wjLoc { get; set; } = "";
-		public short nUserReturn { get; set; }
+		public string wjLoc { get => request.Location; set => request.Location = value; }
+		public short nUserReturn { get => request.UserReturn; set => request.UserReturn = value; }
 	}
 
 	public partial class msglist
@@ -97,7 +97,7 @@ namespace GeneXus.Utils
 		public string gxTpr_Mode { get; set; } = "";
 
 		/// <summary>Marking a level item (the component does, as it loads and saves rows) starts it clean.</summary>
-		protected short Modified
+		protected internal short Modified
 		{
 			get { return modified != 0 || Changed() ? (short)1 : (short)0; }
 			set

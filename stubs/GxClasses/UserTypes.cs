@@ -42,9 +42,17 @@ namespace GeneXus.Utils
 			this.context = context;
 		}
 
-		/// <summary>Position 0 appends; any other puts the item at that 1-based position.</summary>
+		/// <summary>
+		/// Position 0 appends; any other puts the item at that 1-based position. A level item of a
+		/// component that has no mode yet is a new row: it comes in to be inserted.
+		/// </summary>
 		public void Add(T item, int position)
 		{
+			if (item is GxSilentTrnSdt level && level.gxTpr_Mode.Length == 0)
+			{
+				level.gxTpr_Mode = "INS";
+				level.Modified = 1;
+			}
 			if (position == 0)
 				Add(item);
 			else

@@ -64,11 +64,16 @@ namespace GeneXus.WebControls
 	{
 		static readonly Regex quoted = new Regex(@"'((?:[^'\\]|\\.)*)'");
 
-		/// <summary>The event that a control's client arguments name last ('', false, 'E\'EVENT\'.0001'); empty when none.</summary>
-		internal static string ClientEvent(object arguments)
+		/// <summary>
+		/// The event that a grid cell's client arguments name last ('', false, 'E\'EVENT\'.0001');
+		/// empty when none. An event written without its row suffix ('E\'EVENT\'.') gets the row's,
+		/// which ends the cell's name (IMAGE2_0001), as the client sends the row clicked.
+		/// </summary>
+		internal static string ClientEvent(object arguments, string name)
 		{
 			MatchCollection parts = quoted.Matches(Convert.ToString(arguments, CultureInfo.InvariantCulture) ?? "");
-			return parts.Count == 0 ? "" : Regex.Unescape(parts[parts.Count - 1].Groups[1].Value);
+			string evt = parts.Count == 0 ? "" : Regex.Unescape(parts[parts.Count - 1].Groups[1].Value);
+			return evt.EndsWith(".", StringComparison.Ordinal) && name.Contains("_") ? evt + name.Substring(name.LastIndexOf('_') + 1) : evt;
 		}
 
 		/// <summary>
@@ -78,7 +83,7 @@ namespace GeneXus.WebControls
 		/// </summary>
 		public static void Bitmap(IGxContext context, object[] p)
 		{
-			string name = (string)p[0], image = (string)p[1], text = Convert.ToString(p[8]), tooltip = Convert.ToString(p[9]), evt = ClientEvent(p[20]);
+			string name = (string)p[0], image = (string)p[1], text = Convert.ToString(p[8]), tooltip = Convert.ToString(p[9]), evt = ClientEvent(p[20], name);
 			if (Convert.ToInt32(p[6]) == 0 || (image.Length == 0 && evt.Length == 0))
 				return;
 			string face = image.Length > 0 ? "<img src=\"" + Attr(image) + "\" alt=\"\"/>" : HttpUtility.HtmlEncode(text.Length > 0 ? text : tooltip);
@@ -92,7 +97,7 @@ namespace GeneXus.WebControls
 		/// <summary>A list whose change raises an event (the client's arguments at 6) has a submit beside it that posts the event.</summary>
 		public static void SelectEvent(IGxContext context, object[] p)
 		{
-			string evt = ClientEvent(p[6]);
+			string evt = ClientEvent(p[6], (string)p[1]);
 			if (evt.Length > 0 && Convert.ToInt32(p[10]) != 0)
 				context.WriteHtmlText("<button type=\"submit\" name=\"_EventName\" value=\"" + Attr(evt) + "\">Aplicar</button>");
 		}

@@ -70,8 +70,8 @@ namespace GeneXus.WebControls
 				case "label":
 					if (Convert.ToInt32(p[10]) != 0)
 					{
-						if (GXHtml.ClientEvent(p[5]).Length > 0)
-							EventButton(context, (string)p[0], GXHtml.ClientEvent(p[5]), (string)p[1]);
+						if (GXHtml.ClientEvent(p[5], (string)p[0]).Length > 0)
+							EventButton(context, (string)p[0], GXHtml.ClientEvent(p[5], (string)p[0]), (string)p[1]);
 						else
 							context.WriteHtmlText("<span id=\"" + GXHtml.Attr((string)p[0]) + "\" class=\"" + GXHtml.Attr((string)p[7]) + "\">" + HttpUtility.HtmlEncode(((string)p[1]).Trim()) + "</span>");
 					}

@@ -64,7 +64,7 @@ namespace GeneXus.Application
 		public HttpResponse GX_webresponse => HttpContext.Current.Response;
 		public short wjLocDisableFrm { get; set; }
 		public short wbHandled { get; set; }
-		public bool OutputEnabled { get; set; } = true;
+		public bool OutputEnabled { get => request.OutputEnabled; set => request.OutputEnabled = value; }
 
 		static HttpRequest Request => HttpContext.Current.Request;
 

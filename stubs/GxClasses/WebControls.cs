@@ -243,7 +243,7 @@ namespace GeneXus.WebControls
 						break;
 					case "bitmap":
 						GXHtml.Bitmap(context, p);
-						if (Convert.ToInt32(p[6]) != 0 && GXHtml.ClientEvent(p[20]).Length > 0)
+						if (Convert.ToInt32(p[6]) != 0 && GXHtml.ClientEvent(p[20], (string)p[0]).Length > 0)
 							RowProperty(context, (string)p[0], "Tooltiptext", Convert.ToString(p[9]));
 						break;
 					case "checkbox":
