@@ -1317,15 +1317,6 @@ namespace GeneXus.Programs
 			Z152GastosMesPresupuesto = 0;
 		}
 
-		protected void InitAll0L36( )
-		{
-			A11SucursalId = 0;
-			AssignAttri("", false, "A11SucursalId", StringUtil.LTrimStr( (decimal)(A11SucursalId), 4, 0));
-			A105GastosMesAnio = 0;
-			AssignAttri("", false, "A105GastosMesAnio", StringUtil.LTrimStr( (decimal)(A105GastosMesAnio), 6, 0));
-			InitializeNonKey0L36( ) ;
-		}
-
 		/// <summary>
 		/// A movement's fields other than its id: a new one is dated today, and O153 starts at 0, so
 		/// an insert adds the whole amount to the total.

@@ -826,11 +826,6 @@ namespace GeneXus.Programs {
          GxWebStd.gx_hidden_field( context, "_EventRowId", "");
       }
 
-      /// <summary>The page signs no value of its own; the hashes of the footer are for the full-AJAX client, which is not served.</summary>
-      protected void send_integrity_footer_hashes( )
-      {
-      }
-
       /// <summary>
       /// What the post reads back (STRUP5T0): the number of podiatrist rows, whose nested counts
       /// the rows wrote, and the pay computed, which the grid shows again.

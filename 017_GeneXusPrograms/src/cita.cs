@@ -2810,10 +2810,6 @@ namespace GeneXus.Programs
          pr_default.close(5);
       }
 
-      protected void enableDisable023( )
-      {
-      }
-
       protected void gxLoad_12( short A1ServicioId )
       {
          /* Using cursor T000230 */
