@@ -1,5 +1,6 @@
 // Stand-in for the runtime library: the context that every program runs in (data stores, session,
-// messages). Written from this project's own calls.
+// messages, the locale's conversions) and the messages that a program leaves. Written from this
+// project's own calls.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -7,6 +8,7 @@ using System.Web;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Http;
+using GeneXus.Utils;
 
 namespace GeneXus.Application
 {
@@ -25,6 +27,7 @@ namespace GeneXus.Application
 		void SetDefaultTheme(string theme, bool isDsoTheme = false);
 		string GetMessage(string id, params object[] args);
 		IGxSession GetSession();
+		LocalUtil localUtil { get; }
 	}
 
 	public partial class GxContext : IGxContext
@@ -113,6 +116,8 @@ namespace GeneXus.Application
 
 		public string Theme { get; private set; }
 
+		public LocalUtil localUtil { get; } = new LocalUtil();
+
 		public string GetMessage(string id, params object[] args)
 		{
 			string text = Messages.Text(id);
@@ -196,5 +201,17 @@ namespace GeneXus.Application
 		{
 			items.Clear();
 		}
+
+		/// <summary>The last argument marks a message that the page shows on its own; here it changes nothing.</summary>
+		public void addItem(string text, string id, int type, string control, bool show)
+		{
+			addItem(text, id, type, control);
+		}
+
+		/// <summary>The code of the 1-based message i, as the components test it ("DuplicatePrimaryKey").</summary>
+		public string getItemValue(int i) => i >= 1 && i <= Items.Count ? Items[i - 1].Id : "";
+
+		/// <summary>How the page shows the messages; the master page lists them all the same.</summary>
+		public int DisplayMode { get; set; }
 	}
 }

@@ -1,6 +1,6 @@
 // Stand-in for the runtime library: what the procedures that fill structured data types ask of
-// those types and their collections beyond reading and writing JSON. Written from this project's
-// own calls.
+// those types and their collections beyond reading and writing JSON, and the collections of plain
+// values and of texts. Written from this project's own calls.
 using System;
 using System.Collections.Generic;
 
@@ -36,5 +36,10 @@ namespace GeneXus.Utils
 		public void Add(T item, int position) => Insert(position == 0 ? Count : position - 1, item);
 
 		public T GetNumeric(int i) => this[i - 1];
+	}
+
+	/// <summary>Texts numbered from 1, such as the values and descriptions of a combo list read from the database.</summary>
+	public class GxStringCollection : GXBaseCollection<string>
+	{
 	}
 }

@@ -1,7 +1,7 @@
-// Stand-in for the runtime library: the reports (procedures whose output is a document), the
-// loading of a class by its name, and the dates that a link carries. Written from this project's
-// own calls. The document format of the product's reports is not rebuilt: a report is plain HTML,
-// its title, its parameters, one row a line and its totals.
+// Stand-in for the runtime library: the reports (procedures whose output is a document) and the
+// loading of a class by its name. Written from this project's own calls. The document format of the
+// product's reports is not rebuilt: a report is plain HTML, its title, its parameters, one row a line
+// and its totals.
 using System;
 using System.Configuration;
 using System.Globalization;
@@ -121,6 +121,18 @@ namespace GeneXus.Metadata
 {
 	public static partial class ClassLoader
 	{
+		/// <summary>An object of the class that fullName names, made with those constructor arguments.</summary>
+		public static object GetInstance(string assemblyName, string fullName, object[] args)
+		{
+			foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+			{
+				Type type = assembly.GetType(fullName);
+				if (type != null)
+					return Activator.CreateInstance(type, args);
+			}
+			throw new TypeLoadException("No class " + fullName + " is loaded.");
+		}
+
 		/// <summary>
 		/// Makes an object of the class with the constructor arguments and calls its method of that
 		/// name with args; what the method gives back through ref parameters is left in args.
@@ -139,24 +151,6 @@ namespace GeneXus.Metadata
 			{
 				ExceptionDispatchInfo.Capture(e.InnerException).Throw();
 			}
-		}
-	}
-}
-
-namespace GeneXus.Utils
-{
-	public static partial class DateTimeUtil
-	{
-		/// <summary>A date as a link carries it, whatever the locale: 2024-03-05; the empty date is blank.</summary>
-		public static string FormatDateParm(DateTime d) => d == DateTime.MinValue ? "" : d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
-	}
-
-	public partial class LocalUtil
-	{
-		/// <summary>The date that FormatDateParm wrote; the empty date when the text holds none.</summary>
-		public DateTime ParseDateParm(string s)
-		{
-			return DateTime.TryParseExact((s ?? "").Trim(), "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime d) ? d : DateTime.MinValue;
 		}
 	}
 }

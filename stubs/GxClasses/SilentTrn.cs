@@ -1,5 +1,6 @@
 // Stand-in for the runtime library: business components run without a page, driven through their
-// SDT, and the members of the runtime that they call. Written from this project's own calls.
+// SDT: the SDT, its messages, the items of its levels found by their key, and the file names that the
+// components take apart. Written from this project's own calls.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -26,52 +27,10 @@ namespace GeneXus.Application
 		string GetMode();
 		void SetMode(string lMode);
 	}
-
-	public partial interface IGxContext
-	{
-		string wjLoc { get; set; }
-		short nUserReturn { get; set; }
-	}
-
-	public partial class GxContext
-	{
-		public string wjLoc { get => request.Location; set => request.Location = value; }
-		public short nUserReturn { get => request.UserReturn; set => request.UserReturn = value; }
-	}
-
-	public partial class msglist
-	{
-		/// <summary>The last argument marks a message that the page shows on its own; here it changes nothing.</summary>
-		public void addItem(string text, string id, int type, string control, bool show)
-		{
-			addItem(text, id, type, control);
-		}
-
-		/// <summary>The code of the 1-based message i, as the components test it ("DuplicatePrimaryKey").</summary>
-		public string getItemValue(int i) => i >= 1 && i <= Items.Count ? Items[i - 1].Id : "";
-	}
-}
-
-namespace GeneXus.Http
-{
-	public abstract partial class GXHttpHandler
-	{
-		protected Object getParm(Object[] parms, int index) => parms[index];
-
-		/// <summary>A component writes no response of its own, so there is nothing to send.</summary>
-		protected void flushBuffer()
-		{
-		}
-	}
 }
 
 namespace GeneXus.Utils
 {
-	public partial class LocalUtil
-	{
-		public DateTime YMDToD(int year, int month, int day) => new DateTime(year, month, day);
-	}
-
 	/// <summary>
 	/// The SDT of a business component, or of one of its levels. The SDT holds the record; its
 	/// component (getTransaction) runs the rules on it. Fields that the caller changes since the

@@ -1,11 +1,13 @@
 // Stand-in for the runtime library: structured data types and their collections, written to and
-// read from JSON by their gxTpr_ properties. Written from this project's own calls.
+// read from JSON by their gxTpr_ properties, and read from XML. Written from this project's own calls.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Web.Script.Serialization;
+using System.Xml.Linq;
 using GeneXus.Application;
 
 namespace GeneXus.Utils
@@ -25,6 +27,42 @@ namespace GeneXus.Utils
 				return false;
 			Json.Fill(this, new JavaScriptSerializer().DeserializeObject(json));
 			return true;
+		}
+
+		/// <summary>Fills the fields from XML whose elements are named as the fields (any case); collections hold one element per item.</summary>
+		public bool FromXml(string xml, object messages, string name, string nameSpace)
+		{
+			if (string.IsNullOrWhiteSpace(xml))
+				return false;
+			FillFromXml(this, XElement.Parse(xml));
+			return true;
+		}
+
+		static void FillFromXml(object target, XElement element)
+		{
+			foreach (PropertyInfo p in target.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.Name.StartsWith("gxTpr_", StringComparison.Ordinal)))
+			{
+				XElement child = element.Elements().FirstOrDefault(e => e.Name.LocalName.Equals(p.Name.Substring(6), StringComparison.OrdinalIgnoreCase));
+				if (child == null)
+					continue;
+				object current = p.GetValue(target);
+				if (current is IList list)
+				{
+					Type itemType = list.GetType().BaseType.GetGenericArguments()[0];
+					foreach (XElement itemElement in child.Elements())
+					{
+						object item = itemType.GetConstructor(new[] { typeof(IGxContext) }) != null ? Activator.CreateInstance(itemType, new object[] { null }) : Activator.CreateInstance(itemType);
+						FillFromXml(item, itemElement);
+						list.Add(item);
+					}
+				}
+				else if (current is GxUserType inner)
+					FillFromXml(inner, child);
+				else if (p.PropertyType == typeof(DateTime))
+					p.SetValue(target, DateTime.Parse(child.Value, CultureInfo.InvariantCulture));
+				else
+					p.SetValue(target, Convert.ChangeType(child.Value, p.PropertyType, CultureInfo.InvariantCulture));
+			}
 		}
 	}
 

@@ -1,9 +1,8 @@
-// Stand-in for the runtime library: the string, date and number functions that the generated code
-// calls. Written from this project's own calls.
+// Stand-in for the runtime library: the string, number, log and colour functions that the generated
+// code calls. Written from this project's own calls.
 using System;
 using System.Globalization;
-using GeneXus.Application;
-using GeneXus.Data.NTier;
+using System.Web;
 
 namespace GeneXus.Utils
 {
@@ -36,16 +35,38 @@ namespace GeneXus.Utils
 			string text = Math.Round(value, decimals, MidpointRounding.AwayFromZero).ToString("F" + decimals, CultureInfo.InvariantCulture);
 			return text.Length > length ? new string('*', length) : text.PadLeft(length);
 		}
-	}
 
-	public static partial class DateTimeUtil
-	{
-		public static DateTime Today(IGxContext context) => DateTime.Today;
+		public static string LTrimStr(decimal value, int length, int decimals) => LTrim(Str(value, length, decimals));
 
-		public static DateTime ServerNow(IGxContext context, IDataStoreProvider provider)
+		/// <summary>The number with that many decimals, right-aligned in length characters, with the separators given.</summary>
+		public static string NToC(decimal value, int length, int decimals, string decimalPoint, string thousandSeparator)
 		{
-			DateTime now = DateTime.Now;
-			return new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second);
+			NumberFormatInfo format = new NumberFormatInfo
+			{
+				NumberDecimalSeparator = decimalPoint.Length > 0 ? decimalPoint : ".",
+				NumberGroupSeparator = thousandSeparator,
+			};
+			string text = Math.Round(value, decimals, MidpointRounding.AwayFromZero).ToString((thousandSeparator.Length > 0 ? "N" : "F") + decimals, format);
+			return text.PadLeft(length);
+		}
+
+		public static string PadL(string s, int length, string fill) => (s ?? "").PadLeft(length, fill[0]);
+
+		/// <summary>s filled on its right with fill up to length characters; longer text stays as it is.</summary>
+		public static string PadR(string s, int length, string fill) => (s ?? "").PadRight(length, fill[0]);
+
+		public static bool StrToBool(string s) => Trim(s).Equals("true", StringComparison.OrdinalIgnoreCase);
+
+		public static string BoolToStr(bool value) => value ? "true" : "false";
+
+		/// <summary>The first length characters of s (all of it when shorter).</summary>
+		public static string Left(string s, int length) => (s ?? "").Substring(0, Math.Max(0, Math.Min(length, (s ?? "").Length)));
+
+		/// <summary>The last length characters of s (all of it when shorter).</summary>
+		public static string Right(string s, int length)
+		{
+			s = s ?? "";
+			return s.Substring(s.Length - Math.Max(0, Math.Min(length, s.Length)));
 		}
 	}
 
@@ -59,6 +80,13 @@ namespace GeneXus.Utils
 			lock (random)
 				return random.NextDouble();
 		}
+
+		/// <summary>The number that the text holds, with decimalPoint as its decimal point; 0 when it holds none.</summary>
+		public static decimal Val(string s, string decimalPoint)
+		{
+			string text = (s ?? "").Trim().Replace(decimalPoint, ".");
+			return decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal value) ? value : 0;
+		}
 	}
 
 	public static partial class GXUtil
@@ -67,5 +95,21 @@ namespace GeneXus.Utils
 		{
 			Console.Error.WriteLine(source + ": " + e);
 		}
+
+		public static void WriteLog(string message) => Console.Error.WriteLine(message);
+
+		public static void WriteLogRaw(string message, object value) => Console.Error.WriteLine(message + Convert.ToString(value, CultureInfo.InvariantCulture));
+
+		/// <summary>Information goes to the trace listeners that the configuration names (none by default).</summary>
+		public static void WriteLogInfo(string message) => System.Diagnostics.Trace.TraceInformation(message);
+
+		/// <summary>A value for the client's grid data, which its JSON encodes already.</summary>
+		public static string ValueEncode(string value) => value;
+
+		/// <summary>The text as it can stand inside a JavaScript string.</summary>
+		public static string EncodeJSConstant(string value) => HttpUtility.JavaScriptStringEncode(value ?? "");
+
+		/// <summary>A colour as 0xRRGGBB, as the context's BuildHTMLColor reads it.</summary>
+		public static int RGB(int red, int green, int blue) => (red << 16) | (green << 8) | blue;
 	}
 }

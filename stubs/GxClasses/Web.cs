@@ -1,12 +1,16 @@
 // Stand-in for the runtime library: the HTTP handlers that the pages, the master page and the
-// business components derive from, and the request cycle of a page. Written from this project's
-// own calls. The 4GL's JavaScript client is not to be had: every request is a full page, drawn as
-// plain HTML, and every event comes as a form post.
+// business components derive from, and the request cycle of a page (its parameters, the values and
+// the events that the form posts, the values that it signs). Written from this project's own calls.
+// The 4GL's JavaScript client is not to be had: every request is a full page, drawn as plain HTML,
+// and every event comes as a form post.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Globalization;
 using System.IO;
 using System.Web;
+using System.Web.Script.Serialization;
 using System.Web.SessionState;
 using GeneXus.Application;
 using GeneXus.Encryption;
@@ -50,6 +54,13 @@ namespace GeneXus.Http
 				context.CloseConnections();
 			}
 		}
+
+		protected Object getParm(Object[] parms, int index) => parms[index];
+
+		/// <summary>A component writes no response of its own, so there is nothing to send.</summary>
+		protected virtual void flushBuffer()
+		{
+		}
 	}
 
 	/// <summary>
@@ -88,6 +99,14 @@ namespace GeneXus.Http
 
 		public virtual bool SupportAjaxEvent() => false;
 
+		/// <summary>A page drawn inside another takes its parameters here; one without its own takes none.</summary>
+		public virtual void setparameters(Object[] obj)
+		{
+		}
+
+		/// <summary>A page drawn inside another writes itself into the response and answers nothing more.</summary>
+		public virtual string getresponse(string sGXDynURL) => "";
+
 		/// <summary>The events' descriptions are for the JavaScript client, which is not served.</summary>
 		public virtual void InitializeDynEvents()
 		{
@@ -125,6 +144,35 @@ namespace GeneXus.Http
 				}
 				return posted;
 			}
+		}
+
+		/// <summary>
+		/// The client sends a row's event with the properties of that row's controls under the
+		/// controls' names: the form holds them as name_row_Property (RowProperty), and for the
+		/// event of row "0001" (E'EVENT'.0001) each stands for name_Property, which the page reads.
+		/// </summary>
+		static void RowEventProperties(Dictionary<string, string> posted)
+		{
+			string eventName = posted.TryGetValue("_EventName", out string value) ? value : "";
+			int dot = eventName.LastIndexOf('.');
+			string row = eventName.StartsWith("E", StringComparison.Ordinal) && dot > 0 ? eventName.Substring(dot + 1) : "";
+			if (row.Length == 0)
+				return;
+			foreach (string key in new List<string>(posted.Keys))
+			{
+				int at = key.LastIndexOf("_" + row + "_", StringComparison.Ordinal);
+				if (at > 0 && key.IndexOf('_', at + row.Length + 2) < 0)
+					posted[key.Remove(at, row.Length + 1)] = posted[key];
+			}
+		}
+
+		/// <summary>Fills a structured value or a collection from the JSON that the form posted in a hidden field; nothing posted leaves it as it is.</summary>
+		protected void ajax_req_read_hidden_sdt(string json, object sdt)
+		{
+			if (string.IsNullOrEmpty(json))
+				return;
+			(sdt as IList)?.Clear();
+			Json.Fill(sdt, new JavaScriptSerializer().DeserializeObject(json));
 		}
 
 		/// <summary>The name of an uploaded file, without its extension.</summary>
@@ -286,8 +334,14 @@ namespace GeneXus.Http
 			return GetSecureSignedToken(componentPrefix, value.ToJSonString(), context);
 		}
 
+		/// <summary>A date (or date and time) signed with the server's key, by its value rather than its picture.</summary>
+		protected string GetSecureSignedToken(string componentPrefix, DateTime value, IGxContext context)
+		{
+			return GetSecureSignedToken(componentPrefix, value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), context);
+		}
+
 		/// <summary>The response is written as the page goes; this sends what is written so far.</summary>
-		protected void flushBuffer()
+		protected override void flushBuffer()
 		{
 			HttpContext.Current?.Response.Flush();
 		}

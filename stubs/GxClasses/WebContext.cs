@@ -1,6 +1,7 @@
 // Stand-in for the runtime library: what a page asks of its context while it serves a request (the
-// response it writes, cookies, redirects and the way back to the calling page) and what it asks
-// of the AJAX context. Written from this project's own calls.
+// response it writes, cookies, redirects, pop-ups and the way back to the calling page) and what it
+// asks of the AJAX context (hidden fields, grids, and the rows of a grid nested in the rows of
+// another). Written from this project's own calls.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -17,8 +18,11 @@ namespace GeneXus.Application
 	{
 		HttpAjaxContext httpAjaxContext { get; }
 		HttpResponse GX_webresponse { get; }
+		string wjLoc { get; set; }
+		short nUserReturn { get; set; }
 		short wjLocDisableFrm { get; set; }
 		short wbHandled { get; set; }
+		short wbGlbDoneStart { get; set; }
 		bool OutputEnabled { get; set; }
 		bool isAjaxRequest();
 		bool isSpaRequest();
@@ -53,6 +57,10 @@ namespace GeneXus.Application
 		string GetImageSrcSet(string url);
 		string GetContentType(string file);
 		string BuildHTMLColor(int color);
+		void SetWrapped(bool wrapped);
+		void PopUp(string url, object[] returnParms);
+		void DoAjaxRefresh();
+		void DoAjaxLoad(int gridId, GXWebRow row);
 	}
 
 	public partial class GxContext
@@ -62,9 +70,14 @@ namespace GeneXus.Application
 
 		public HttpAjaxContext httpAjaxContext => ajaxContext ?? (ajaxContext = new HttpAjaxContext(this));
 		public HttpResponse GX_webresponse => HttpContext.Current.Response;
+		public string wjLoc { get => request.Location; set => request.Location = value; }
+		public short nUserReturn { get => request.UserReturn; set => request.UserReturn = value; }
 		public short wjLocDisableFrm { get; set; }
 		public short wbHandled { get; set; }
 		public bool OutputEnabled { get => request.OutputEnabled; set => request.OutputEnabled = value; }
+
+		/// <summary>1 once the page's start event has run.</summary>
+		public short wbGlbDoneStart { get; set; }
 
 		static HttpRequest Request => HttpContext.Current.Request;
 
@@ -220,12 +233,30 @@ namespace GeneXus.Application
 		public string GetContentType(string file) => MimeMapping.GetMimeMapping(file ?? "");
 
 		public string BuildHTMLColor(int color) => "#" + (color & 0xFFFFFF).ToString("X6", CultureInfo.InvariantCulture);
-	}
 
-	public partial class msglist
-	{
-		/// <summary>How the page shows the messages; the master page lists them all the same.</summary>
-		public int DisplayMode { get; set; }
+		/// <summary>A wrapped page draws inside another's response; the pages here are drawn whole, so nothing changes.</summary>
+		public void SetWrapped(bool wrapped)
+		{
+		}
+
+		/// <summary>
+		/// Opens the page of the URL over this one. Without the client there is no window to open it
+		/// in: the browser goes to the first that the events ask for, and the way back
+		/// (PushCurrentUrl) leads to this page again.
+		/// </summary>
+		public void PopUp(string url, object[] returnParms)
+		{
+			if (string.IsNullOrEmpty(wjLoc))
+				wjLoc = url;
+		}
+
+		/// <summary>The page is drawn whole after its events, its grids loaded anew, so there is nothing more to refresh.</summary>
+		public void DoAjaxRefresh()
+		{
+		}
+
+		/// <summary>Sends a row loaded by an AJAX call, which is not served.</summary>
+		public void DoAjaxLoad(int gridId, GXWebRow row) => throw HttpAjaxContext.NotServed();
 	}
 }
 
@@ -240,6 +271,7 @@ namespace GeneXus.Http
 	{
 		readonly GxContext context;
 		GXWebRow sendingRow;
+		readonly Dictionary<GXWebGrid, GXWebRow> lastRows = new Dictionary<GXWebGrid, GXWebRow>();
 
 		internal HttpAjaxContext(GxContext context)
 		{
@@ -271,24 +303,24 @@ namespace GeneXus.Http
 
 		public void ajax_rsp_assign_grid(string name, object grid, string internalName) => ((GXWebGrid)grid).Render(context, internalName);
 
-		public string getJSONContainerResponse(GXWebGrid grid) => throw NotServed();
-	}
-}
+		/// <summary>A grid assigned by its name alone: its table takes the name, without the leading underscore.</summary>
+		public void ajax_rsp_assign_grid(string name, object grid) => ajax_rsp_assign_grid(name, grid, name.TrimStart('_'));
 
-namespace GeneXus.Metadata
-{
-	public static partial class ClassLoader
-	{
-		/// <summary>An object of the class that fullName names, made with those constructor arguments.</summary>
-		public static object GetInstance(string assemblyName, string fullName, object[] args)
+		public string getJSONContainerResponse(GXWebGrid grid) => throw NotServed();
+
+		/// <summary>The place, among the latest rows of each grid, of the latest row made without naming its grid.</summary>
+		static readonly GXWebGrid NoGrid = new GXWebGrid(null);
+
+		/// <summary>A row made without naming its grid: while it is the latest such row, it takes the rows of the grid that its "subfile" cell names.</summary>
+		internal void RowMade(GXWebRow row) => lastRows[NoGrid] = row;
+
+		/// <summary>A row made for a grid: the latest row of another grid that holds this grid keeps it too.</summary>
+		internal void RowMade(GXWebGrid grid, GXWebRow row)
 		{
-			foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
-			{
-				Type type = assembly.GetType(fullName);
-				if (type != null)
-					return Activator.CreateInstance(type, args);
-			}
-			throw new TypeLoadException("No class " + fullName + " is loaded.");
+			foreach (GXWebRow holder in lastRows.Values)
+				if (holder.TakeSubGridRow(grid, row))
+					break;
+			lastRows[grid] = row;
 		}
 	}
 }

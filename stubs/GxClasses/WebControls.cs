@@ -1,10 +1,13 @@
 // Stand-in for the runtime library: the controls that the pages fill and draw (the form, grids with
-// their rows and columns, combo boxes, check boxes) as plain HTML. Written from this project's own
-// calls; the JavaScript client that draws them in the product is not to be had.
+// their rows and columns, grids nested in a grid's rows, rows laid out in blocks, images, labels and
+// lists that raise an event, combo boxes, check boxes, text areas) as plain HTML, and the files that
+// the database keeps. Written from this project's own calls; the JavaScript client that draws them in
+// the product is not to be had, so a control whose click raises an event is a submit that posts it.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Script.Serialization;
 using GeneXus.Application;
@@ -41,6 +44,8 @@ namespace GeneXus.WebControls
 	/// <summary>The HTML of the controls, for the grids' cells and the page's own fields alike.</summary>
 	public static partial class GXHtml
 	{
+		static readonly Regex quoted = new Regex(@"'((?:[^'\\]|\\.)*)'");
+
 		public static string Attr(string value) => HttpUtility.HtmlAttributeEncode(value ?? "");
 
 		/// <summary>
@@ -84,6 +89,59 @@ namespace GeneXus.WebControls
 				+ (isChecked ? " checked" : "") + (enabled ? "" : " disabled") + "/>"
 				+ (!enabled && isChecked ? "<input type=\"hidden\" name=\"" + Attr(name) + "\" value=\"" + Attr(checkedValue) + "\"/>" : ""));
 		}
+
+		/// <summary>
+		/// The event that a grid cell's client arguments name last ('', false, 'E\'EVENT\'.0001');
+		/// empty when none. An event written without its row suffix ('E\'EVENT\'.') gets the row's,
+		/// which ends the cell's name (IMAGE2_0001), as the client sends the row clicked.
+		/// </summary>
+		internal static string ClientEvent(object arguments, string name)
+		{
+			MatchCollection parts = quoted.Matches(Convert.ToString(arguments, CultureInfo.InvariantCulture) ?? "");
+			string evt = parts.Count == 0 ? "" : Regex.Unescape(parts[parts.Count - 1].Groups[1].Value);
+			return evt.EndsWith(".", StringComparison.Ordinal) && name.Contains("_") ? evt + name.Substring(name.LastIndexOf('_') + 1) : evt;
+		}
+
+		/// <summary>
+		/// A grid's image: hidden when visible (at 6) is 0; one whose click raises an event (the
+		/// client's arguments at 20) is a submit that posts the event, disabled when enabled (at 7)
+		/// is 0, with the image or else its text (at 8, or the tooltip at 9) as its face.
+		/// </summary>
+		public static void Bitmap(IGxContext context, object[] p)
+		{
+			string name = (string)p[0], image = (string)p[1], text = Convert.ToString(p[8]), tooltip = Convert.ToString(p[9]), evt = ClientEvent(p[20], name);
+			if (Convert.ToInt32(p[6]) == 0 || (image.Length == 0 && evt.Length == 0))
+				return;
+			string face = image.Length > 0 ? "<img src=\"" + Attr(image) + "\" alt=\"\"/>" : HttpUtility.HtmlEncode(text.Length > 0 ? text : tooltip);
+			if (evt.Length == 0)
+				context.WriteHtmlText("<img id=\"" + Attr(name) + "\" src=\"" + Attr(image) + "\" alt=\"\"/>");
+			else
+				context.WriteHtmlText("<button type=\"submit\" id=\"" + Attr(name) + "\" name=\"_EventName\" value=\"" + Attr(evt) + "\" title=\"" + Attr(tooltip) + "\""
+					+ (Convert.ToInt32(p[7]) == 0 ? " disabled" : "") + ">" + face + "</button>");
+		}
+
+		/// <summary>A list whose change raises an event (the client's arguments at 6) has a submit beside it that posts the event.</summary>
+		public static void SelectEvent(IGxContext context, object[] p)
+		{
+			string evt = ClientEvent(p[6], (string)p[1]);
+			if (evt.Length > 0 && Convert.ToInt32(p[10]) != 0)
+				context.WriteHtmlText("<button type=\"submit\" name=\"_EventName\" value=\"" + Attr(evt) + "\">Aplicar</button>");
+		}
+
+		/// <summary>A text area when enabled; its text when not. Both post the value.</summary>
+		public static void TextArea(IGxContext context, string name, string value, bool enabled)
+		{
+			if (enabled)
+				context.WriteHtmlText("<textarea name=\"" + Attr(name) + "\" id=\"" + Attr(name) + "\">" + HttpUtility.HtmlEncode(value ?? "") + "</textarea>");
+			else
+				Text(context, name, value, value);
+		}
+
+		/// <summary>A grid's check box: name, value ("true" or "false"), ..., enabled at 5, the value that it posts when ticked at 6.</summary>
+		internal static void GridCheckbox(IGxContext context, object[] p)
+		{
+			Checkbox(context, (string)p[0], StringUtil.StrToBool((string)p[1]), (string)p[6], Convert.ToInt32(p[5]) != 0);
+		}
 	}
 
 	/// <summary>
@@ -98,6 +156,7 @@ namespace GeneXus.WebControls
 		readonly List<Dictionary<string, string>> columns = new List<Dictionary<string, string>>();
 		readonly List<GXWebRow> rows = new List<GXWebRow>();
 		string[] titles = new string[0];
+		int wrapped;
 
 		public GXWebGrid(IGxContext context)
 		{
@@ -159,18 +218,82 @@ namespace GeneXus.WebControls
 				row.Render(context);
 			context.WriteHtmlTextNl("</table>");
 		}
+
+		/// <summary>The grid as new, to be filled again: a grid nested in the rows of another is, for each of them.</summary>
+		public void Clear()
+		{
+			properties.Clear();
+			columns.Clear();
+			rows.Clear();
+			titles = new string[0];
+		}
+
+		internal string Name => properties.TryGetValue("GridName", out string name) ? name : "";
+
+		/// <summary>An empty grid with this one's properties and titles.</summary>
+		internal GXWebGrid EmptyCopy()
+		{
+			GXWebGrid copy = new GXWebGrid(null) { titles = titles };
+			foreach (KeyValuePair<string, string> property in properties)
+				copy.properties[property.Key] = property.Value;
+			return copy;
+		}
+
+		/// <summary>The grid as it stands now, apart from what the page does with it next.</summary>
+		internal GXWebGrid Copy()
+		{
+			GXWebGrid copy = new GXWebGrid(null) { titles = titles, wrapped = wrapped, PageSize = PageSize };
+			foreach (KeyValuePair<string, string> property in properties)
+				copy.properties[property.Key] = property.Value;
+			copy.columns.AddRange(columns);
+			copy.rows.AddRange(rows);
+			return copy;
+		}
+
+		/// <summary>A freestyle grid lays each row out in blocks, all in one cell, rather than a cell a column.</summary>
+		internal bool IsFreestyle { get; private set; }
+
+		/// <summary>Rows a page; -1, as the pages give it, for all the rows in one.</summary>
+		public int PageSize { get; set; }
+
+		public void SetIsFreestyle(bool isFreestyle) => IsFreestyle = isFreestyle;
+
+		/// <summary>1 when the page writes the grid's table itself around the rows; the stand-in draws it from the rows.</summary>
+		public void SetWrapped(int isWrapped) => wrapped = isWrapped;
+
+		public int GetWrapped() => wrapped;
+
+		public void ClearRows() => rows.Clear();
+
+		/// <summary>Adds the values that this grid's rows post as they showed them.</summary>
+		internal void AddPostedValues(Dictionary<string, string> values)
+		{
+			foreach (GXWebRow row in rows)
+				foreach (KeyValuePair<string, string> value in row.PostedValues())
+					values[value.Key] = value.Value;
+		}
 	}
 
 	/// <summary>One row of a grid: its cells, each a control with the properties that the page gives it.</summary>
 	public partial class GXWebRow
 	{
 		readonly List<KeyValuePair<string, object[]>> cells = new List<KeyValuePair<string, object[]>>();
+		readonly Dictionary<string, GXWebGrid> grids = new Dictionary<string, GXWebGrid>();
+		GXWebGrid grid;
 
 		/// <summary>A new row, made as a transaction makes its levels' rows, without naming its grid.</summary>
 		public static GXWebRow GetNew(IGxContext context)
 		{
 			GXWebRow row = new GXWebRow();
 			context.httpAjaxContext.RowMade(row);
+			return row;
+		}
+
+		/// <summary>A new row of that grid.</summary>
+		public static GXWebRow GetNew(IGxContext context, GXWebGrid grid)
+		{
+			GXWebRow row = new GXWebRow { grid = grid };
+			context.httpAjaxContext.RowMade(grid, row);
 			return row;
 		}
 
@@ -261,6 +384,88 @@ namespace GeneXus.WebControls
 			}
 			context.WriteHtmlTextNl(freestyle ? "</td></tr>" : "</tr>");
 		}
+
+		/// <summary>
+		/// A row of a grid that this row holds. The page fills one grid for every row that holds it
+		/// and empties it for the next, so the row keeps its own copy of the rows made for it, as
+		/// the client would from the grid's data sent with the row.
+		/// </summary>
+		internal bool TakeSubGridRow(GXWebGrid grid, GXWebRow row)
+		{
+			string container = grid.Name + "Container";
+			if (!cells.Exists(c => c.Key == "subfile" && (string)c.Value[0] == container))
+				return false;
+			if (!grids.TryGetValue(container, out GXWebGrid copy))
+				grids[container] = copy = grid.EmptyCopy();
+			copy.AddRow(row);
+			return true;
+		}
+
+		/// <summary>
+		/// The grid that this row holds in its "subfile" cell (named after the grid's container), as
+		/// it stands now: a page fills the same grid again for its next row.
+		/// </summary>
+		public void AddGrid(string name, GXWebGrid grid) => grids[name + "Container"] = grid.Copy();
+
+		/// <summary>
+		/// The cells that a freestyle row adds beside its fields: "div_start" (id, visible, ...,
+		/// class at 6, style at 10) and "div_end", "html_label" (for, caption, class, shown at 3),
+		/// "label" (name, caption, ..., click at 5, class at 7, visible at 10), "grid" (a grid nested in the
+		/// row and its name), "subfile" (the container of the grid that the row holds). Answers
+		/// whether it drew the cell.
+		/// </summary>
+		bool RenderOther(IGxContext context, string type, object[] p)
+		{
+			switch (type)
+			{
+				case "div_start":
+					string id = (string)p[0], style = Convert.ToInt32(p[1]) == 0 ? "display:none" : (string)p[10];
+					context.WriteHtmlText("<div" + (id.Length > 0 ? " id=\"" + GXHtml.Attr(id) + "\"" : "") + " class=\"" + GXHtml.Attr(((string)p[6]).Trim()) + "\""
+						+ (style.Length > 0 ? " style=\"" + GXHtml.Attr(style) + "\"" : "") + ">");
+					return true;
+				case "div_end":
+					context.WriteHtmlText("</div>");
+					return true;
+				case "html_label":
+					if (p.Length <= 3 || Convert.ToInt32(p[3]) != 0)
+						context.WriteHtmlText("<label for=\"" + GXHtml.Attr((string)p[0]) + "\" class=\"" + GXHtml.Attr((string)p[2]) + "\">" + HttpUtility.HtmlEncode((string)p[1]) + "</label>");
+					return true;
+				case "label":
+					if (Convert.ToInt32(p[10]) != 0)
+					{
+						if (GXHtml.ClientEvent(p[5], (string)p[0]).Length > 0)
+							EventButton(context, (string)p[0], GXHtml.ClientEvent(p[5], (string)p[0]), (string)p[1]);
+						else
+							context.WriteHtmlText("<span id=\"" + GXHtml.Attr((string)p[0]) + "\" class=\"" + GXHtml.Attr((string)p[7]) + "\">" + HttpUtility.HtmlEncode(((string)p[1]).Trim()) + "</span>");
+					}
+					return true;
+				case "grid":
+					((GXWebGrid)p[0]).Render(context, (string)p[1]);
+					return true;
+				case "subfile":
+					if (grids.TryGetValue((string)p[0], out GXWebGrid attached))
+						attached.Render(context, (string)p[0]);
+					return true;
+				default:
+					return false;
+			}
+		}
+
+		/// <summary>A submit that posts the form with the event, its text as its face.</summary>
+		static void EventButton(IGxContext context, string name, string eventName, string text)
+		{
+			context.WriteHtmlText("<button type=\"submit\" id=\"" + GXHtml.Attr(name) + "\" name=\"_EventName\" value=\"" + GXHtml.Attr(eventName) + "\">" + HttpUtility.HtmlEncode(text) + "</button>");
+		}
+
+		/// <summary>
+		/// A property of a row's control (its tooltip) that the client keeps and sends with the
+		/// row's events: the form holds it beside the control as name_Property.
+		/// </summary>
+		static void RowProperty(IGxContext context, string name, string property, string value)
+		{
+			if (!string.IsNullOrEmpty(value))
+				context.WriteHtmlText("<input type=\"hidden\" name=\"" + GXHtml.Attr(name + "_" + property) + "\" value=\"" + GXHtml.Attr(value) + "\"/>");
+		}
 	}
 
 	/// <summary>A grid column's properties (value, enabled) for the client.</summary>
@@ -276,13 +481,32 @@ namespace GeneXus.WebControls
 		}
 	}
 
+	/// <summary>A control of the form, by its name.</summary>
+	public interface GXWebControl
+	{
+		string Name { get; set; }
+		string WebTags { get; set; }
+	}
+
+	/// <summary>A control that holds a list of values.</summary>
+	public interface GXWebListControl : GXWebControl
+	{
+		string CurrentValue { get; set; }
+		int ItemCount { get; }
+		void addItem(string value, string description, int position);
+		string getValidValue(string value);
+	}
+
 	/// <summary>A combo box: its values with their descriptions, in the order added.</summary>
-	public partial class GXCombobox
+	public partial class GXCombobox : GXWebListControl
 	{
 		public string Name { get; set; } = "";
 		public string WebTags { get; set; } = "";
 		public string CurrentValue { get; set; } = "";
 		public int Enabled { get; set; } = 1;
+		public int Visible { get; set; } = 1;
+		public string TooltipText { get; set; } = "";
+		public int BackColor { get; set; }
 		internal List<KeyValuePair<string, string>> Items { get; } = new List<KeyValuePair<string, string>>();
 
 		public int ItemCount => Items.Count;
@@ -308,6 +532,16 @@ namespace GeneXus.WebControls
 		internal string Description(string value) => Items.Find(i => StringUtil.StrCmp(i.Key, value) == 0).Value ?? value;
 
 		public string ToJavascriptSource() => new JavaScriptSerializer().Serialize(Items.ConvertAll(i => new[] { i.Key, i.Value }));
+
+		public void removeAllItems() => Items.Clear();
+
+		/// <summary>Takes the list that ToJavascriptSource wrote (value and description pairs).</summary>
+		public void FromJSonString(string json)
+		{
+			Items.Clear();
+			foreach (string[] item in new System.Web.Script.Serialization.JavaScriptSerializer().Deserialize<string[][]>(json ?? "") ?? new string[0][])
+				addItem(item[0], item[1], 0);
+		}
 	}
 
 	/// <summary>A check box: the value that it posts when ticked.</summary>
@@ -318,6 +552,11 @@ namespace GeneXus.WebControls
 		public string Caption { get; set; } = "";
 		public string CheckedValue { get; set; } = "";
 		public int Enabled { get; set; } = 1;
+	}
+
+	/// <summary>A control of the JavaScript client placed on a page (a window that opens a URL); with no client, it draws nothing.</summary>
+	public partial class GXUserControl
+	{
 	}
 }
 
@@ -380,5 +619,16 @@ namespace GeneXus.Utils
 		}
 
 		public string GetURI() => FullPath;
+	}
+
+	/// <summary>The files that the database keeps (images among them).</summary>
+	public static partial class GXDbFile
+	{
+		/// <summary>A file under the site's folder as a URL relative to the site; any other path as it is. The context, which some pages give, changes nothing.</summary>
+		public static string PathToUrl(string path, IGxContext context = null)
+		{
+			string root = AppDomain.CurrentDomain.BaseDirectory;
+			return (path ?? "").StartsWith(root, StringComparison.Ordinal) ? path.Substring(root.Length).Replace('\\', '/') : path ?? "";
+		}
 	}
 }
