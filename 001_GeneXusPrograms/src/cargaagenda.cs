@@ -187,9 +187,8 @@ namespace GeneXus.Programs
             // The date comes from CitaFecha and the time of day from CitaHora, because the
             // database stores them in separate columns.
             AV12event.gxTpr_Starttime = context.localUtil.YMDHMSToT( (int)(DateTimeUtil.Year( A18CitaFecha)), (int)(DateTimeUtil.Month( A18CitaFecha)), (int)(DateTimeUtil.Day( A18CitaFecha)), (int)(DateTimeUtil.Hour( A19CitaHora)), (int)(DateTimeUtil.Minute( A19CitaHora)), 0);
-            // The end time is the start time plus 30 minutes, passed as a raw minute value. For
-            // example, 10:15 becomes minute 45.
-            AV12event.gxTpr_Endtime = context.localUtil.YMDHMSToT( (int)(DateTimeUtil.Year( A18CitaFecha)), (int)(DateTimeUtil.Month( A18CitaFecha)), (int)(DateTimeUtil.Day( A18CitaFecha)), (int)(DateTimeUtil.Hour( A19CitaHora)), (int)(DateTimeUtil.Minute( A19CitaHora)+30), 0);
+            // The end time is the start time plus 30 minutes: 10:45 ends at 11:15.
+            AV12event.gxTpr_Endtime = AV12event.gxTpr_Starttime.AddMinutes(30);
             AV12event.gxTpr_Additionalinformation = gxdomainestatuscita.getDescription(context,A55CitaEstatus);
             AV13events.gxTpr_Items.Add(AV12event, 0);
             pr_default.readNext(0);
