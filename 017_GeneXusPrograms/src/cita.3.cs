@@ -152,7 +152,7 @@ namespace GeneXus.Programs {
          edtServicioCosto_Enabled = (int)(Math.Round(context.localUtil.CToN( cgiGet( "SERVICIOCOSTO_"+sGXsfl_103_idx+"Enabled"), ",", "."), 18, MidpointRounding.ToEven));
          edtServicioNombre_Enabled = (int)(Math.Round(context.localUtil.CToN( cgiGet( "SERVICIONOMBRE_"+sGXsfl_103_idx+"Enabled"), ",", "."), 18, MidpointRounding.ToEven));
          edtComisionDelServicio_Enabled = (int)(Math.Round(context.localUtil.CToN( cgiGet( "COMISIONDELSERVICIO_"+sGXsfl_103_idx+"Enabled"), ",", "."), 18, MidpointRounding.ToEven));
-         imgprompt_5_Link = cgiGet( "PROMPT_1_"+sGXsfl_103_idx+"Link");
+         imgprompt_1_Link = cgiGet( "PROMPT_1_"+sGXsfl_103_idx+"Link");
          // Ids outside 0..9999 raise a bad-number message on that row's control, mark the page as
          // errored, move focus there and store 0 instead of the entered value.
          if ( ( context.localUtil.CToN( cgiGet( edtServicioId_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtServicioId_Internalname), ",", ".") > Convert.ToDecimal( 9999 )) )
