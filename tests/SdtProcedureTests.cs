@@ -136,12 +136,12 @@ namespace Tests
 		public void PodologosueldocomisionesPaysEachClassByItsRule()
 		{
 			Branches();
-			Db.Exec("INSERT INTO Podologo (PodologoId, PodologoNombre, PodologoAtiendeCitas, PodologoTipo, PodologoEstatus, PodologoSueldoDiario) VALUES (1, 'Eva', 0, 'B', 'A', 400), (2, 'Rita', 1, 'A', 'A', 300)");
-			Db.Exec("INSERT INTO PodologoSucursal VALUES (1, 1, 2000), (2, 1, 0)");
-			Db.Exec("INSERT INTO PodologoSucursalHorario (PodologoId, SucursalId, PodologoHorarioSucursalDia) VALUES (1, 1, 2), (2, 1, 2)");
-			Db.Exec("INSERT INTO Ausentismo VALUES (1, 1, '2026-03-02', 0), (2, 1, '2026-03-02', 1), (3, 2, '2026-03-02', 1), (4, 2, '2026-03-02', 0)");
+			Db.Exec("INSERT INTO Podologo (PodologoId, PodologoNombre, PodologoAtiendeCitas, PodologoTipo, PodologoEstatus, PodologoSueldoDiario) VALUES (1, 'Eva', 0, 'B', 'A', 400), (2, 'Rita', 1, 'A', 'A', 300), (3, 'Ana', 0, 'A', 'A', 200)");
+			Db.Exec("INSERT INTO PodologoSucursal VALUES (1, 1, 2000), (2, 1, 0), (3, 1, 0)");
+			Db.Exec("INSERT INTO PodologoSucursalHorario (PodologoId, SucursalId, PodologoHorarioSucursalDia) VALUES (1, 1, 2), (2, 1, 2), (3, 1, 2)");
+			Db.Exec("INSERT INTO Ausentismo VALUES (1, 1, '2026-03-02', 0), (2, 1, '2026-03-02', 1), (3, 2, '2026-03-02', 1), (4, 2, '2026-03-02', 0), (5, 3, '2026-03-02', 1)");
 			Assert.That(Sueldos(1, out decimal total).Select(s => s.gxTpr_Podologonombre + " " + s.gxTpr_Clasificacion + " " + s.gxTpr_Sueldo),
-				Is.EqualTo(new[] { "Eva 2 1600", "Rita 3 300" }), "class 2 loses unexcused days, class 3 is paid for excused ones");
+				Is.EqualTo(new[] { "Eva 2 1600", "Rita 3 300", "Ana 0 0" }), "class 2 loses unexcused days, class 3 is paid for excused ones, one with neither appointments nor salary has no class");
 			Assert.That(total, Is.EqualTo(1900m));
 
 			Assert.That(Sueldos(2, out total), Is.Empty, "a branch with no podiatrists");

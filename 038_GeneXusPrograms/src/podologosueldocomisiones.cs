@@ -177,6 +177,7 @@ namespace GeneXus.Programs {
             AV19SDTSueldoItem.gxTpr_Sucursalid = AV9SucursalId;
             AV19SDTSueldoItem.gxTpr_Podologoatiendecitas = A198PodologoAtiendeCitas;
             AV14PodologoSueldoSemanal = A207PodologoSueldoSemanal;
+            AV10Clasificacion = 0;
             // A podiatrist falls into one of three classes: 1 takes appointments and has a weekly
             // salary, 2 has a weekly salary but takes no appointments, 3 takes appointments with a
             // weekly salary of zero. The class decides which totals feed the pay below.
