@@ -228,7 +228,7 @@ namespace GeneXus.Programs
          edtNotaProductoCantidad_Enabled = (int)(context.localUtil.CToN( cgiGet( "NOTAPRODUCTOCANTIDAD_"+sGXsfl_83_idx+"Enabled"), ",", "."));
          edtNotaProductoCostoSucursal_Enabled = (int)(context.localUtil.CToN( cgiGet( "NOTAPRODUCTOCOSTOSUCURSAL_"+sGXsfl_83_idx+"Enabled"), ",", "."));
          edtNotaProductoSubTotal_Enabled = (int)(context.localUtil.CToN( cgiGet( "NOTAPRODUCTOSUBTOTAL_"+sGXsfl_83_idx+"Enabled"), ",", "."));
-         imgprompt_103_Link = cgiGet( "PROMPT_8_"+sGXsfl_83_idx+"Link");
+         imgprompt_8_Link = cgiGet( "PROMPT_8_"+sGXsfl_83_idx+"Link");
          // The range check reads the raw posted text; a value outside 0..9999 is reported against
          // this row's cell, flags the page as failed and leaves the id at 0 instead of truncating
          // it into a short.
