@@ -81,7 +81,7 @@ namespace Tests
 		[Test]
 		public void ContraseniatemporalJoinsInitialSurnameAndNumber()
 		{
-			Assert.That(new contraseniatemporal().executeUdp("Juan", "De la Cruz"), Does.Match(@"^JDelaCruz\d{1,3}$"));
+			Assert.That(new contraseniatemporal().executeUdp("Juan", "De la Cruz"), Does.Match(@"^JDelaCruz\d{1,3}[0-9A-F]{16}$"));
 		}
 
 		[Test]

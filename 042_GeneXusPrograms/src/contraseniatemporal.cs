@@ -74,7 +74,7 @@ namespace GeneXus.Programs
 
 		void executePrivate( )
 		{
-			byte[] randomBytes = new byte[4];
+			byte[] randomBytes = new byte[12];
 			using ( System.Security.Cryptography.RNGCryptoServiceProvider rng = new System.Security.Cryptography.RNGCryptoServiceProvider() )
 			{
 				rng.GetBytes(randomBytes);
@@ -84,6 +84,7 @@ namespace GeneXus.Programs
 			AV10PasswordGenerado = StringUtil.Substring( AV14UsuarioNombre, 1, 1);
 			AV10PasswordGenerado = AV10PasswordGenerado + StringUtil.Trim( StringUtil.StringReplace( AV11UsuarioApellidoPaterno, " ", ""));
 			AV10PasswordGenerado = AV10PasswordGenerado + StringUtil.LTrim( StringUtil.Str( (decimal)(AV9Numero2), 4, 0));
+			AV10PasswordGenerado = AV10PasswordGenerado + BitConverter.ToString( randomBytes, 4).Replace("-", "");
 			cleanup();
 		}
 
