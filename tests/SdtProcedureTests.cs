@@ -174,11 +174,11 @@ namespace Tests
 			Sales();
 			GXBaseCollection<SdtSDTCierre_SDTCierreItem> cierre = Cierre(0, MarchEnd);
 			Assert.That(cierre.Select(c => new object[] { c.gxTpr_Sucursalnombre, c.gxTpr_Numcitas, c.gxTpr_Numnotas, c.gxTpr_Totalefectivo, c.gxTpr_Totaltarjetas, c.gxTpr_Totaltranferencias,
-				c.gxTpr_Totalcomisionescitas, c.gxTpr_Totalcomisionesventa, c.gxTpr_Totalingresos, c.gxTpr_Totaldeducciones, c.gxTpr_Utilidad }),
+				c.gxTpr_Totalcomisionescitas, c.gxTpr_Totalcomisionesventa, c.gxTpr_Totalcomisiones, c.gxTpr_Totalingresos, c.gxTpr_Totaldeducciones, c.gxTpr_Utilidad }),
 				Is.EqualTo(new[] {
-					new object[] { "Centro", (short)2, (short)2, 600m, 700m, 0m, 150m, 50m, 1300m, 200m, 1100m },
-					new object[] { "Norte", (short)1, (short)0, 0m, 0m, 200m, 20m, 0m, 200m, 20m, 180m },
-					new object[] { "Sur", (short)0, (short)0, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m } }), "each branch's totals start from zero");
+					new object[] { "Centro", (short)2, (short)2, 600m, 700m, 0m, 150m, 50m, 200m, 1300m, 200m, 1100m },
+					new object[] { "Norte", (short)1, (short)0, 0m, 0m, 200m, 20m, 0m, 20m, 200m, 20m, 180m },
+					new object[] { "Sur", (short)0, (short)0, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m } }), "each branch's totals start from zero");
 			SdtSDTCierre_SDTCierreItem centro = cierre.Item(1);
 			Assert.That(centro.gxTpr_Citas.Select(c => c.gxTpr_Citaid + c.gxTpr_Citaformapago), Is.EqualTo(new[] { "10E", "11T" }));
 			Assert.That(centro.gxTpr_Ventas.Select(v => v.gxTpr_Ventaid + v.gxTpr_Ventaformapago), Is.EqualTo(new[] { "20T", "21E" }));

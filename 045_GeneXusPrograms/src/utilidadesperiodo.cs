@@ -395,6 +395,7 @@ namespace GeneXus.Programs {
 				AV14SDTCierreItem.gxTpr_Totalefectivo = (decimal)(AV14SDTCierreItem.gxTpr_Citastotalefectivo+AV14SDTCierreItem.gxTpr_Ventastotalefectivo);
 				AV14SDTCierreItem.gxTpr_Totaltarjetas = (decimal)(AV14SDTCierreItem.gxTpr_Citastotaltarjetas+AV14SDTCierreItem.gxTpr_Ventastotaltarjetas);
 				AV14SDTCierreItem.gxTpr_Totaltranferencias = (decimal)(AV14SDTCierreItem.gxTpr_Citastotaltransferencia+AV14SDTCierreItem.gxTpr_Ventastotaltransferencia);
+				AV19TotalComision = (decimal)(AV8ComisionCitas+AV21TotalComisionVentas);
 				AV14SDTCierreItem.gxTpr_Totalcomisiones = AV19TotalComision;
 				// A clone is added, so later changes to the working item do not reach the entries
 				// already in the result.
