@@ -202,7 +202,7 @@ namespace GeneXus.Programs
          edtGastosMovimientosDetalle_Enabled = (int)(context.localUtil.CToN( cgiGet( "GASTOSMOVIMIENTOSDETALLE_"+sGXsfl_73_idx+"Enabled"), ",", "."));
          edtGastoId_Enabled = (int)(context.localUtil.CToN( cgiGet( "GASTOID_"+sGXsfl_73_idx+"Enabled"), ",", "."));
          edtGastoNombre_Enabled = (int)(context.localUtil.CToN( cgiGet( "GASTONOMBRE_"+sGXsfl_73_idx+"Enabled"), ",", "."));
-         imgprompt_11_Link = cgiGet( "PROMPT_107_"+sGXsfl_73_idx+"Link");
+         imgprompt_107_Link = cgiGet( "PROMPT_107_"+sGXsfl_73_idx+"Link");
          // Accepts 0..9999, which matches the 4-digit width. Out of range, it records GXM_badnum
          // on this row's control, sets AnyError, and stores 0.
          if ( ( ( context.localUtil.CToN( cgiGet(edtGastosMovimientosId_Internalname), ",", ".") < Convert.ToDecimal( 0 )) ) || ( ( context.localUtil.CToN( cgiGet(edtGastosMovimientosId_Internalname), ",", ".") > Convert.ToDecimal( 9999 )) ) )

@@ -129,7 +129,7 @@ namespace GeneXus.Programs {
                   AssignProp("", false, edtMateriaPrimaPrecio_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtMateriaPrimaPrecio_Enabled), 5, 0), !bGXsfl_58_Refreshing);
                   edtSalidaMaterialSubTotal_Enabled = (int)(context.localUtil.CToN( cgiGet( "SALIDAMATERIALSUBTOTAL_"+sGXsfl_58_idx+"Enabled"), ",", "."));
                   AssignProp("", false, edtSalidaMaterialSubTotal_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtSalidaMaterialSubTotal_Enabled), 5, 0), !bGXsfl_58_Refreshing);
-                  imgprompt_11_Link = cgiGet( "PROMPT_14_"+sGXsfl_58_idx+"Link");
+                  imgprompt_14_Link = cgiGet( "PROMPT_14_"+sGXsfl_58_idx+"Link");
                   // A posted row with no stored record, while the form is not inserting, is
                   // handled in insert mode for that row only.
                   if ( ( nRcdExists_9 == 0 ) && ! IsIns( ) )

@@ -40,7 +40,7 @@ namespace GeneXus.Programs
          edtMateriaPrimaCantidad_Enabled = (int)(context.localUtil.CToN( cgiGet( "MATERIAPRIMACANTIDAD_"+sGXsfl_58_idx+"Enabled"), ",", "."));
          edtMateriaPrimaPrecio_Enabled = (int)(context.localUtil.CToN( cgiGet( "MATERIAPRIMAPRECIO_"+sGXsfl_58_idx+"Enabled"), ",", "."));
          edtSalidaMaterialSubTotal_Enabled = (int)(context.localUtil.CToN( cgiGet( "SALIDAMATERIALSUBTOTAL_"+sGXsfl_58_idx+"Enabled"), ",", "."));
-         imgprompt_11_Link = cgiGet( "PROMPT_14_"+sGXsfl_58_idx+"Link");
+         imgprompt_14_Link = cgiGet( "PROMPT_14_"+sGXsfl_58_idx+"Link");
          // Ids outside 0..9999 are rejected rather than cast, because the value is stored in a
          // short and the field holds four digits. On rejection the error is attached to this row's
          // control, focus moves there, and the id falls back to 0 so later steps still see a

@@ -94,7 +94,7 @@ namespace GeneXus.Programs {
                   AssignProp("", false, edtNotaProductoCostoSucursal_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtNotaProductoCostoSucursal_Enabled), 5, 0), !bGXsfl_83_Refreshing);
                   edtNotaProductoSubTotal_Enabled = (int)(context.localUtil.CToN( cgiGet( "NOTAPRODUCTOSUBTOTAL_"+sGXsfl_83_idx+"Enabled"), ",", "."));
                   AssignProp("", false, edtNotaProductoSubTotal_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtNotaProductoSubTotal_Enabled), 5, 0), !bGXsfl_83_Refreshing);
-                  imgprompt_103_Link = cgiGet( "PROMPT_8_"+sGXsfl_83_idx+"Link");
+                  imgprompt_8_Link = cgiGet( "PROMPT_8_"+sGXsfl_83_idx+"Link");
                   // A posted row with no stored record is sent in insert mode even when the note
                   // itself is being updated.
                   if ( ( nRcdExists_29 == 0 ) && ! IsIns( ) )

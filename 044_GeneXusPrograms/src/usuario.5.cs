@@ -240,7 +240,7 @@ namespace GeneXus.Programs
 					AssignProp("", false, edtAlmacenPerfilNombre_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtAlmacenPerfilNombre_Enabled), 5, 0), !bGXsfl_135_Refreshing);
 					edtAlmacenPerfilClave_Enabled = (int)(Math.Round(context.localUtil.CToN( cgiGet( "ALMACENPERFILCLAVE_"+sGXsfl_135_idx+"Enabled"), ",", "."), 18, MidpointRounding.ToEven));
 					AssignProp("", false, edtAlmacenPerfilClave_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtAlmacenPerfilClave_Enabled), 5, 0), !bGXsfl_135_Refreshing);
-					imgprompt_63_Link = cgiGet( "PROMPT_189_"+sGXsfl_135_idx+"Link");
+					imgprompt_189_Link = cgiGet( "PROMPT_189_"+sGXsfl_135_idx+"Link");
 					// A posted row with no stored record is rendered as an insert, unless the
 					// whole form is already inserting.
 					if ( ( nRcdExists_44 == 0 ) && ! IsIns( ) )
