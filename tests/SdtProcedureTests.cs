@@ -136,12 +136,12 @@ namespace Tests
 		public void PodologosueldocomisionesPaysEachClassByItsRule()
 		{
 			Branches();
-			Db.Exec("INSERT INTO Podologo (PodologoId, PodologoNombre, PodologoAtiendeCitas, PodologoTipo, PodologoEstatus, PodologoSueldoDiario) VALUES (1, 'Eva', 0, 'B', 'A', 400), (2, 'Rita', 1, 'A', 'A', 300)");
-			Db.Exec("INSERT INTO PodologoSucursal VALUES (1, 1, 2000), (2, 1, 0)");
-			Db.Exec("INSERT INTO PodologoSucursalHorario (PodologoId, SucursalId, PodologoHorarioSucursalDia) VALUES (1, 1, 2), (2, 1, 2)");
-			Db.Exec("INSERT INTO Ausentismo VALUES (1, 1, '2026-03-02', 0), (2, 1, '2026-03-02', 1), (3, 2, '2026-03-02', 1), (4, 2, '2026-03-02', 0)");
+			Db.Exec("INSERT INTO Podologo (PodologoId, PodologoNombre, PodologoAtiendeCitas, PodologoTipo, PodologoEstatus, PodologoSueldoDiario) VALUES (1, 'Eva', 0, 'B', 'A', 400), (2, 'Rita', 1, 'A', 'A', 300), (3, 'Ana', 0, 'A', 'A', 200)");
+			Db.Exec("INSERT INTO PodologoSucursal VALUES (1, 1, 2000), (2, 1, 0), (3, 1, 0)");
+			Db.Exec("INSERT INTO PodologoSucursalHorario (PodologoId, SucursalId, PodologoHorarioSucursalDia) VALUES (1, 1, 2), (2, 1, 2), (3, 1, 2)");
+			Db.Exec("INSERT INTO Ausentismo VALUES (1, 1, '2026-03-02', 0), (2, 1, '2026-03-02', 1), (3, 2, '2026-03-02', 1), (4, 2, '2026-03-02', 0), (5, 3, '2026-03-02', 1)");
 			Assert.That(Sueldos(1, out decimal total).Select(s => s.gxTpr_Podologonombre + " " + s.gxTpr_Clasificacion + " " + s.gxTpr_Sueldo),
-				Is.EqualTo(new[] { "Eva 2 1600", "Rita 3 300" }), "class 2 loses unexcused days, class 3 is paid for excused ones");
+				Is.EqualTo(new[] { "Eva 2 1600", "Rita 3 300", "Ana 0 0" }), "class 2 loses unexcused days, class 3 is paid for excused ones, one with neither appointments nor salary has no class");
 			Assert.That(total, Is.EqualTo(1900m));
 
 			Assert.That(Sueldos(2, out total), Is.Empty, "a branch with no podiatrists");
@@ -174,11 +174,11 @@ namespace Tests
 			Sales();
 			GXBaseCollection<SdtSDTCierre_SDTCierreItem> cierre = Cierre(0, MarchEnd);
 			Assert.That(cierre.Select(c => new object[] { c.gxTpr_Sucursalnombre, c.gxTpr_Numcitas, c.gxTpr_Numnotas, c.gxTpr_Totalefectivo, c.gxTpr_Totaltarjetas, c.gxTpr_Totaltranferencias,
-				c.gxTpr_Totalcomisionescitas, c.gxTpr_Totalcomisionesventa, c.gxTpr_Totalingresos, c.gxTpr_Totaldeducciones, c.gxTpr_Utilidad }),
+				c.gxTpr_Totalcomisionescitas, c.gxTpr_Totalcomisionesventa, c.gxTpr_Totalcomisiones, c.gxTpr_Totalingresos, c.gxTpr_Totaldeducciones, c.gxTpr_Utilidad }),
 				Is.EqualTo(new[] {
-					new object[] { "Centro", (short)2, (short)2, 600m, 700m, 0m, 150m, 50m, 1300m, 200m, 1100m },
-					new object[] { "Norte", (short)1, (short)0, 0m, 0m, 200m, 20m, 0m, 200m, 20m, 180m },
-					new object[] { "Sur", (short)0, (short)0, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m } }), "each branch's totals start from zero");
+					new object[] { "Centro", (short)2, (short)2, 600m, 700m, 0m, 150m, 50m, 200m, 1300m, 200m, 1100m },
+					new object[] { "Norte", (short)1, (short)0, 0m, 0m, 200m, 20m, 0m, 20m, 200m, 20m, 180m },
+					new object[] { "Sur", (short)0, (short)0, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m } }), "each branch's totals start from zero");
 			SdtSDTCierre_SDTCierreItem centro = cierre.Item(1);
 			Assert.That(centro.gxTpr_Citas.Select(c => c.gxTpr_Citaid + c.gxTpr_Citaformapago), Is.EqualTo(new[] { "10E", "11T" }));
 			Assert.That(centro.gxTpr_Ventas.Select(v => v.gxTpr_Ventaid + v.gxTpr_Ventaformapago), Is.EqualTo(new[] { "20T", "21E" }));
