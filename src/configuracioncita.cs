@@ -881,6 +881,11 @@ namespace GeneXus.Programs
             dynavSucursalid.Name = dynavSucursalid_Internalname;
             dynavSucursalid.CurrentValue = cgiGet( dynavSucursalid_Internalname);
             AV23SucursalId = (short)(Math.Round(NumberUtil.Val( cgiGet( dynavSucursalid_Internalname), "."), 18, MidpointRounding.ToEven));
+            // Users who are not ADMI keep the branch that the start event fixed, whatever was posted.
+            if ( StringUtil.StrCmp(AV26pPerfilClave, "ADMI") != 0 )
+            {
+               AV23SucursalId = AV27pSucursalId;
+            }
             AssignAttri("", false, "AV23SucursalId", StringUtil.LTrimStr( (decimal)(AV23SucursalId), 4, 0));
             GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
          }

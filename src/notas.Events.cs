@@ -245,6 +245,11 @@ namespace GeneXus.Programs
 				dynavFiltrosucursalid.Name = dynavFiltrosucursalid_Internalname;
 				dynavFiltrosucursalid.CurrentValue = cgiGet( dynavFiltrosucursalid_Internalname);
 				AV12FiltroSucursalId = (short)(Math.Round(NumberUtil.Val( cgiGet( dynavFiltrosucursalid_Internalname), "."), 18, MidpointRounding.ToEven));
+				// Branch users keep the branch that the start event fixed, whatever was posted.
+				if ( StringUtil.StrCmp(AV18pPerfilClave, "SUC") == 0 )
+				{
+					AV12FiltroSucursalId = AV20pSucursalId;
+				}
 				AssignAttri("", false, "AV12FiltroSucursalId", StringUtil.LTrimStr( (decimal)(AV12FiltroSucursalId), 4, 0));
 				dynavFiltroalmacenid.Name = dynavFiltroalmacenid_Internalname;
 				dynavFiltroalmacenid.CurrentValue = cgiGet( dynavFiltroalmacenid_Internalname);

@@ -302,6 +302,11 @@ namespace GeneXus.Programs
 				dynavSucursalid.Name = dynavSucursalid_Internalname;
 				dynavSucursalid.CurrentValue = cgiGet( dynavSucursalid_Internalname);
 				AV11SucursalId = (short)(NumberUtil.Val( cgiGet( dynavSucursalid_Internalname), "."));
+				// Profiles other than ADMI keep the branch that the start event fixed, whatever was posted.
+				if ( StringUtil.StrCmp(AV25pPerfilClave, "ADMI") != 0 )
+				{
+					AV11SucursalId = AV26pSucursalId;
+				}
 				AssignAttri("", false, "AV11SucursalId", StringUtil.LTrimStr( (decimal)(AV11SucursalId), 4, 0));
 				// The product id is kept in a short shown with 4 digits, so values outside 0..9999
 				// are rejected. A rejected value queues a bad-number message, moves focus to the

@@ -60,7 +60,11 @@ namespace Tests
 		[Test]
 		public void AUserOfAnotherProfileIsSentToAnAdministrator()
 		{
+			Db.Exec("INSERT INTO Sucursal (SucursalId, SucursalNombre) VALUES (2, 'Norte')");
+			Db.Exec("INSERT INTO Cita (CitaId, PacienteId, PodologoId, SucursalId, CitaEstatus, CitaFecha, CitaHora) VALUES (1706, 1701, 1701, 2, 'T', '2025-03-03', '0001-01-01 10:00:00')");
 			Browser browser = SignedIn("SUCURSAL", "sucursal123");
+			Assert.That(Rows(browser.Post("configuracioncita.aspx", Board(browser, "T"), "EREFRESH.", "vSUCURSALID", "2")), Is.EqualTo(new[] { "1701 Atendida", "1704 Atendida" }),
+				"their own branch's, whatever branch is posted");
 			Page refused = browser.Post("configuracioncita.aspx", Board(browser, "T"), "E'REGRESAR'.0001");
 			Assert.That(refused.Messages(), Is.EqualTo(new[] { "Solicite a un administrador que regrese la cita a agendada" }));
 			Assert.That(Rows(refused), Is.EqualTo(new[] { "1701 Atendida", "1704 Atendida" }));

@@ -40,6 +40,10 @@ namespace Tests
 				Is.EqualTo(new[] { "Plantilla", "Gasa", "$      100,00", "Borrador" }));
 			Assert.That(new[] { found.Text("vTOTALPUBLICO_0001"), found.Text("vTOTALMATERIAPRIMA_0001"), found.Text("NOTATOTAL_0001"), found.Text("NOTARESTA_0001") },
 				Is.EqualTo(new[] { "$      300,00", "$      100,00", "$      400,00", "$      300,00" }));
+			Db.Exec("INSERT INTO Sucursal (SucursalId, SucursalNombre) VALUES (2, 'Norte')");
+			Db.Exec("INSERT INTO Nota (NotaId, AlmacenId, NotaEstatus, NotaPagado, SucursalId, NotaFecha) VALUES (4, 21, 1, 0, 2, '2024-03-06')");
+			Page other = browser.Post("notas.aspx", board, "'BUSCAR'", "vFILTRONOTAESTATUS", "1", "vFECHAINICIO", "01/03/24", "vFECHAFIN", "31/03/24", "vFILTROSUCURSALID", "2");
+			Assert.That(new[] { other.Text("NOTAID_0001"), other.Text("NOTAID_0002") }, Is.EqualTo(new[] { "1", "" }), "the branch's own notes, whatever branch is posted");
 		}
 
 		[Test]

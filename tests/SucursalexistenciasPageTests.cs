@@ -82,6 +82,8 @@ namespace Tests
 			SignIn("SUCURSAL", "sucursal123");
 			Assert.That(stock.Html, Does.Not.Contain("<select name=\"vSUCURSALID\""));
 			Assert.That(stock.Text("vSUCURSALID"), Is.EqualTo("Matriz"), "the user's own branch, shown and not offered");
+			Db.Exec("INSERT INTO Sucursal (SucursalId, SucursalNombre) VALUES (31, 'Norte')");
+			Assert.That(browser.Post("sucursalexistencias.aspx", stock, "ENTER", "vSUCURSALID", "31").Text("vGRIDSUCURSALNOMBRE_0001"), Is.EqualTo("Matriz"), "whatever branch is posted");
 		}
 	}
 
