@@ -1546,9 +1546,9 @@ namespace GeneXus.Programs {
 		public void Load( )
 		{
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
+			context.GX_msglist.removeAllItems();
 			RowToVars39( bcAsueto, 0) ;
 			ScanKeyStart0H39( ) ;
 			if ( RcdFound39 == 0 )

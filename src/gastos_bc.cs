@@ -1844,9 +1844,9 @@ namespace GeneXus.Programs {
       public void Load( )
       {
          AnyError = 0;
-         context.GX_msglist.removeAllItems();
          BackMsgLst = context.GX_msglist ;
          context.GX_msglist = LclMsgLst ;
+         context.GX_msglist.removeAllItems();
          RowToVars36( bcGastos, 0) ;
          ScanKeyStart0L36( ) ;
          if ( RcdFound36 == 0 )

@@ -3433,14 +3433,13 @@ namespace GeneXus.Programs {
 
 		/// <summary>
 		/// Same as LoadKey, but the key is read from the current bcNota instead of from parameters.
-		/// Messages are cleared before the list is swapped, so the cleared list is the caller's.
 		/// </summary>
 		public void Load( )
 		{
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
+			context.GX_msglist.removeAllItems();
 			RowToVars28( bcNota, 0) ;
 			ScanKeyStart0528( ) ;
 			if ( RcdFound28 == 0 )

@@ -3815,13 +3815,11 @@ namespace GeneXus.Programs {
 		/// </summary>
 		public void Load( )
 		{
-			// This clears the caller's message list, before it is swapped for LclMsgLst on the
-			// next lines.
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
 			/* Load key attributes. */
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist= LclMsgLst;
+			context.GX_msglist.removeAllItems();
 			RowToVars16( bcUsuario, 0) ;
 			ScanKeyStart0C16( ) ;
 			if ( RcdFound16 == 0 )

@@ -99,6 +99,13 @@ namespace Tests
 			loaded.Load(id);
 			Assert.That(new object[] { loaded.gxTpr_Asuetomotivo.Trim(), loaded.gxTpr_Asuetofechafin, loaded.gxTpr_Sucursalnombre.Trim(), loaded.gxTpr_Podologo.Single().gxTpr_Podologonombre.Trim() },
 				Is.EqualTo(new object[] { "Navidad", new DateTime(2024, 12, 25), "Centro", "Luis" }));
+			SdtAsueto missed = new SdtAsueto(context);
+			missed.Load(99);
+			missed.gxTpr_Asuetoid = id;
+			context.GX_msglist.addItem("Del llamador");
+			((asueto_bc)missed.getTransaction()).Load();
+			Assert.That(new object[] { missed.gxTpr_Asuetomotivo.Trim(), Messages(missed).Length, context.GX_msglist.Items.Any(m => m.Text == "Del llamador") }, Is.EqualTo(new object[] { "Navidad", 0, true }),
+				"the component's own Load of the id that it holds drops the earlier miss and keeps the caller's messages");
 
 			loaded.gxTpr_Asuetomotivo = "Nochebuena";
 			loaded.gxTpr_Podologo.Add(new SdtAsueto_Podologo(context) { gxTpr_Podologoid = 6 }, 0);
