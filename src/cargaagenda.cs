@@ -41,6 +41,8 @@ namespace GeneXus.Programs
       private DateTime AV10dateFrom ;
       private DateTime AV11dateTo ;
       private DateTime A18CitaFecha ;
+      private DateTime A183AsuetoFechaInicio ;
+      private DateTime A184AsuetoFechaFin ;
       private IGxDataStore dsDefault ;
       private IDataStoreProvider pr_default ;
       private short[] P001K2_A5PacienteId ;
@@ -54,6 +56,8 @@ namespace GeneXus.Programs
       private DateTime[] P001K2_A18CitaFecha ;
       private short[] P001K3_A111AsuetoId ;
       private string[] P001K3_A186AsuetoMotivo ;
+      private DateTime[] P001K3_A183AsuetoFechaInicio ;
+      private DateTime[] P001K3_A184AsuetoFechaFin ;
       /// <summary>
       /// Receives the out parameter when executeUdp calls execute; it has no other use.
       /// </summary>
@@ -201,16 +205,17 @@ namespace GeneXus.Programs
          {
             A111AsuetoId = P001K3_A111AsuetoId[0];
             A186AsuetoMotivo = P001K3_A186AsuetoMotivo[0];
+            A183AsuetoFechaInicio = P001K3_A183AsuetoFechaInicio[0];
+            A184AsuetoFechaFin = P001K3_A184AsuetoFechaFin[0];
             AV12event = new SdtSchedulerEvents_event(context);
             // Holiday ids are formatted 4 wide. Numerically they can match an appointment id, but
             // the two ids differ in width and padding.
             AV12event.gxTpr_Id = StringUtil.Str( (decimal)(A111AsuetoId), 4, 0);
             AV12event.gxTpr_Name = A186AsuetoMotivo;
             AV12event.gxTpr_Notes = "DIA FESTIVO";
-            // The day is taken from A18CitaFecha, the date left over from the last appointment
-            // row, or MinValue when there were none. The event spans 01:00 to 23:59 of that day.
-            AV12event.gxTpr_Starttime = context.localUtil.YMDHMSToT( (int)(DateTimeUtil.Year( A18CitaFecha)), (int)(DateTimeUtil.Month( A18CitaFecha)), (int)(DateTimeUtil.Day( A18CitaFecha)), (int)(1), (int)(0), 0);
-            AV12event.gxTpr_Endtime = context.localUtil.YMDHMSToT( (int)(DateTimeUtil.Year( A18CitaFecha)), (int)(DateTimeUtil.Month( A18CitaFecha)), (int)(DateTimeUtil.Day( A18CitaFecha)), (int)(23), (int)(59), 0);
+            // The event spans 01:00 of the holiday's first day to 23:59 of its last.
+            AV12event.gxTpr_Starttime = context.localUtil.YMDHMSToT( (int)(DateTimeUtil.Year( A183AsuetoFechaInicio)), (int)(DateTimeUtil.Month( A183AsuetoFechaInicio)), (int)(DateTimeUtil.Day( A183AsuetoFechaInicio)), (int)(1), (int)(0), 0);
+            AV12event.gxTpr_Endtime = context.localUtil.YMDHMSToT( (int)(DateTimeUtil.Year( A184AsuetoFechaFin)), (int)(DateTimeUtil.Month( A184AsuetoFechaFin)), (int)(DateTimeUtil.Day( A184AsuetoFechaFin)), (int)(23), (int)(59), 0);
             AV13events.gxTpr_Items.Add(AV12event, 0);
             pr_default.readNext(1);
          }
@@ -268,6 +273,8 @@ namespace GeneXus.Programs
          AV14Link = "";
          P001K3_A111AsuetoId = new short[1] ;
          P001K3_A186AsuetoMotivo = new string[] {""} ;
+         P001K3_A183AsuetoFechaInicio = new DateTime[] {DateTime.MinValue} ;
+         P001K3_A184AsuetoFechaFin = new DateTime[] {DateTime.MinValue} ;
          A186AsuetoMotivo = "";
          AV20WebSession = context.GetSession();
          // The inner arrays are listed by cursor number, 0 then 1, and each array's order follows
@@ -278,7 +285,7 @@ namespace GeneXus.Programs
                 P001K2_A5PacienteId, P001K2_A3PodologoId, P001K2_A11SucursalId, P001K2_A55CitaEstatus, P001K2_A17CitaId, P001K2_A6PacienteNombre, P001K2_A4PodologoNombre, P001K2_A19CitaHora, P001K2_A18CitaFecha
                 }
                 , new Object[] {
-                P001K3_A111AsuetoId, P001K3_A186AsuetoMotivo
+                P001K3_A111AsuetoId, P001K3_A186AsuetoMotivo, P001K3_A183AsuetoFechaInicio, P001K3_A184AsuetoFechaFin
                 }
             }
          );
@@ -320,7 +327,7 @@ namespace GeneXus.Programs
          // in the list.
          def= new CursorDef[] {
              new CursorDef("P001K2", "SELECT T1.[PacienteId], T1.[PodologoId], T1.[SucursalId], T1.[CitaEstatus], T1.[CitaId], T2.[PacienteNombre], T3.[PodologoNombre], T1.[CitaHora], T1.[CitaFecha] FROM (([Cita] T1 INNER JOIN [Paciente] T2 ON T2.[PacienteId] = T1.[PacienteId]) INNER JOIN [Podologo] T3 ON T3.[PodologoId] = T1.[PodologoId]) WHERE (T1.[CitaEstatus] <> 'C') AND (T1.[SucursalId] = @AV19pSucursalId) ORDER BY T1.[CitaId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001K2,100, GxCacheFrequency.OFF ,false,false )
-            ,new CursorDef("P001K3", "SELECT [AsuetoId], [AsuetoMotivo] FROM [Asueto] ORDER BY [AsuetoId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001K3,100, GxCacheFrequency.OFF ,false,false )
+            ,new CursorDef("P001K3", "SELECT [AsuetoId], [AsuetoMotivo], [AsuetoFechaInicio], [AsuetoFechaFin] FROM [Asueto] ORDER BY [AsuetoId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001K3,100, GxCacheFrequency.OFF ,false,false )
          };
       }
    }
@@ -349,6 +356,8 @@ namespace GeneXus.Programs
             case 1 :
                   ((short[]) buf[0])[0] = rslt.getShort(1);
                   ((string[]) buf[1])[0] = rslt.getString(2, 100);
+                  ((DateTime[]) buf[2])[0] = rslt.getGXDate(3);
+                  ((DateTime[]) buf[3])[0] = rslt.getGXDate(4);
                   break;
       }
    }

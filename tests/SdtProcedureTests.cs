@@ -39,11 +39,11 @@ namespace Tests
 			Db.Exec("INSERT INTO Podologo (PodologoId, PodologoNombre) VALUES (1, 'Luis')");
 			Db.Exec("INSERT INTO Cita (CitaId, PacienteId, PodologoId, SucursalId, CitaEstatus, CitaHora, CitaFecha) VALUES " +
 				"(42, 1, 1, 3, 'S', '2026-03-02 10:45:00', '2026-03-02'), (43, 1, 1, 3, 'C', '2026-03-02 12:00:00', '2026-03-02'), (44, 1, 1, 5, 'A', '2026-03-02 12:00:00', '2026-03-02')");
-			Db.Exec("INSERT INTO Asueto (AsuetoId, AsuetoMotivo) VALUES (1, 'Carnaval')");
+			Db.Exec("INSERT INTO Asueto (AsuetoId, AsuetoMotivo, AsuetoFechaInicio, AsuetoFechaFin) VALUES (1, 'Carnaval', '2026-03-09', '2026-03-10')");
 			Assert.That(Agenda().gxTpr_Items.Select(e => new object[] { e.gxTpr_Id, e.gxTpr_Name, e.gxTpr_Notes, e.gxTpr_Link, e.gxTpr_Additionalinformation, e.gxTpr_Starttime, e.gxTpr_Endtime }),
 				Is.EqualTo(new[] {
 					new object[] { "     42", "Ana", "Luis Confirmada", "agregarcita.aspx?UPD,42", "Confirmada", Monday.AddHours(10).AddMinutes(45), Monday.AddHours(11).AddMinutes(15) },
-					new object[] { "   1", "Carnaval", "DIA FESTIVO", "", "", Monday.AddHours(1), Monday.AddHours(23).AddMinutes(59) } }));
+					new object[] { "   1", "Carnaval", "DIA FESTIVO", "", "", Monday.AddDays(7).AddHours(1), Monday.AddDays(8).AddHours(23).AddMinutes(59) } }), "the holiday on its own days");
 		}
 
 		[Test]
